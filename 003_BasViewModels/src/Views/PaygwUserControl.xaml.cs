@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using XbrlViewModels;
+
+namespace Views
+{
+    /// <summary>
+    /// Interaction logic for PaygwUserControl.xaml
+    /// </summary>
+    public partial class PaygwUserControl : UserControl
+    {
+        public PaygwUserControl()
+        {
+            InitializeComponent();
+        }
+    
+    }
+}
