@@ -45,7 +45,7 @@ namespace Dradatix.Core.Forms
 				string assemblyName = ConfigurationManager.AppSettings["formCollectionBuilderAssembly"];
 				string typeName = ConfigurationManager.AppSettings["formCollectionBuilderType"];
 
-				if (string.IsNullOrEmpty(typeName) || string.IsNullOrEmpty(typeName))
+				if (string.IsNullOrEmpty(assemblyName) || string.IsNullOrEmpty(typeName))
 				{
 					_instance = new SerialisedFormCollectionBuilder();
 				}
