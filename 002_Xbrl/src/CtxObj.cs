@@ -57,7 +57,7 @@ namespace Xbrl
                 // A duration period gives its start date; any other period is cast to
                 // SBRInstantPeriod. For an instant, StartDate and EndDate both return the same
                 // text from that period's ToString.
-                if (m_Context.Period.PeriodType == Au.Gov.Sbr.Xbrl.Metadata.SBRPeriod_PeriodType.duration)
+                if (m_Context.Period.PeriodType == Au.Gov.Sbr.Xbrl.Metadata.SBRPeriod_PeriodType.DURATION)
                 {
                     SBRDurationPeriod dataRange = (SBRDurationPeriod)m_Context.Period;
                     return dataRange.DurationStart.ToString();
@@ -74,7 +74,7 @@ namespace Xbrl
         {
             get
             {
-                if (m_Context.Period.PeriodType == Au.Gov.Sbr.Xbrl.Metadata.SBRPeriod_PeriodType.duration)
+                if (m_Context.Period.PeriodType == Au.Gov.Sbr.Xbrl.Metadata.SBRPeriod_PeriodType.DURATION)
                 {
                     SBRDurationPeriod dataRange = (SBRDurationPeriod)m_Context.Period;
                     return dataRange.DurationEnd.ToString();

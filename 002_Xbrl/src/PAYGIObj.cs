@@ -10,6 +10,9 @@ using System.Linq;
 
 namespace Xbrl
 {
+    // Called with the new amount text when a PAYG instalment amount changes.
+    public delegate void ReportAmountChanged(string amount);
+
     public class PAYGIObj
     {
         public bool bExist {get; set;}

@@ -136,7 +136,7 @@ namespace Xbrl
 
 				// Joins the configured output directory and the file name with a backslash; for
 				// example C:\out and list.request give C:\out\list.request.
-				string strReqFilename = SBRSession.ConfigurationProperties[ConfigurationProperty.InstanceGenerator_OutputDirectory] + '\\' + strListReqFile;
+				string strReqFilename = SBRSession.ConfigurationProperties[ConfigurationProperty.INSTANCE_OUTPUT_DIR] + '\\' + strListReqFile;
 				return strReqFilename;        // return the full filename
 			} // try
 			catch (System.Exception ex)
