@@ -43,7 +43,7 @@ using Xbrl;
 using System.Reflection;
 using System.Dynamic;
 using SBRBAS.Views;
-using Abr.SecurityTokenManager;
+using ABR.SecurityTokenManager;
 using System.Xml;
 using System.IO;
 using Helper.Commands;
