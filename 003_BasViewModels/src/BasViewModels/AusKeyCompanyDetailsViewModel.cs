@@ -9,14 +9,12 @@ using System;
 using System.Windows;
 using Helper.Commands;
 using Sbr.Core.Client.Windows.PelvetroData;
-using Sbr.Core.Client.ViewModel.Navigation;
 using System.Windows.Interop;
 using System.Windows.Input;
 using BasViewModels.Factories;
 using System.Collections.ObjectModel;
 using Helper.Common;
 using System.Configuration;
-using Authentication;
 
 namespace BasViewModels
 {

@@ -16,7 +16,6 @@ using Models;
 
 
 
-using Models.Messages;
 
 
 namespace BasViewModels
@@ -62,7 +61,13 @@ namespace BasViewModels
         {
             get { return _errorPages; }
             // Raises the change on every assignment, even when the same view is set again.
-            set { _errorPages = value; OnPropertyChanged("ErrorPages"); }
+            set
+            {
+                if (_errorPages != null) _errorPages.CurrentChanged -= ErrorPages_CurrentChanged;
+                _errorPages = value;
+                if (_errorPages != null) _errorPages.CurrentChanged += ErrorPages_CurrentChanged;
+                OnPropertyChanged("ErrorPages");
+            }
         }
 
 

@@ -14,7 +14,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
-using Abr.MyAccount;
 using Helper.Commands;
 using Helper.Common;
 using Models;
@@ -23,14 +22,11 @@ using Xbrl;
 using Views;
 using System.IO;
 using Microsoft.Win32;
-using Forms_Metadata;
 using System.Configuration;
-using BasViewModels.Common;
 using ValidEdit;
 using BasViewModels.Controller;
 using ValidBAS.Validators;
 using BasViewModels.Factories;
-using static ValidEdit.FormatVerifier;
 using System.ComponentModel;
 
 namespace BasViewModels
@@ -519,7 +515,7 @@ namespace BasViewModels
                     }
                     // ImportQB reports success or failure and may fill sMessage with warning or
                     // error text for the boxes below.
-                    if (merge.ImportQB(path, ref sMessage, BASTypeImport))
+                    if (merge.ImportQB(path, out sMessage, BASTypeImport))
                     {
                         if (null != sMessage)
                         {

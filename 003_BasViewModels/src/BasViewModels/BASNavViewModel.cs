@@ -14,16 +14,14 @@ using Sbr.Core.Client.Windows.ViewModel;
 
 using System.Windows.Controls;
 
-using BasViewModels.Views;
-using BasViewModels.Views.Printing;
+using Views;
+using Views.Printing;
 using Helper;
 
 using Models;
 
 
-using Common.Base.Ui.Logic.Helper;
 
-using Auskey;
 
 using System.Windows.Forms;
 using Xbrl;

@@ -19,7 +19,7 @@ using System.Xml.Linq;
 using Helper.Commands;
 using Helper.Common;
 
-using BasViewModels.Views;
+using Views;
 using BasViewModels.Factories;
 
 using Models;
@@ -304,9 +304,8 @@ namespace BasViewModels
                 {
                     _abn = value;
                     ChooseCases();
-                    // Hides OK through the field directly, so no IsOkVisible change is raised;
-                    // SelectedTestCase keeps its previous value.
-                    _isOkVisible = false;
+                    // Hides OK; SelectedTestCase keeps its previous value.
+                    IsOkVisible = false;
                 }
             }
         }

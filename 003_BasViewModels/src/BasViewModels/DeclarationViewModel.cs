@@ -65,7 +65,7 @@ namespace BasViewModels
             set
             {
                 _isLodgeWithSoftwareID = value;
-                OnPropertyChanged("IsStartUpHostLodgingVisible");
+                OnPropertyChanged("IsLodgeWithSoftwareID");
             }
         }
 

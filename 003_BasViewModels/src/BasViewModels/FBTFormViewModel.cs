@@ -56,6 +56,7 @@ namespace BasViewModels
                 if (_f2 != value)
                 {
                     _f2 = value;
+                    OnPropertyChanged("F2");
                 }
             }
         }

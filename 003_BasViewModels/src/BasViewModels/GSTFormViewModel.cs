@@ -14,7 +14,6 @@ using System.ComponentModel;
 using Models;
 using Helper;
 using System.Windows.Data;
-using Forms.Models;
 using Xbrl;
 
 

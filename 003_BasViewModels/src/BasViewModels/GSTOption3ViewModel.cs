@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Helper.Commands;
-using Helper.Formatter;
 using System.Windows;
 using Helper.Common;
 using Xbrl;
@@ -62,7 +61,7 @@ namespace BasViewModels
 		public string G22
 		{
 			get { return _g22; }
-			set { if (_g22 != value) { _g22 = value; } }
+			set { if (_g22 != value) { _g22 = value; OnPropertyChanged("G22"); } }
 		}
 
 		public bool IsG22Editable

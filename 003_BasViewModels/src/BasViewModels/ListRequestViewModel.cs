@@ -536,7 +536,7 @@ namespace BasViewModels
             set
             {
                 _isLodgeWithSoftwareID = value;
-                OnPropertyChanged("IsStartUpHostLodgingVisible");
+                OnPropertyChanged("IsLodgeWithSoftwareID");
             }
         }
 

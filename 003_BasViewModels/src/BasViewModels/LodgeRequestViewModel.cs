@@ -18,7 +18,7 @@ using System.Configuration;
 using Microsoft.Win32;
 using BasViewModels.Controller;
 using BasViewModels.Factories;
-using BasViewModels.Views;
+using Views;
 using Models;
 
 namespace BasViewModels
@@ -353,9 +353,9 @@ namespace BasViewModels
 						var preloadedRequest = ConfigurationManager.AppSettings["QA_Prelodge_request_path"];
 						var obj = instance.ParseLodgeRequest(preloadedRequest, "Prelodge Request");
                         string version = null;
-                        // Copies the parsed prelodge request onto the prefilled data. version
-                        // starts as null and is passed by reference.
-                        _data.Copy(obj, ref version);
+                        // Copies the parsed prelodge request onto the prefilled data; version
+                        // receives the message Copy gives back.
+                        _data.Copy(obj, out version);
 					}
 				}
                 else if (Document.Contains(".prelodge.response"))

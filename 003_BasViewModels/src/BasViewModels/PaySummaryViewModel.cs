@@ -10,11 +10,10 @@
 
 using System;
 using System.ComponentModel;
-using FieldID;
 using NumericBox;
 using YesNoField;
 using ValidEdit;
-using ValidBAS.Info;
+using m = Util.Money;
 using System.Windows;
 using Helper.Common;
 using ValidBAS.Validators;
@@ -468,7 +467,6 @@ namespace BasViewModels
             // goes to the parent. Otherwise the parent gets 0 and the payable field keeps its
             // previous value. Example: a valid total of 500 against a refund total of 200 gives a
             // net of 300.
-            Money m = Util.Money;
             m.SetZero();
             //label 1A
             m.Add(_Amount_1A);

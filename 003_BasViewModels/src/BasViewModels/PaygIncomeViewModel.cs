@@ -12,7 +12,6 @@ using System.Windows;
 using System.Linq;
 
 using Models;
-using BasViewModels.Core;
 using BasViewModels.Controller;
 using BasViewModels.Factories;
 using System.Windows.Data;

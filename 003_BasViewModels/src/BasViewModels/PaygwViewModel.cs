@@ -6,7 +6,6 @@
  * construction and re-reads its data on BASChanged and on the view's Loaded event.
  */
 using System.Windows;
-using Abr.Controller;
 using Util;
 using Models;
 using System.ComponentModel;

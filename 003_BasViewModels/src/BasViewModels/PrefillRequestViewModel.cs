@@ -368,7 +368,7 @@ namespace BasViewModels
             set
             {
                 _isLodgeWithSoftwareID = value;
-                OnPropertyChanged("IsStartUpHostLodgingVisible");
+                OnPropertyChanged("IsLodgeWithSoftwareID");
             }
         }
 

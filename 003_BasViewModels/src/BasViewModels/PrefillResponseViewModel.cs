@@ -10,7 +10,6 @@ using Helper;
 using Helper.Commands;
 using Models;
 using System.Xml.Schema;
-using Helper.ExceptionHelper;
 using BasViewModels.Controller;
 using System.Windows;
 using BasViewModels.Factories;

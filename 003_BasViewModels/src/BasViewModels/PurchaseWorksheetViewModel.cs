@@ -455,13 +455,12 @@ namespace BasViewModels
         }
 
         /// <summary>
-        /// Recomputes G17, then runs Validate when Money holds a negative amount after that update
-        /// and whatever chain it triggered.
+        /// Recomputes G17, then runs Validate when G17 is negative.
         /// </summary>
         private void MakeG17()
         {
             G17 = PScratchPad.MakeG17();
-            if (Util.Money.Amount < 0)
+            if (Util.NumericAmount.ToValidAmount(G17).Amount < 0)
             {
                 Validate();
             }

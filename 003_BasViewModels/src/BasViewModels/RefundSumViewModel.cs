@@ -11,12 +11,11 @@
 using System;
 using Helper.Common;
 using System.ComponentModel;
-using FieldID;
 using NumericBox;
 using YesNoField;
 using ValidEdit;
+using m = Util.Money;
 using System.Windows;
-using ValidBAS.Info;
 using System.Windows.Controls;
 using ValidBAS.Validators;
 #endregion
@@ -203,7 +202,7 @@ namespace BasViewModels
         /// </summary>
         public bool Editable5B
         {
-            get { return Xbrl.LodgeObj.IsFieldEditable(_data.rep.RepStmtSumRefundableAmt) && IsEditable; }
+            get { return Xbrl.LodgeObj.IsFieldEditable(_data.paygi.PAYGI_IncTaxInstalClaimableAmount) && IsEditable; }
         }
 
         /// <summary>
@@ -371,9 +370,9 @@ namespace BasViewModels
             get { return _data.rep.RepStmtSumRefundableAmt.Value; }
             set
             {
-                if (_Amount_8B != value)
+                if (_data.rep.RepStmtSumRefundableAmt.Value != value)
                 {
-                    _Amount_8B = value;
+                    _data.rep.RepStmtSumRefundableAmt.Value = value;
                     OnPropertyChanged("Amount_8B");
                 }
             }
@@ -405,7 +404,6 @@ namespace BasViewModels
             // IsValid, Amount_8B gets its AmountString and the parent gets its Amount; otherwise
             // the parent gets 0 and Amount_8B is not assigned. For example, a valid total of 150
             // sends 150 to SummaryViewModel, which then recomputes the net result.
-            Money m = Util.Money;
             m.SetZero();
 
             //label 1B

@@ -342,7 +342,7 @@ namespace BasViewModels
             IsEditable = _data.rep.RepProcessStatus.Value == "DSP";
 
             DocumentId = _data.rp.RPGovtGenId.Value;
-            FormStatus = Models.FormStatus.GetFormStatus(_data.rep.RepProcessStatus.Value);
+            FormStatus = Xbrl.ReportEntry.FormStatus.Description(_data.rep.RepProcessStatus.Value);
 
             Title = _data.rep.RepName.Value;
 

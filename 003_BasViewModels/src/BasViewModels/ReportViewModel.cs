@@ -9,7 +9,6 @@
  * set before nearly anything else is read, since most members dereference _data or _report.
  */
 using System;
-using ebRImplementation;
 using Xbrl;
 
 namespace BasViewModels

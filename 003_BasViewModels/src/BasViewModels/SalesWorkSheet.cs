@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Windows;
 using ValidEdit;
 
-using Util = Helper.Utility;
 
 namespace BasViewModels
 {
@@ -187,9 +186,8 @@ namespace BasViewModels
                     SScratchPad.G5 = value;
                     OnPropertyChanged("G5");
                     G6 = SScratchPad.MakeG6();
-                    // Util.Money still holds whatever the preceding Make calls in this cascade
-                    // left in it. Validate runs only when that amount is negative.
-                    if (Util.Money.Amount < 0)
+                    // Validate runs only when the new G6 is negative.
+                    if (SScratchPad.G6Amount < 0)
                     {
                         Validate();
                     }

@@ -12,7 +12,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using Abr.AuskeyManager.KeyStore;
-using Abr.AuskeyManager.PasswordUtil;
 using Views;
 using Models;
 using Helper.Commands;

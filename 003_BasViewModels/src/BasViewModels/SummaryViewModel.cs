@@ -12,7 +12,6 @@
 using System;
 using ValidEdit;
 using System.Windows;
-using ValidBAS.Info;
 using Helper.Common;
 
 #endregion

@@ -5,7 +5,7 @@
  */
 using System;
 using Sbr.Core.Client.Windows.ViewModel;
-using BasViewModels.Models;
+using Models;
 using BasViewModels.Factories;
 
 namespace BasViewModels

@@ -229,6 +229,7 @@ namespace BasViewModels
                 reader.WhitespaceHandling = WhitespaceHandling.None;
                 reader.DtdProcessing = DtdProcessing.Prohibit;
                 reader.MoveToContent();
+                reader.ReadStartElement("QBCustomer");
                 id = int.Parse(reader.ReadElementString());
                 pin = reader.ReadElementString();
                 reader.Close();

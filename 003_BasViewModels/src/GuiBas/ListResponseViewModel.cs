@@ -15,7 +15,6 @@ using Views;
 using Xbrl;
 using GuiBas;
 using Sbr.Core.Client.Windows.ViewModel;
-using Sbr.Core.Client.Windows.GuiBas;
 using Sbr.Core.Client.Windows.PelvetroData;
 
 namespace GuiBas
@@ -50,14 +49,14 @@ namespace GuiBas
             ReportEntriesCV = CollectionViewSource.GetDefaultView(this.reportEntries);
             // Selecting an entry stores it and makes OK visible. The OK command can run only once
             // CurrentSelected is non-null.
-            ReportEntrySelected = new Microsoft.Practices.Composite.Presentation.Commands.DelegateCommand<ReportEntry>(
+            ReportEntrySelected = new Helper.Commands.DelegateCommand<ReportEntry>(
                 new Action<ReportEntry>((obj) =>
                 {
                     this.CurrentSelected = obj;
                     this.IsOkVisible = true;
                 }));
             // CanExecute follows CurrentSelected, and Execute runs ExecuteDoApplyCmd.
-            doApply = new DelegateCommand()
+            doApply = new BasViewModels.SimpleCommand()
             {
                 CanExecuteDelegate = x => CanExecuteDoApplyCmd,
                 ExecuteDelegate = x => ExecuteDoApplyCmd()
@@ -111,7 +110,7 @@ namespace GuiBas
             set
             {
                 reportEntriesCV = value;
-                NotifyChanged("ReportEntryCV");
+                NotifyChanged("ReportEntriesCV");
             }
         }
         #region INotifyProperty member
@@ -147,7 +146,7 @@ namespace GuiBas
         {
             get
             {
-                if (this.prefillCommand == null) prefillCommand = new DelegateCommand();
+                if (this.prefillCommand == null) prefillCommand = new BasViewModels.SimpleCommand();
                 return this.prefillCommand;
             }
         }
@@ -218,7 +217,7 @@ namespace GuiBas
             this.ReportEntriesCV = CollectionViewSource.GetDefaultView(this.reportEntries);
 
             this.NotifyChanged("ReportEntries");
-            this.NotifyChanged("ReportEntryCV");
+            this.NotifyChanged("ReportEntriesCV");
         }
 
         private String _document;

@@ -2,7 +2,7 @@
  * Hooks a Selector's SelectionChanged event and, on each change, passes the currently selected
  * item (null when selection is cleared) as parameter and executes the bound command.
  */
-using Microsoft.Practices.Composite.Presentation.Commands;
+using Helper.Commands;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Controls.Primitives;

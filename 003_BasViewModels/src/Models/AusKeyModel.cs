@@ -21,6 +21,7 @@ using Sbr.Core.Client.Windows.PelvetroData;
 using Views;
 using Microsoft.Win32;
 using Models;
+using Helper.Commands;
 
    
 namespace Models 

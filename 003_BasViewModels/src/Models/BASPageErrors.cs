@@ -45,11 +45,11 @@ namespace Models
 
             new PageFailed() { PageName = "PAYG Income Option 1",
 	                          TagId = ViewTag.PaygIOption1,
-	                          UrlPage = new Uri("/Views/PaygIOption1.xaml", UriKind.Relative)},
+	                          UrlPage = new Uri("/Views/PaygIQOption1.xaml", UriKind.Relative)},
 
             new PageFailed() { PageName = "PAYG Income Option 2",
 	                           TagId = ViewTag.PaygIOption2,
-	                           UrlPage = new Uri("/Views/PaygIOption2.xaml", UriKind.Relative)},
+	                           UrlPage = new Uri("/Views/PaygIQOption2.xaml", UriKind.Relative)},
 
             new PageFailed() { PageName = "GST", 
 							   TagId = ViewTag.Gst,
@@ -84,11 +84,11 @@ namespace Models
 
             new PageFailed() { PageName = "Sales Workingsheet", 
                               TagId = ViewTag.SalesWorkSheet,
-								UrlPage = new Uri("/Views/SalesWorkingsheet.xaml", UriKind.Relative) },
+								UrlPage = new Uri("/Views/SalesWorksheet.xaml", UriKind.Relative) },
 
              new PageFailed() { PageName = "Purchase Workingsheet", 
                               TagId = ViewTag.PurchaseWorkSheet, 
-								UrlPage = new Uri("/Views/PurchaseWorkingsheet.xaml", UriKind.Relative)  }
+								UrlPage = new Uri("/Views/PurchaseWorksheet.xaml", UriKind.Relative)  }
         };
         public static void Create()
         {

@@ -3,7 +3,6 @@
  * also fills a missing report name, first from the form-name lookup by type code, then with a
  * fixed default. GetLodgeObj throws until something has been assigned.
  */
-using Abr.Controller;
 using Xbrl;
 using Util;
 using System;

@@ -8,9 +8,8 @@ namespace Models
     using System;
     using System.Windows;
     using System.Windows.Controls;
-    using BasViewModels.Views;
+    using Views;
     using Helper;
-    using Helper.Factories;
     #endregion  uses
 
     public delegate void MoveToBar(Uri UrlPage);

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Security;
 using Abr.AuskeyManager;
 using Abr.AuskeyManager.KeyStore;
-using Sbr.Core.Client.Windows.GuiBas;
 using Sbr.Core.Client.Windows.ViewModel;
 using Sbr.Core.Client.Windows.PelvetroData;
 

@@ -6,7 +6,6 @@
 using System;
 using System.Windows.Data;
 using System.Windows.Shapes;
-using GovConnectAS;
 using System.Windows.Controls;
 using Path = System.Windows.Shapes.Path;
 using System.Printing;

@@ -2,9 +2,8 @@ namespace BasViewModels.Controller
 {
     using System.Collections.Generic;
     using Helper;
-    using Helper.Base;
     using BasViewModels.Factories;
-    using BasViewModels.Models;
+    using Models;
     using Sbr.Windows.Client.Util;
 
     /// <summary>

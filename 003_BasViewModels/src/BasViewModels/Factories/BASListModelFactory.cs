@@ -7,12 +7,10 @@ using System.Windows;
 using Helper;
 using Helper.Commands;
 using Helper.Common;
-using Helper.ExceptionHelper;
 
 using BasViewModels.Controller;
 using BasViewModels.Factories;
 using Abr.AuskeyManager;
-using Helper.Countdown;
 using System.Windows.Threading;
 using System.Printing;
 

@@ -3,7 +3,7 @@
  * Loaded event to its OnLoaded handler.
  */
 using System.Windows;
-using BasViewModels.Views;
+using Views;
 using Helper.Factory;
 
 

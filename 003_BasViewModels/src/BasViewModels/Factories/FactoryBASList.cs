@@ -11,7 +11,6 @@ using Helper;
 using Helper.Commands;
 using Helper.Common;
 using Helper.Factory;
-using Helper.Validation;
 using Models;
 using System.Collections.Generic;
 using System.Windows.Threading;
@@ -19,11 +18,8 @@ using static BasViewModels.BASListViewModel;
 using Microsoft.Win32;
 using System.Windows.Controls;
 using System.Security.Policy;
-using GovConnectAS;
-using Forms.Factories;
 using Xbrl;
 using System.Xml.Serialization;
-using Helper.ViewModel;
 
 namespace BasViewModels.Factories
 {

@@ -8,9 +8,6 @@
 using Helper.Common;
 using Helper.Factory;
 using Helper.Commands;
-using Helper.ContainerManager;
-using Sbr.Core.Client.Windows.PersistentObject;
-using Sbr.Core.Client.ViewModel.Navigation;
 using System.Windows;
 using Models;
 using BasViewModels.Controller;

@@ -6,7 +6,6 @@
 using System.Windows;
 using Helper;
 using Views;
-using Forms.Models;
 
 namespace BasViewModels.Factories
 {

@@ -4,7 +4,7 @@
  */
 using System.Windows;
 using Helper.Factory;
-using BasViewModels.Views;
+using Views;
 
 namespace BasViewModels.Factories
 {

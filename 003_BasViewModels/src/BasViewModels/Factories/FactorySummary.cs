@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using BasViewModels.Controller;
-using BasViewModels.Core;
 using Helper.Factory;
 using Util;
 using Views;

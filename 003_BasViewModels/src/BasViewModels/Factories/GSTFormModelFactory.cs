@@ -6,7 +6,6 @@
 using System.Windows;
 using BasViewModels;
 using Helper.Factory;
-using BasViewModels.Core;
 using Views;
 using BasViewModels.Controller;
 

@@ -6,7 +6,6 @@
 using System.Windows;
 using BasViewModels.Controller;
 using Helper.Factory;
-using BasViewModels.Core;
 
 namespace BasViewModels.Factories
 {

@@ -4,8 +4,6 @@
  */
 using System.Windows;
 using BasViewModels.Controller;
-using BasViewModels.Core;
-using BasViewModels.Validation;
 using Helper.Factory;
 
 namespace BasViewModels.Factories

@@ -3,9 +3,6 @@
  * It also hooks each view's Loaded event to the view model's static OnLoaded.
  */
 using System.Windows;
-using BasViewModels.Core;
-using BasViewModels.Services;
-using BasViewModels.ServicesProxy;
 using Helper.Factory;
 using BasViewModels.Controller;
 

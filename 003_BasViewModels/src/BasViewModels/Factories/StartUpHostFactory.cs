@@ -11,10 +11,8 @@ using Helper;
 using Helper.Commands;
 using Helper.Common;
 using Helper.Factory;
-using Helper.ViewModel;
 
 using Models;
-using GovConnectAS;
 using System.Security.Cryptography;
 
 namespace BasViewModels.Factories

@@ -11,9 +11,7 @@ using Helper;
 using Helper.Commands;
 using Helper.Common;
 using Helper.Factory;
-using Helper.ViewModel;
 using Models;
-using GovConnectAS;
 using System.Security.Cryptography;
 
 

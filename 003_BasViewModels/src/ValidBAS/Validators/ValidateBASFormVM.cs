@@ -25,7 +25,7 @@ namespace ValidBAS.Validators
         {
             ObservableCollection<ValidEdit.ValidationFailure> failures =
                   new ObservableCollection<ValidEdit.ValidationFailure>();
-            if (Controller.ParentController.Validate())
+            if (BasViewModels.Controller.ParentController.Validate())
             {
             }
             /// attach the validationerrors to the viewmodel

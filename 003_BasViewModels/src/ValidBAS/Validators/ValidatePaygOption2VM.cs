@@ -36,8 +36,7 @@ namespace ValidBAS.Validators
                 // publishing the new collection.
                 if (!formViewModel.IsPaygIOption2) return;
 
-                // Only the exact empty string fails; a null T1 passes this check.
-                if(formViewModel.T1 == String.Empty )seq.Add(new ValidationFailure("T1", "Amount can't be empty"));
+                if(String.IsNullOrEmpty(formViewModel.T1))seq.Add(new ValidationFailure("T1", "Amount can't be empty"));
 
                 try
                 {

@@ -10,12 +10,9 @@ using BasViewModels.Controller;
 using System.Windows;
 using System.Windows.Controls;
 using BasViewModels;
-using HelperUtility;
 using Util;
 using Views;
 using BasViewModels.Factories;
-using ReportingModule;
-using ReportData;
 using ValidEdit;
 namespace ValidBAS.Validators
 {

@@ -1,0 +1,9 @@
+/*
+ * One item of an EventBehaviorCollection. Nothing reads its members yet.
+ */
+namespace Behaviors
+{
+    public class EventBehavior
+    {
+    }
+}
