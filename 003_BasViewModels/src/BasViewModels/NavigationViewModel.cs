@@ -25,6 +25,7 @@ using GuiBas;
 using Microsoft.Win32;
 using Models;
 using Sbr.Core.Client.Windows.ViewModel;
+using Views;
 using Dradatix.Core.Forms;
 using Sbr.Core.List;
 using Sbr.Core.Lodge;

@@ -6,8 +6,9 @@
  * defaults to "Simpler" and can be replaced from the current user's registry.
  */
 using System;
-using Helper;
+using Helper.Common;
 using Helper.Commands;
+using Xbrl;
 using Models;
 using System.Xml.Schema;
 using BasViewModels.Controller;
