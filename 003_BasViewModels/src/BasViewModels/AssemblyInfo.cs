@@ -1,0 +1,6 @@
+/*
+ * Lets the test project reach the program's internal classes.
+ */
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
