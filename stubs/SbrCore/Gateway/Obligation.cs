@@ -1,8 +1,7 @@
 /*
  * Stand-in for the government's SBR gateway (not the original): one activity statement
- * obligation the gateway keeps for an ABN.
+ * obligation the gateway keeps for an ABN, with the facts it prefills.
  */
-using System;
 using System.Collections.Generic;
 
 namespace Sbr.Core.Services.Model
@@ -10,13 +9,26 @@ namespace Sbr.Core.Services.Model
     public class Obligation
     {
         public string Abn { get; set; }
-        public DateTime PeriodStart { get; set; }
-        public DateTime PeriodEnd { get; set; }
-        public DateTime DueDate { get; set; }
+        /// <summary>Period, due dates and lodgement time as yyyy-MM-dd (receipt: ISO date-time).</summary>
+        public string PeriodStart { get; set; }
+        public string PeriodEnd { get; set; }
+        public string LodgmentDue { get; set; }
+        public string PaymentDue { get; set; }
         public string GovernmentGeneratedId { get; set; }
+        public string Name { get; set; }
+        public string TypeVariation { get; set; }
+        /// <summary>Process status code: DSP while open, RCVD once lodged.</summary>
         public string Status { get; set; }
         public string ReceiptId { get; set; }
-        /// <summary>Prefilled amounts keyed by their XBRL element name.</summary>
-        public Dictionary<string, string> Prefill { get; set; }
+        public string ReceiptDatetime { get; set; }
+        public List<ObligationFact> Facts { get; set; }
+    }
+
+    /// <summary>A prefilled value: its context segment (RP, RP.GST, RP.PAYGI.CC ...) and element {namespace}name.</summary>
+    public class ObligationFact
+    {
+        public string Segment { get; set; }
+        public string Name { get; set; }
+        public string Value { get; set; }
     }
 }
