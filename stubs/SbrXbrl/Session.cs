@@ -1,9 +1,12 @@
 /*
  * Stand-in for the SBR XBRL library (session part): keeps the configuration properties, the
- * remote URI map and the tracing level for the process, and reads the report property file.
+ * remote URI map and the tracing level for the process, and loads the element catalogue through
+ * the report property file given to Init.
  */
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 
 namespace Au.Gov.Sbr.Xbrl.Session
 {
@@ -13,12 +16,41 @@ namespace Au.Gov.Sbr.Xbrl.Session
 
     public static class SBRSession
     {
+        private static Catalogue catalogue;
+
         public static IDictionary<ConfigurationProperty, string> ConfigurationProperties { get; set; } = new Dictionary<ConfigurationProperty, string>();
+        public static IDictionary<string, string> RemoteURIMap { get; private set; } = new Dictionary<string, string>();
+        public static string TraceFile { get; private set; }
+        public static TraceLevel TracingLevel { get; private set; } = TraceLevel.WARN;
 
-        public static void SetRemoteURIMap(IDictionary<string, string> map) { throw new NotImplementedException(); }
+        public static void SetRemoteURIMap(IDictionary<string, string> map) { RemoteURIMap = map; }
 
-        public static void SetTracingLevel(string traceFile, TraceLevel level) { throw new NotImplementedException(); }
+        public static void SetTracingLevel(string traceFile, TraceLevel level)
+        {
+            TraceFile = traceFile;
+            TracingLevel = level;
+        }
 
-        public static void Init(string propertiesFile) { throw new NotImplementedException(); }
+        /// <summary>Reads the report property file (throws SBRException when it can't).</summary>
+        public static void Init(string propertiesFile) { catalogue = Catalogue.Load(propertiesFile); }
+
+        // Without Init, the catalogue comes through the SdkXbrlApiPropertiesDir setting.
+        internal static Catalogue Catalogue
+        {
+            get
+            {
+                if (catalogue == null)
+                    Init(Path.Combine(ConfigurationManager.AppSettings["SdkXbrlApiPropertiesDir"] ?? "SbrXbrl", "Report_Property_File.xml"));
+                return catalogue;
+            }
+        }
+
+        // A relative instance file is taken from the instance output folder.
+        internal static string InstancePath(FileInfo file)
+        {
+            string dir;
+            ConfigurationProperties.TryGetValue(ConfigurationProperty.INSTANCE_OUTPUT_DIR, out dir);
+            return Catalogue.LocalPath(file.ToString(), dir == null ? null : Catalogue.LocalPath(dir, null));
+        }
     }
 }
