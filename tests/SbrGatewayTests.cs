@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Sbr.Core.List;
+using Sbr.Core.Lodge;
+using Sbr.Core.PreFill;
+using Sbr.Core.PreLodge;
+using Sbr.Core.Services;
+using Xbrl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Requests built by part 002 (SBRListBAS, SBRPrefillBAS, SBRLodgeBAS), wrapped and sent the way
+    /// NavigationViewModel does, answered by the gateway stand-in and read back by BASInstance.
+    /// </summary>
+    public class SbrGatewayTests
+    {
+        private const string Abn = "95471173493";
+        private readonly BASInstance bas = BASInstance.Instance;
+
+        public SbrGatewayTests()
+        {
+            // A fresh copy of the sample obligations for each test (tests/App.config: SbrGatewayDataDir).
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SbrGatewayTest");
+            if (Directory.Exists(data)) Directory.Delete(data, true);
+            Directory.CreateDirectory(data);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SbrGateway")))
+                File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
+        }
+
+        /// <summary>The message BuildHeader and BuildBusinessDocs make for one request file.</summary>
+        private static StandardBusinessDocumentMessageType Message(string messageType, string requestFile)
+        {
+            var instance = new XmlDocument();
+            instance.Load(requestFile);
+            return new StandardBusinessDocumentMessageType
+            {
+                StandardBusinessDocumentHeader = new StandardBusinessDocumentHeaderType
+                {
+                    MessageTypeText = messageType,
+                    Receiver = new PartyType { IdentificationDetailsIdentifierNameText = IdentificationDetailsIdentifierNameTextType.Item, IdentificationDetailsIdentifierDesignationText = "ato" },
+                    BusinessDocuments = new[] { new BusinessDocumentType { BusinessDocumentSequenceNumber = "1", BusinessDocumentBusinessGeneratedIdentifierText = Guid.NewGuid().ToString() } }
+                },
+                StandardBusinessDocumentBody = new StandardBusinessDocumentBodyType
+                {
+                    BusinessDocumentInstances = new[] { new BusinessDocumentInstanceType { BusinessDocumentSequenceNumber = "1", BusinessDocumentInstanceText = instance.DocumentElement } }
+                }
+            };
+        }
+
+        /// <summary>Saves the reply's first document where the Display*Response methods put it.</summary>
+        private string Save(StandardBusinessDocumentMessageType reply, string fileName)
+        {
+            string file = Path.Combine(bas.InstanceDir, fileName);
+            File.WriteAllText(file, reply.StandardBusinessDocumentBody.BusinessDocumentInstances[0].BusinessDocumentInstanceText.OuterXml);
+            return file;
+        }
+
+        /// <summary>The declaration DeclarationViewModel.MakeDeclaration adds before a lodgement.</summary>
+        private static LodgeObj Declared(LodgeObj data)
+        {
+            data.decl.bExist = true;
+            data.decl.DECL_StmtAcceptedInd.Value = "true";
+            data.decl.DECL_StmtTypeCode.Value = "TrueAndCorrect";
+            data.decl.DECL_SignatureDate.Value = DateTime.Now.ToString("yyyy-MM-dd");
+            data.decl.DECL_SignatoryIdText.Value = "Jane Citizen";
+            return data;
+        }
+
+        private static MessageEventItemType OnlyEvent(StandardBusinessDocumentMessageType reply)
+        {
+            return Assert.Single(reply.StandardBusinessDocumentHeader.MessageEvent.MessageEventItems);
+        }
+
+        private IDictionary<string, ReportEntry> List(string criteria)
+        {
+            string request = new SBRListBAS("abn", Abn, "2026-04-01", "2026-12-31").CreateListRequest(bas.ListRequestFileName, criteria, "");
+            ResponseList reply = new List02Client("List.02.Port").List(new RequestList { StandardBusinessDocumentMessage = Message("as.list.request", request) });
+            Assert.Contains(".list.response", reply.StandardBusinessDocumentMessage.StandardBusinessDocumentHeader.MessageTypeText);
+            return bas.ParseListResponse(Save(reply.StandardBusinessDocumentMessage, bas.ListResponseFileName));
+        }
+
+        [Fact]
+        public void ListPrefillPrelodgeLodgeThenTheStatementIsListedAsLodged()
+        {
+            IDictionary<string, ReportEntry> open = List("Unlodged");
+            Assert.Equal(new[] { "40012345682", "40012345693" }, open.Keys.OrderBy(k => k));
+            Assert.Equal("2026-10-28", open["40012345682"].LodgmentDueDate);
+
+            ReportEntry entry = open["40012345682"];
+            string prefillRequest = new SBRPrefillBAS("abn", Abn, entry.PeriodStart, entry.PeriodEnd).CreatePrefillRequest(bas.PrefillRequestFileName, "1", entry.GovernmentGeneratedIdentifier);
+            var prefill = new PreFill02Client("PreFill.02.Port").PreFillReport(new RequestPreFillReport { StandardBusinessDocumentMessage = Message("as.prefill.request", prefillRequest) });
+            Assert.Contains("OK", OnlyEvent(prefill.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
+            LodgeObj data = bas.ParseLodgeResponse(Save(prefill.StandardBusinessDocumentMessage, bas.PrefillResponseFileName), "Prefill Response", "Simpler");
+            Assert.Equal("2026-07-01", data.ctx.StartDate);
+            Assert.Equal("2150", data.paygi.PAYGI_CC_LiabilityAmount.Value);
+
+            var lodger = new SBRLodgeBAS(data.ctx.EntityId, data.ctx.StartDate, data.ctx.EndDate);
+            string prelodgeRequest = lodger.CreateLodgeRequest(bas.PrelodgeRequestFileName, "Prelodge Request", data);
+            var prelodge = new PreLodge02Client("PreLodge.02.Port").PreLodgeReport(new RequestPreLodgeReport { StandardBusinessDocumentMessage = Message("as.prelodge.request", prelodgeRequest) });
+            Assert.Contains("OK", OnlyEvent(prelodge.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
+
+            string lodgeRequest = lodger.CreateLodgeRequest(bas.LodgeRequestFileName, "Lodge Request", Declared(data));
+            ResponseLodgeReport lodge = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", lodgeRequest) });
+            Assert.Contains("OK", OnlyEvent(lodge.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
+            Assert.NotNull(lodge.NonRepudiation.ReceiptIdentifier);
+            LodgeObj receipt = bas.ParseLodgeResponse(Save(lodge.StandardBusinessDocumentMessage, bas.LodgeResponseFileName), "Lodge Response");
+            Assert.Equal("RCVD", receipt.rep.RepProcessStatus.Value);
+            Assert.True(receipt.rep.RepLodgementReceiptDatetime.bExist);
+
+            Assert.Equal("Lodged", List("Historical")["40012345682"].ProcessStatus);
+            Assert.Equal(new[] { "40012345693" }, List("Unlodged").Keys);
+
+            // Lodging the same statement again is refused.
+            lodge = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", lodgeRequest) });
+            Assert.Equal(MessageEventMaximumSeverityCodeType.Error, OnlyEvent(lodge.StandardBusinessDocumentMessage).MessageEventItemSeverityCode);
+        }
+
+        [Fact]
+        public void LodgeForAnAbnWithNoObligationIsAnsweredWithAnError()
+        {
+            string prefillRequest = new SBRPrefillBAS("abn", Abn, "2026-07-01", "2026-09-30").CreatePrefillRequest(bas.PrefillRequestFileName, "1", "40012345682");
+            var prefill = new PreFill02Client("PreFill.02.Port").PreFillReport(new RequestPreFillReport { StandardBusinessDocumentMessage = Message("as.prefill.request", prefillRequest) });
+            LodgeObj data = bas.ParseLodgeResponse(Save(prefill.StandardBusinessDocumentMessage, bas.PrefillResponseFileName), "Prefill Response", "Simpler");
+
+            string request = new SBRLodgeBAS("11111111111", data.ctx.StartDate, data.ctx.EndDate).CreateLodgeRequest(bas.LodgeRequestFileName, "Lodge Request", Declared(data));
+            ResponseLodgeReport reply = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", request) });
+
+            Assert.Equal(MessageEventMaximumSeverityCodeType.Error, reply.StandardBusinessDocumentMessage.StandardBusinessDocumentHeader.MessageEvent.MessageEventMaximumSeverityCode);
+            Assert.Equal("11111111111", OnlyEvent(reply.StandardBusinessDocumentMessage).Parameters[0].MessageEventItemParameterText);
+            Assert.Null(reply.NonRepudiation);
+            Assert.Null(reply.StandardBusinessDocumentMessage.StandardBusinessDocumentBody);
+        }
+    }
+}
