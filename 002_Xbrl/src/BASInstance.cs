@@ -885,8 +885,8 @@ namespace Xbrl
                 switch( element.Type )
                 {
                 case "stringItemType":
-                    // An empty string sets IsNil instead of storing an empty value.
-                    if( element.IsNillable && field.Value==null || field.Value.Equals(string.Empty) )
+                    // On a nillable element an empty string sets IsNil instead of storing an empty value.
+                    if( element.IsNillable && (field.Value==null || field.Value.Equals(string.Empty)) )
                         element.IsNil = true;
                     else
                         element.Value = field.Value;
@@ -896,7 +896,7 @@ namespace Xbrl
                     // UnitPure. Convert.ToDecimal uses the current culture, so the decimal
                     // separator it accepts follows the Windows regional settings.
                     element.Unit = UnitPure;
-                    if( element.IsNillable && field.Value==null || field.Value.Equals(string.Empty) )
+                    if( element.IsNillable && (field.Value==null || field.Value.Equals(string.Empty)) )
                         element.IsNil = true;
                     else
                     {
@@ -911,7 +911,7 @@ namespace Xbrl
                     element.Decimals     = null;
                     element.Precision    = "INF";
                     element.Unit         = UnitPure;
-                    if( element.IsNillable && field.Value==null || field.Value.Equals(string.Empty) )
+                    if( element.IsNillable && (field.Value==null || field.Value.Equals(string.Empty)) )
                         element.IsNil = true;
                     else
                         element.NumericValue = (decimal) Convert.ToInt32( field.Value );
@@ -920,7 +920,7 @@ namespace Xbrl
                     // Monetary values: precision is cleared and decimals set to 0, and this branch
                     // assigns no unit. Parsing again follows the current culture.
                     element.Precision    = null;
-                    if( element.IsNillable && field.Value==null || field.Value.Equals(string.Empty) )
+                    if( element.IsNillable && (field.Value==null || field.Value.Equals(string.Empty)) )
                         element.IsNil    = true;
                     else
                     {

@@ -394,11 +394,10 @@ namespace Xbrl
         /// code. Both sides are parsed as integers, so "001" in the file matches "1" in the
         /// prefill.
         /// </summary>
-        private bool ImportRP(XmlDocument xmlDoc, out string Msg)
+        private bool ImportRP(XmlDocument xmlDoc, ref string Msg)
         {
-            Msg = null;
             XmlNodeList Branch_list = xmlDoc.GetElementsByTagName("Branch");
-            if (Branch_list == null)
+            if (Branch_list.Count == 0)
             {
                 Msg += "RA File does not have Branch Code!";
                 return false;
@@ -433,9 +432,8 @@ namespace Xbrl
         /// withheld total from ITWSummary. A missing ITW section is an error, unlike the PAYG
         /// instalment reader, which only warns.
         /// </summary>
-        private bool ImportPAYGW(XmlDocument xmlDoc, out string Msg)
+        private bool ImportPAYGW(XmlDocument xmlDoc, ref string Msg)
         {
-            Msg = null;
             /*
              *	W1	TotalSalaryWagesPaymentsAmt	W1 Total salary, wages and other payments
              *	W2	TotalPaymentsWithholdingAmt	W2 Amount withheld from payments shown at W1
@@ -491,13 +489,13 @@ namespace Xbrl
             // The summary section is looked up separately from the detail section; its first
             // element's children are walked in the same way.
             ITW_list = xmlDoc.GetElementsByTagName("ITWSummary");
-            if (ITW_list != null)
+            if (ITW_list.Count > 0)
             {
                 node = ITW_list[0].FirstChild;
             }
             else
             {
-                Msg = "ERROR: GSTSummary node does not exist in RA data file";
+                Msg = "ERROR: ITWSummary node does not exist in RA data file";
                 return false;
             }
             for (; node != null; node = node.NextSibling)
@@ -524,9 +522,8 @@ namespace Xbrl
         /// amounts from ITISummary. When Option2 is set, the payable amount is finally recomputed
         /// from rate and income, so it replaces whatever the summary supplied.
         /// </summary>
-        private bool ImportPAYGI(XmlDocument xmlDoc, out string Msg)
+        private bool ImportPAYGI(XmlDocument xmlDoc, ref string Msg)
         {
-            Msg = null;
             /*
              * 	T1	PAYGInstalmentIncomeAmt	T1 PAYG instalment income
              * 	T2	PAYGCalculatedInstalmentIncomeAmt	T2 Calculated instalment income
@@ -633,7 +630,7 @@ namespace Xbrl
                 }
             }
             ITI_list = xmlDoc.GetElementsByTagName("ITISummary");
-            if (ITI_list != null)
+            if (ITI_list.Count > 0)
             {
                 node = ITI_list[0].FirstChild;
             }
@@ -684,9 +681,8 @@ namespace Xbrl
         /// skipped, a reporting option of "1" is kept as "1", and an option that prefill does not
         /// offer becomes an error.
         /// </summary>
-        private bool ImportGST(XmlDocument xmlDoc, out string Msg, string strBASType = "")
+        private bool ImportGST(XmlDocument xmlDoc, ref string Msg, string strBASType = "")
         {
-            Msg = null;
 
             bool isDefOpt3 = false;
 
@@ -900,7 +896,7 @@ namespace Xbrl
             }
 
             GST_list = xmlDoc.GetElementsByTagName("GSTSummary");
-            if (GST_list != null)
+            if (GST_list.Count > 0)
             {
                 node = GST_list[0].FirstChild;
             }
@@ -937,9 +933,8 @@ namespace Xbrl
         /// Reads the first FBTI element into the FBT instalment fields, then the payable and
         /// refundable amounts from FBTISummary. A missing FBTI element is an error.
         /// </summary>
-        private bool ImportFBT(XmlDocument xmlDoc, out string Msg)
+        private bool ImportFBT(XmlDocument xmlDoc, ref string Msg)
         {
-            Msg = null;
             /*	
          *		F1	FBTATOCalculatedInstalmentAmt	F1 ATO instalment amount
          *		F2	FBTEstimatedInstalmentAmt	F2 Estimated FBT for the year
@@ -999,13 +994,13 @@ namespace Xbrl
                 }
             }
             FBTI_list = xmlDoc.GetElementsByTagName("FBTISummary");
-            if (FBTI_list != null)
+            if (FBTI_list.Count > 0)
             {
                 node = FBTI_list[0].FirstChild;
             }
             else
             {
-                Msg = "ERROR: FBTSummary node does not exist in RA data file";
+                Msg = "ERROR: FBTISummary node does not exist in RA data file";
                 return false;
             }
             for (; node != null; node = node.NextSibling)
@@ -1039,8 +1034,8 @@ namespace Xbrl
         /// </summary>
         public Boolean ImportQB(string BasFile, out string Msg, string strBasType = "")
         {
-            // This prefix stays only for failures reported in this method itself; once a section
-            // reader runs, its out argument replaces Msg.
+            // This prefix stays only for failures reported in this method itself; Msg is cleared
+            // before the section readers run.
             Msg = "Error!" + Environment.NewLine;
             XmlDocument xmlDoc = new XmlDocument();
             try
@@ -1070,7 +1065,7 @@ namespace Xbrl
             }
 
             XmlNodeList ABN_list = xmlDoc.GetElementsByTagName("ABN");
-            if (ABN_list == null)
+            if (ABN_list.Count == 0)
             {
                 Msg += "RA File does not have ABN!";
                 return false;
@@ -1106,21 +1101,21 @@ namespace Xbrl
             {
                 // Branch checking always runs; the other sections run only when the lodgement has
                 // them, so a file section that prefill does not expect is never read.
-                if (!ImportRP(xmlDoc, out Msg))
+                Msg = null;
+                if (!ImportRP(xmlDoc, ref Msg))
                     return false;
-                // Each reader writes straight into Msg, so after a run the text is whatever the
-                // last reader set; a PAYGI warning survives only if no later reader runs.
+                // Each reader adds to Msg, so a PAYGI warning survives the later readers.
                 if (paygw.bExist == true)
-                    if (!ImportPAYGW(xmlDoc, out Msg))
+                    if (!ImportPAYGW(xmlDoc, ref Msg))
                         return false;
                 if (paygi.bExist == true)
-                    if (!ImportPAYGI(xmlDoc, out Msg))
+                    if (!ImportPAYGI(xmlDoc, ref Msg))
                         return false;
                 if (gst.bExist == true)
-                    if (!ImportGST(xmlDoc, out Msg, strBasType))
+                    if (!ImportGST(xmlDoc, ref Msg, strBasType))
                         return false;
                 if (fbt.bExist == true)
-                    if (!ImportFBT(xmlDoc, out Msg))
+                    if (!ImportFBT(xmlDoc, ref Msg))
                         return false;
 
             }
