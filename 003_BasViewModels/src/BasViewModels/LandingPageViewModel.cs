@@ -16,6 +16,7 @@ namespace BasViewModels
     using Helper.Common;
     using Sbr.Core.Client.Windows;
     using Sbr.Core.Client.Windows.SoftwareSubscriptionService;
+    using ValidationError = Sbr.Core.Client.Windows.SoftwareSubscriptionService.ValidationError;
 using Sbr.Core.Client.Windows.PelvetroData;
     using System;
     using System.Configuration;

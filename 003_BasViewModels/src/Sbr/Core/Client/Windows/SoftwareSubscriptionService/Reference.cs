@@ -187,13 +187,14 @@ namespace Sbr.Core.Client.Windows.SoftwareSubscriptionService {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SoftwareSubscriptionService.ISoftwareSubscriptionService")]
     public interface ISoftwareSubscriptionService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionIdRespon" +
             "se")]
         Sbr.Core.Client.Windows.SoftwareSubscriptionService.SoftwareSubscriptionResponse GetNewSoftwareSubscriptionId(Sbr.Core.Client.Windows.SoftwareSubscriptionService.SoftwareSubscriptionRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionIdRespon" +
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/GetNewSoftwareSubscriptionIdRespon" +
             "se")]
         System.IAsyncResult BeginGetNewSoftwareSubscriptionId(Sbr.Core.Client.Windows.SoftwareSubscriptionService.SoftwareSubscriptionRequest request, System.AsyncCallback callback, object asyncState);
         
@@ -202,7 +203,7 @@ namespace Sbr.Core.Client.Windows.SoftwareSubscriptionService {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareIdResponse")]
         Sbr.Core.Client.Windows.SoftwareSubscriptionService.ValidateSoftwareIdResponse ValidateSoftwareId(Sbr.Core.Client.Windows.SoftwareSubscriptionService.ValidateSoftwareIdRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareIdResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareId", ReplyAction="http://tempuri.org/ISoftwareSubscriptionService/ValidateSoftwareIdResponse")]
         System.IAsyncResult BeginValidateSoftwareId(Sbr.Core.Client.Windows.SoftwareSubscriptionService.ValidateSoftwareIdRequest request, System.AsyncCallback callback, object asyncState);
         
         Sbr.Core.Client.Windows.SoftwareSubscriptionService.ValidateSoftwareIdResponse EndValidateSoftwareId(System.IAsyncResult result);
