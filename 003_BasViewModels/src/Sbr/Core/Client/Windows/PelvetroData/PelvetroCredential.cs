@@ -283,7 +283,7 @@ namespace Sbr.Core.Client.Windows.PelvetroData
                 };
 
                 abrProperties.LoadFromDefaultPreferencesFile();
-                var loadLocalCredentialKeyStore = File.OpenRead(filePath);
+                var loadLocalCredentialKeyStore = System.IO.File.OpenRead(filePath);
                 using (loadLocalCredentialKeyStore)
                 {
                     abrKeyStore = new AbrKeyStore(loadLocalCredentialKeyStore, abrProperties);

@@ -1,3 +1,4 @@
+using Helper.Commands;
 using Sbr.Core.Services;
 using System;
 using System.Diagnostics;
@@ -137,7 +138,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 		{
 			try
 			{
-				string fileExt = FileName.Substring(FileName.IndexOf('.'));
+				string fileExt = FileName.Substring(FileName.LastIndexOf('.'));
 				string tempFileName = Path.GetTempPath() + Guid.NewGuid().ToString() + fileExt;
 				using (BinaryWriter bw = new BinaryWriter(System.IO.File.Create(tempFileName)))
 				{
@@ -173,7 +174,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 		{
 			Microsoft.Win32.SaveFileDialog saveAttachmentDialog = new Microsoft.Win32.SaveFileDialog();
 			saveAttachmentDialog.FileName = FileName;
-			saveAttachmentDialog.DefaultExt = FileName.Substring(FileName.IndexOf('.') + 1);
+			saveAttachmentDialog.DefaultExt = FileName.Substring(FileName.LastIndexOf('.') + 1);
 			saveAttachmentDialog.Filter = ContentType + " (." + saveAttachmentDialog.DefaultExt + ")|*." + saveAttachmentDialog.DefaultExt;
 
 			// Show save file dialog box

@@ -18,6 +18,7 @@ using System.Xml.XPath;
 using System.Linq;
 using System.Windows.Input;
 using System.Diagnostics;
+using Helper.Commands;
 using Views;
 using Sbr.Core.Client.Windows.Util;
 using Sbr.Core.Client.Windows.Properties;

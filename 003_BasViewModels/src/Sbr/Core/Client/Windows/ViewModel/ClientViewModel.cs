@@ -22,8 +22,9 @@ using System.ServiceModel.Description;
 using System.Windows;
 using System.Windows.Input;
 using System.Xml;
+using Helper.Commands;
 using Microsoft.Win32;
-using Sbr.Core.Forms;
+using Dradatix.Core.Forms;
 using Sbr.Core.Interactions;
 using Sbr.Core.Lodge;
 using Sbr.Core.List;
@@ -274,7 +275,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
                     doc.Load(dialog.FileName);
                     // Duplicates are not checked, so loading the same file twice adds two entries
                     // and both are sent.
-                    BusinessDocuments.Add(new BusinessDocumentViewModel(dialog.FileName, File.GetLastWriteTime(dialog.FileName), doc.DocumentElement));
+                    BusinessDocuments.Add(new BusinessDocumentViewModel(dialog.FileName, System.IO.File.GetLastWriteTime(dialog.FileName), doc.DocumentElement));
                 }
                 catch (System.Xml.XmlException ex)
                 {

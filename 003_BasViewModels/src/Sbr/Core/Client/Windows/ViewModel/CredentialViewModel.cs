@@ -18,7 +18,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
         {
             if (credential == null) throw new ArgumentNullException("credential");
             reckoncredential = credential;
-            if (credential.CredentialType != credential.CredentialType) throw new ArgumentException("credential");
+            if (credential.CredentialType != "U") throw new ArgumentException("credential");
 
             // DisplayName follows the pattern "given family of organisation with ABN: number" and
             // is formatted once, here at construction.

@@ -2,7 +2,7 @@
  * Wraps a form for display, building one read-only list of interaction view models from the form's
  * interactions when constructed and raising a change notice when selection changes.
  */
-using Sbr.Core.Forms;
+using Dradatix.Core.Forms;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Sbr.Core.Forms;
+using Dradatix.Core.Forms;
 using System;
 
 namespace Sbr.Core.Client.Windows.ViewModel

@@ -14,6 +14,7 @@ using System.Security;
 using System.Windows;
 using System.Windows.Input;
 using Abr.AuskeyManager.KeyStore;
+using Helper.Commands;
 using Microsoft.Win32;
 using Sbr.Core.Client.Windows.PelvetroData;
 using Views;
@@ -217,7 +218,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
         }
         /// <summary>
         /// Requires KeyStore to be set, since it reads its Properties and credentials. It builds
-        /// one CredentialViewModel per credential and assigns a new read-only list, so
+        /// one CredentialViewModel per user credential and assigns a new read-only list, so
         /// KeyStoreAliases raises a change even when the contents match.
         /// </summary>
         private void LoadKeystoreInformation()
@@ -228,10 +229,8 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
 
             KeyStoreName = KeyStore.Properties.UserKeyStorePath();
-            var _pelvetroCredential = new PelvetroCredential(null, _keyStore);
-
             KeyStoreAliases = new ReadOnlyCollection<CredentialViewModel>(
-                _keyStore.GetCredentials().Select(credential => new CredentialViewModel(_pelvetroCredential)).ToList());
+                _keyStore.GetCredentials().OfType<AbrUserCredential>().Select(credential => new CredentialViewModel(new PelvetroCredential(credential, _keyStore))).ToList());
         }
     }
 }
