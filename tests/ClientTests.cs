@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using Abr.AuskeyManager.KeyStore;
+using Dradatix.Core.Forms;
+using Sbr.Core.Client.Windows.PelvetroData;
+using Sbr.Core.Client.Windows.ViewModel;
+using Sbr.Core.Services.Requester;
+using Xunit;
+
+namespace Tests
+{
+    public class ClientTests
+    {
+        // The sample keystore of the Abr stand-in, copied to the output.
+        static readonly string SampleKeyStore = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "keystore.xml");
+
+        [Fact]
+        public void GetAbrKeyStoreLoadsEveryCredentialOfTheSampleKeystore()
+        {
+            AbrKeyStore store = PelvetroCredential.GetAbrKeyStore(SampleKeyStore);
+
+            Assert.NotNull(store);
+            Assert.Equal(new[] { "25999583278", "95471173493" }, store.GetCredentials().Select(c => c.Abn).OrderBy(a => a));
+            Assert.Equal(SampleKeyStore, PelvetroCredential.KeyStoreFileLocation);
+        }
+
+        [Fact]
+        public void GetAbrKeyStoreGivesNullForAMissingFile()
+        {
+            string missing = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "no-such-keystore.xml");
+
+            Assert.Null(PelvetroCredential.GetAbrKeyStore(missing));
+            Assert.Equal(missing, PelvetroCredential.KeyStoreFileLocation);
+        }
+
+        [Fact]
+        public void CredentialViewModelTakesOnlyUserCredentials()
+        {
+            var device = new PelvetroCredential(null, null) { CredentialType = "D" };
+
+            Assert.Throws<ArgumentException>(() => new CredentialViewModel(device));
+        }
+
+        [Fact]
+        public void AttachmentContentTypeComesFromTheLastExtensionOfTheFileName()
+        {
+            var pdf = new AttachmentViewModel(@"C:\docs\bas.2026.pdf", new byte[] { 1 });
+            var unknown = new AttachmentViewModel("notes.abc", new byte[] { 1 });
+
+            Assert.Equal("bas.2026.pdf", pdf.FileName);
+            Assert.Equal("application/pdf", pdf.ContentType);
+            Assert.Equal("application/octet-stream", unknown.ContentType);
+        }
+
+        [Fact]
+        public void ShippedFormCatalogueHoldsTheFourBasInteractionsWithTheirServices()
+        {
+            Form form;
+            using (var reader = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Forms", "BAS.form.xml")))
+                form = (Form)new XmlSerializer(typeof(Form)).Deserialize(reader);
+
+            var services = new FormViewModel(form).Interactions.ToDictionary(i => i.DisplayName, i => i.CoreService);
+            Assert.Equal("ATO Activity Statement", form.Name);
+            Assert.Equal(ServiceType.List, services["as.List"]);
+            Assert.Equal(ServiceType.PreFill, services["as.prefill"]);
+            Assert.Equal(ServiceType.PreLodge, services["as.prelodge"]);
+            Assert.Equal(ServiceType.Lodge, services["as.lodge"]);
+        }
+    }
+}
