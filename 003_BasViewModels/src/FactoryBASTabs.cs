@@ -133,7 +133,7 @@ public class FactoryBASTabs
 			TabName = "Report Details",
 			IForm = FactoryReportingDetails.Make(),
 			ViewTagId = ViewTag.ReportDetails,
-            UrlPage = new Uri("/Views/ReportDetails.xaml", UriKind.Relative)
+            UrlPage = new Uri("/Views/ReportView.xaml", UriKind.Relative)
 		};
         TabList.Add(_mTab);
 

@@ -101,7 +101,7 @@ namespace BasViewModels
 			if (_nav != null)
 				_nav.Navigated += new NavigatedEventHandler(OnNavigated);
 
-			_selectedPage = new Uri("/Views/BASList.xaml", UriKind.Relative);
+			_selectedPage = new Uri("/Views/BASListView.xaml", UriKind.Relative);
 			_nav.Navigate(_selectedPage);
 		}
 

@@ -535,7 +535,7 @@ namespace BasViewModels
             aDispatcher.BeginInvoke(
                new Action(() =>
                {
-                   _selectedPage = new Uri("/Views/AusKeyView.xaml", UriKind.Relative);
+                   _selectedPage = new Uri("/Views/AusKey.xaml", UriKind.Relative);
                    _navigationService.Navigate(_selectedPage);
                }), System.Windows.Threading.DispatcherPriority.Background);
         }

@@ -76,7 +76,7 @@ namespace Models
 								UrlPage = new Uri("/Views/RefundSummary.xaml", UriKind.Relative) },
             new PageFailed() { PageName = "Reporting Party Details",
                               TagId = ViewTag.ReportDetails,
-								UrlPage = new Uri("/Views/ReportDetails.xaml", UriKind.Relative) },
+								UrlPage = new Uri("/Views/ReportView.xaml", UriKind.Relative) },
 
 			new PageFailed() { PageName = "Reporting Party", 
                               TagId = ViewTag.Summary,

@@ -132,7 +132,7 @@ namespace Views
                                              "GovConnect Information", MessageBoxButton.OK, MessageBoxImage.Asterisk, MessageBoxResult.OK);
                             // Written only after the in-memory change succeeds, to the path
                             // PelvetroCredential holds.
-                            using (FileStream fs = File.OpenWrite(PelvetroCredential.KeyStoreFileLocation))
+                            using (FileStream fs = File.Create(PelvetroCredential.KeyStoreFileLocation))
                             {
                                 ksNew.Save(fs);
                             }

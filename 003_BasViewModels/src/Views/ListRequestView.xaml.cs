@@ -6,7 +6,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Windows.Controls;
 using BasViewModels.Factories;
 
 namespace Views

@@ -3,7 +3,6 @@
  * markup.
  */
 using System.Windows.Controls;
-using WpfTookit.Controls;
 
 namespace Views
 {

@@ -44,7 +44,7 @@ internal class FactoryBASList : IFactory
     {
         Make();
 
-            Views.BASList bas_list = sender as Views.BASList;
+            Views.BASListView bas_list = sender as Views.BASListView;
             bas_list.Loaded += new RoutedEventHandler(view_model.LoadedEvent);
 
             return view_model;
