@@ -12,7 +12,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using ValidEdit;
-using HelperUtility;
 using System.Windows.Threading;
 using System.ComponentModel.Design;
 using NumericBox;

@@ -9,7 +9,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Abr.Controller;
 using BasViewModels;
 using BasViewModels.Controller;
 using ValidEdit;

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using Common.Helper.Validation;
 using Models;
 using System.Windows.Annotations;
 

@@ -10,9 +10,7 @@ using System.Windows.Data;
 using System.Windows.Media.Animation;
 
 
-using BasViewModels.Core.YourAccountID;
 using BasViewModels.Factories;
-using BasViewModels.Core;
 
 namespace Views
 {

@@ -2,7 +2,6 @@
  * Code-behind for a page with two buttons, a list and a column of label and text box pairs; it
  * only builds the markup.
  */
-using GovConnectAS;
 using Helper.Common;
 using System.Windows.Controls;
 

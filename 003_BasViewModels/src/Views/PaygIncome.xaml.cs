@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using BasViewModels.Factories;
-using ValidationLib;
 using Helper.Commands;
 using BasViewModels.Controller;
 

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using Sbr.Core.Client.Windows.GuiBas;
 using Sbr.Core.Client.Windows.PelvetroData;
 using System.Security;
 namespace Views

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using Helper.Commands;
 using BasViewModels.Factories;
 using Helper.BASLog;
-using PelvetroSBRSending;
 using BasViewModels;
 using System.Windows.Controls.Primitives;
 

@@ -7,7 +7,6 @@ using Helper.Common;
 using System.Windows.Controls;
 using System.Security.Permissions;
 using System.Windows;
-using WpfTookit.Controls;
 
 namespace Views
 {

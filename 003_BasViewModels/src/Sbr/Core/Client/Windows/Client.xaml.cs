@@ -6,7 +6,6 @@
  */
 using Abr.AuskeyManager.KeyStore;
 using Sbr.Core.Client.Windows.ViewModel;
-using Sbr.Core.Client.Windows.GuiBas;
 using Sbr.Core.Services;
 using Sbr.Core.Util;
 using System.IO.Packaging;
@@ -22,7 +21,6 @@ using Xbrl;
 using ValidBAS.Validators;
 using BasViewModels;
 using Models;
-using Sbr.Reference;
 
 namespace Sbr.Core.Client.Windows
 {
