@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.ServiceModel;
 using Helper.Commands;
 using BasViewModels.Factories;
-using Helper.BASLog;
 using BasViewModels;
 using System.Windows.Controls.Primitives;
 
