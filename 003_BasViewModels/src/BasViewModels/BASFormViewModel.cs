@@ -132,6 +132,10 @@ namespace BasViewModels
             Mediator.Register(x => NewBASPrelodge(), ViewModelMessages.RxNewBASPrelodge);
             Mediator.Register(x => RxBASLodge(), ViewModelMessages.RxLoadLodgement);
             Mediator.Register(x => RxBASEnd(), ViewModelMessages.RxBASEnd);
+            // The names the prefill, prelodge result and lodge steps send for these same changes.
+            Mediator.Register(x => NewBASPrelodge(), ViewModelMessages.LodgementReset);
+            Mediator.Register(x => RxBASLodge(), ViewModelMessages.CanNavigateToMyAccount);
+            Mediator.Register(x => RxBASEnd(), ViewModelMessages.Saved);
             
         }
         /// <summary>
