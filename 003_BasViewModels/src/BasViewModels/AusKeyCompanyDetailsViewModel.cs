@@ -2,8 +2,8 @@
  * Backs the company details screen. LegalName, Abn and SoftwareID are filled once from
  * GetInformationFromRA, and the user then chooses reporting party or intermediary. Choosing either
  * option enables OK and puts the matching ABN, or an empty one, and an empty TFN into the shared
- * ListRequestViewModel. OK sets the ABN again from the choice and sends ToQaReminder or
- * ToImportBasFile depending on the QA app setting; Exit sends the Exit message.
+ * ListRequestViewModel. OK sets the ABN again from the choice and sends ShowConformanceTestPage or
+ * ShowListRequestPage depending on the QA app setting; Exit sends ExitCommand.
  */
 using System;
 using System.Windows;
@@ -283,14 +283,14 @@ namespace BasViewModels
             ListRequestModelFactory.ListRequestViewModel.Abn = _isReportingPartyChecked ? Abn : "";
 
             // A missing or unparsable QA setting leaves b false. Boolean.TryParse ignores case, so
-            // "True" leads to ToQaReminder while "yes" leads to ToImportBasFile.
+            // "True" leads to ShowConformanceTestPage while "yes" leads to ShowListRequestPage.
             Boolean.TryParse(ConfigurationManager.AppSettings["QA"], out b);
-            Mediator.NotifyColleagues(b ? ViewModelMessages.ToQaReminder : ViewModelMessages.ToImportBasFile, null);
+            Mediator.NotifyColleagues(b ? ViewModelMessages.ShowConformanceTestPage : ViewModelMessages.ShowListRequestPage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void ChangePassword()

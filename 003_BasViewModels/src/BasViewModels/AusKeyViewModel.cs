@@ -949,7 +949,7 @@ namespace BasViewModels
                 bool.TryParse(ConfigurationManager.AppSettings["QA"], out isSetQA);
                 // QA set to true in config routes to the QA list view, and otherwise to the filter
                 // select list view; a missing or unparsable value counts as false.
-                Mediator.NotifyColleagues((isSetQA) ? ViewModelMessages.ShowQaListView : ViewModelMessages.FilterSelectListView, null);
+                Mediator.NotifyColleagues((isSetQA) ? ViewModelMessages.ShowConformanceTestPage : ViewModelMessages.ShowListRequestPage, null);
 
                 // Type and party are saved only after navigation was requested. INT is written for
                 // anything but reporting party, and the UserCredential setter reads it back as
@@ -979,7 +979,7 @@ namespace BasViewModels
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.RequestExit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         /// <summary>

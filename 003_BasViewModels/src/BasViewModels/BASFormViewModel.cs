@@ -132,10 +132,6 @@ namespace BasViewModels
             Mediator.Register(x => NewBASPrelodge(), ViewModelMessages.RxNewBASPrelodge);
             Mediator.Register(x => RxBASLodge(), ViewModelMessages.RxLoadLodgement);
             Mediator.Register(x => RxBASEnd(), ViewModelMessages.RxBASEnd);
-            // The names the prefill, prelodge result and lodge steps send for these same changes.
-            Mediator.Register(x => NewBASPrelodge(), ViewModelMessages.LodgementReset);
-            Mediator.Register(x => RxBASLodge(), ViewModelMessages.CanNavigateToMyAccount);
-            Mediator.Register(x => RxBASEnd(), ViewModelMessages.Saved);
             
         }
         /// <summary>
@@ -455,8 +451,8 @@ namespace BasViewModels
 
         public void Logout()
         {
-            // Broadcasts TxLogout to the mediator's colleagues with a null payload.
-            Mediator.NotifyColleagues(ViewModelMessages.TxLogout, null);
+            // Broadcasts ExitCommand, whose logout dialog decides, to the mediator's colleagues with a null payload.
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         public ICommand LogoutCommand
@@ -752,14 +748,14 @@ namespace BasViewModels
         private IDictionary<string, FrameworkElement> _controls;
 
         /// <summary>
-        /// Sends TxPrelodge only when ParentController.Validate passes. Otherwise it moves the tab
+        /// Asks for the declaration page only when ParentController.Validate passes. Otherwise it moves the tab
         /// view to the index from FactoryBASTabs.GetErrorIndex, and -1 leaves the tab unchanged.
         /// </summary>
         public void SendPrelodge()
         {
             if (ParentController.Validate() == true)
             {
-                Mediator.NotifyColleagues(ViewModelMessages.TxPrelodge, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowDeclarationPage, null);
             }
             else
             {
@@ -771,13 +767,13 @@ namespace BasViewModels
 
 
         /// <summary>
-        /// Same flow as SendPrelodge, except a passing validation sends TxLodgement.
+        /// Same flow as SendPrelodge, except a passing validation sends ShowLodgeResponsePage.
         /// </summary>
         public void SendLodge()
         {
             if (ParentController.Validate() == true)
             {
-                Mediator.NotifyColleagues(ViewModelMessages.TxLodgement, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeResponsePage, null);
             }
             else
             {

@@ -4,7 +4,7 @@
  * is loaded once and cached. SelectCase makes one case current and shows the OK button. The
  * read-only properties mirror the selected case for binding. OK runs NextPage, which may redirect
  * the prefill and prelodge file paths, copies the case into the shared list-request and AusKey
- * view models, and then sends ListRequestLoad through the mediator; Exit sends the Exit message.
+ * view models, and then sends ShowListRequestPage through the mediator; Exit sends ExitCommand.
  */
 using System;
 using System.Collections.Generic;
@@ -178,12 +178,12 @@ namespace BasViewModels
             }
 
             // Sent last, so the list-request screen sees every value filled in above.
-            Mediator.NotifyColleagues(ViewModelMessages.ListRequestLoad, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowListRequestPage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void SelectCase(object testCase)

@@ -1,6 +1,6 @@
 /*
  * Collects the signatory's full name and a confirming tick, then writes a true-and-correct
- * declaration into the shared lodgement object before asking the mediator to show the BAS form.
+ * declaration into the shared lodgement object before asking the mediator for the prelodge.
  * When the tool is online and lodging by software ID, the constructor hides the software-ID
  * section and fills the shared AusKey view model's ABN and legal name from the RA information.
  * Each time the view loads, OnLoaded clears the tick and name, registers the navigation top bar
@@ -184,13 +184,13 @@ namespace BasViewModels
             declaration.DECL_SignatoryIdText.Value = Fullname;
         }
         /// <summary>
-        /// The declaration is written before the message, so the BAS form opens with it already
-        /// filled.
+        /// The declaration is written before the message, so the prelodge request is built with it
+        /// already filled.
         /// </summary>
         private void NextPage()
         {
             MakeDeclaration();
-            Mediator.NotifyColleagues(ViewModelMessages.MovetoBASForm,null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowPrelodgeResponsePage,null);
         }
         private void Exit()
         {

@@ -2,7 +2,7 @@
  * Drives the lodgment history response view: it exposes the shared navigation view model and its
  * own list response model, and turns the Ok and Exit buttons into mediator messages. Ok is enabled
  * only while ListResponse.IsOkVisible is true. When run, it marks the prefill request as coming
- * from history and then asks for the prefill step. Exit broadcasts Close. Both commands are built
+ * from history and then asks for the prefill step. Exit broadcasts ExitCommand. Both commands are built
  * on first access and cached.
  */
 using System.Windows.Input;
@@ -101,10 +101,10 @@ namespace BasViewModels
         /// </summary>
         void NextPage()
         {
-            // The flag is set before the message is sent, so whatever handles PrefillRequest can
+            // The flag is set before the message is sent, so whatever handles ShowPrefillRequestPage can
             // already see it.
             Factories.PrefillRequestModelFactory.PrefillRequestViewModel.IsFromHistory = true;
-            Mediator.NotifyColleagues(ViewModelMessages.PrefillRequest, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowPrefillRequestPage, null);
         }
         #endregion NextPage
 
@@ -114,7 +114,7 @@ namespace BasViewModels
         /// </summary>
         void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Close, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
         #endregion Exit
         #endregion Private

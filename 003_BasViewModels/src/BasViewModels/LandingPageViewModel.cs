@@ -541,8 +541,8 @@ using Sbr.Core.Client.Windows.PelvetroData;
         private void Exit()
         {
            // Shutdown is only requested by broadcast; the colleague registered for
-           // ShutDownRequested carries it out. The null argument carries no data.
-           Mediator.NotifyColleagues(ViewModelMessages.ShutDownRequested, null);
+           // ExitCommand carries it out. The null argument carries no data.
+           Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         /// <summary>
@@ -667,9 +667,9 @@ using Sbr.Core.Client.Windows.PelvetroData;
         /// </summary>
         public void Next()
         {
-            // Moves on to the schedules by broadcasting ShowSchedules. NextCommand calls this only
+            // Moves on to the credential and role page, the device one when lodging by software ID. NextCommand calls this only
             // while the box is ticked, but the method itself applies no such check.
-            Mediator.NotifyColleagues(ViewModelMessages.ShowSchedules, null);
+            Mediator.NotifyColleagues(PelvetroCredential.IsOnline() && PelvetroCredential.StartUpHostLodgingBySoftwareID ? ViewModelMessages.ShowAusKeyCompanyDetailsPage : ViewModelMessages.ShowAuskeyPage, null);
         }
 
         /// <summary>

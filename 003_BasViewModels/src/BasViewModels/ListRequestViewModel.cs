@@ -346,7 +346,7 @@ namespace BasViewModels
             // Sets the history flag directly without clearing the other kinds, so a later
             // ListRequestDocument asks for Historical, since that flag is tested first.
             _isHistoryRequest = true;
-            Mediator.NotifyColleagues(ViewModelMessages.NavigatePage, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowHistoryResponsePage, null);
         }
 
         private void NextPage()
@@ -449,12 +449,12 @@ namespace BasViewModels
 
             // A history request navigates to a page, while Unlodged and All requests ask for the
             // request to be displayed.
-            Mediator.NotifyColleagues(_isHistoryRequest ? ViewModelMessages.NavigatePage : ViewModelMessages.DisplayRequest, null);
+            Mediator.NotifyColleagues(_isHistoryRequest ? ViewModelMessages.ShowHistoryResponsePage : ViewModelMessages.ShowListResponsePage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.ApplicationExit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private static bool IsValidTAN(string tan)

@@ -210,12 +210,12 @@ namespace BasViewModels
 
         private void NextPage()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.ShowBasFormView, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.CloseApp, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void Validate()
@@ -231,7 +231,7 @@ namespace BasViewModels
 
         public void Prelodge()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Prelodge, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowPrelodgeResponsePage, null);
         }
 
         #region private methodss

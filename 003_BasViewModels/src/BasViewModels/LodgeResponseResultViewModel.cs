@@ -1,5 +1,5 @@
 /*
- * Backs the lodgement result page. Its OK and Exit commands only send NextPage or Exit through the
+ * Backs the lodgement result page. Its OK and Exit commands only send ShowLodgeRequestPage or ExitCommand through the
  * mediator, which leaves the actual page change to whatever listens. On load it registers the
  * navigation top bar and records the page as the toolbar's last visual. Document holds the
  * response text set by the caller; unlike IsNextVisible it raises no change notification, so a
@@ -73,12 +73,12 @@ namespace BasViewModels
 
         private void NextPage()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.NextPage, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         void DoParse()

@@ -330,33 +330,6 @@ namespace BasViewModels
             Mediator.Register(x => GotoAusKeyCompanyDetailsPage(), ViewModelMessages.ShowAusKeyCompanyDetailsPage);
             Mediator.Register(x => GotoLandingPage(), ViewModelMessages.ShowLandingPage);
             Mediator.Register(x => Exit(), ViewModelMessages.ExitCommand);
-            // The names the pages send, each joined to the page its sender asks for.
-            Mediator.Register(x => GotoLandingPage(), ViewModelMessages.ShowNoNetSoftwareSubscriptionID);
-            Mediator.Register(x => GotoLandingPage(), ViewModelMessages.SoftwareIDButtonClicked);
-            Mediator.Register(x => GotoLandingPage(), ViewModelMessages.AllowAuskeyAccess);
-            Mediator.Register(x => GotoLandingPage(), ViewModelMessages.LodgeNow);
-            Mediator.Register(x => GotoLandingPage(), ViewModelMessages.LoadAusKeyComplete);
-            // Lodging by software ID uses the device credential, so its role is chosen on the company details page.
-            Mediator.Register(x => { if (PelvetroCredential.IsOnline() && PelvetroCredential.StartUpHostLodgingBySoftwareID) GotoAusKeyCompanyDetailsPage(); else GotoAusKeyPage(); }, ViewModelMessages.ShowSchedules);
-            Mediator.Register(x => GotoListRequestPage(), ViewModelMessages.FilterSelectListView);
-            Mediator.Register(x => GotoListRequestPage(), ViewModelMessages.ToImportBasFile);
-            Mediator.Register(x => GotoListRequestPage(), ViewModelMessages.ListRequestLoad);
-            Mediator.Register(x => GotoConformanceTestPage(), ViewModelMessages.ShowQaListView);
-            Mediator.Register(x => GotoConformanceTestPage(), ViewModelMessages.ToQaReminder);
-            Mediator.Register(x => GotoListResponsePage(), ViewModelMessages.DisplayRequest);
-            Mediator.Register(x => GotoHistoryResponsePage(), ViewModelMessages.NavigatePage);
-            Mediator.Register(x => GotoPrefillRequestPage(), ViewModelMessages.PrefillRequest);
-            Mediator.Register(x => GotoPrefillResponsePage(), ViewModelMessages.NavToPrefillResponse);
-            Mediator.Register(x => GotoLodgeRequestPage(), ViewModelMessages.ShowActionsPage);
-            Mediator.Register(x => GotoLodgeRequestPage(), ViewModelMessages.ShowBasFormView);
-            Mediator.Register(x => GotoLodgeRequestPage(), ViewModelMessages.NavigateToMyAccount);
-            Mediator.Register(x => GotoLodgeRequestPage(), ViewModelMessages.NextPage);
-            Mediator.Register(x => GotoDeclarationPage(), ViewModelMessages.TxPrelodge);
-            Mediator.Register(x => GotoPrelodgeResponsePage(), ViewModelMessages.MovetoBASForm);
-            Mediator.Register(x => GotoPrelodgeResponsePage(), ViewModelMessages.Prelodge);
-            Mediator.Register(x => GotoLodgeResponsePage(), ViewModelMessages.TxLodgement);
-            foreach (var exit in new[] { ViewModelMessages.Exit, ViewModelMessages.CloseApp, ViewModelMessages.ApplicationExit, ViewModelMessages.QuitGovConnect, ViewModelMessages.ShutDownRequested, ViewModelMessages.RequestExit, ViewModelMessages.TxLogout, ViewModelMessages.Close, ViewModelMessages.CloseCurrentTabPage })
-                Mediator.Register(x => Exit(), exit);
         }
 
         /// <summary>
@@ -1637,9 +1610,9 @@ namespace BasViewModels
                     IsMessageSelected = true;
                     DisplayLodgeResponse(response);
 
-                    // Sends the Saved message for every lodge reply, before its outcome is
+                    // Sends RxBASEnd for every lodge reply, before its outcome is
                     // checked.
-                    Mediator.NotifyColleagues(ViewModelMessages.Saved, null);
+                    Mediator.NotifyColleagues(ViewModelMessages.RxBASEnd, null);
 
                     exit = true;
                     // The success screen appears only when the reply has no exceptions and no

@@ -352,12 +352,12 @@ namespace BasViewModels
         {
             // Moving on only sends a navigation message; this class never builds the request
             // document itself.
-            Mediator.NotifyColleagues(ViewModelMessages.NavToPrefillResponse, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowPrefillResponsePage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.CloseCurrentTabPage, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         public System.Windows.Visibility IsLodgeWithSoftwareID

@@ -123,15 +123,15 @@ namespace BasViewModels
         /// </summary>
         private void NextPage()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.ShowActionsPage, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
 
-            Mediator.NotifyColleagues(ViewModelMessages.LodgementReset, null);
+            Mediator.NotifyColleagues(ViewModelMessages.RxNewBASPrelodge, null);
 
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void DoParse()

@@ -104,10 +104,10 @@ using Sbr.Core.Client.Windows;
         /// </summary>
         private void NextPage() 
         {
-            // CanNavigateToMyAccount is broadcast before NavigateToMyAccount, so colleagues
+            // RxLoadLodgement is broadcast before ShowLodgeRequestPage, so colleagues
             // receive the two messages in that order, each with no data.
-            Mediator.NotifyColleagues(ViewModelMessages.CanNavigateToMyAccount, null);
-            Mediator.NotifyColleagues(ViewModelMessages.NavigateToMyAccount, null);
+            Mediator.NotifyColleagues(ViewModelMessages.RxLoadLodgement, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ using Sbr.Core.Client.Windows;
         /// </summary>
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.ShutDownRequested, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         /// <summary>

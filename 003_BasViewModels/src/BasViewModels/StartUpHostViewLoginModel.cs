@@ -4,7 +4,7 @@
  * key validates, it shows the password and change-password controls and saves the file path in
  * user settings. LoadAusKey searches fixed locations without asking the user, while ImportKeyStore
  * loads a file chosen in an open-file dialog. Both write _keyStore and _ausKeyFile, which Update
- * later reads to refresh the bound properties. Next only raises LoadAusKeyComplete through the
+ * later reads to refresh the bound properties. Next only raises ShowLandingPage through the
  * Mediator.
  */
 using System;
@@ -370,11 +370,11 @@ namespace BasViewModels
         #region Next Method
         /// <summary>
         /// Does nothing beyond the Mediator message, so what follows a completed login is decided
-        /// by whoever handles LoadAusKeyComplete.
+        /// by whoever handles ShowLandingPage.
         /// </summary>
         public void Next()
         {
-            Mediator.NotifyColleagues(Helper.Common.ViewModelMessages.LoadAusKeyComplete, null);
+            Mediator.NotifyColleagues(Helper.Common.ViewModelMessages.ShowLandingPage, null);
         }
         #endregion
 

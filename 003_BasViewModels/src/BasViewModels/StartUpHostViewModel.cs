@@ -108,12 +108,12 @@ namespace BasViewModels
         }
 
         /// <summary>
-        /// Leaves shutdown to whichever colleague handles QuitGovConnect; nothing is closed in this
+        /// Leaves shutdown to whichever colleague handles ExitCommand; nothing is closed in this
         /// class.
         /// </summary>
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.QuitGovConnect, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         #endregion
@@ -402,16 +402,16 @@ namespace BasViewModels
 			// Next button has been hit on startup screen
 			if (IsStartUpHostLodgingVisible == Visibility.Visible && StartUpHostLodgingBySoftwareID)
 			{
-                Mediator.NotifyColleagues(ViewModelMessages.SoftwareIDButtonClicked, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowLandingPage, null);
             }
             else if (IsStartUpHostLodgingVisible == Visibility.Visible && StartUpHostLodgingByAuskeyKey)
             {
-                Mediator.NotifyColleagues(ViewModelMessages.AllowAuskeyAccess, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowLandingPage, null);
             }
             else
             {
                 // Sent whenever the lodging panel is not visible, whatever mode is selected.
-                Mediator.NotifyColleagues(ViewModelMessages.LodgeNow, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowLandingPage, null);
             }
         }
 

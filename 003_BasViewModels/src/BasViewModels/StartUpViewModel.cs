@@ -321,7 +321,7 @@ namespace BasViewModels
                 return;
             }
 
-            Mediator.NotifyColleagues(ViewModelMessages.ShowNoNetSoftwareSubscriptionID,null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLandingPage,null);
         }
 
         public ICommand NavigateCommand
