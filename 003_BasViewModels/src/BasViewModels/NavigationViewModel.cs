@@ -1608,9 +1608,9 @@ namespace BasViewModels
                     IsMessageSelected = true;
                     DisplayLodgeResponse(response);
 
-                    // Sends the Saved message for every lodge reply, before its outcome is
+                    // Sends RxBASEnd for every lodge reply, before its outcome is
                     // checked.
-                    Mediator.NotifyColleagues(ViewModelMessages.Saved, null);
+                    Mediator.NotifyColleagues(ViewModelMessages.RxBASEnd, null);
 
                     exit = true;
                     // The success screen appears only when the reply has no exceptions and no
