@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Sbr.Core.Client.Windows.ViewModel;
 using System.Windows.Input;
+using Helper.Commands;
 
 namespace Sbr.Core.Client.Windows.UserControls
 {
