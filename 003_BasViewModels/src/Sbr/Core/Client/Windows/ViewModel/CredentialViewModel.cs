@@ -1,6 +1,6 @@
 /*
  * Wraps a credential record so it can appear in a selectable list. The constructor rejects null
- * and builds a one-line DisplayName. The read-only properties pass values straight through from
+ * and any credential that is not a user's ("U"), and builds a one-line DisplayName. The read-only properties pass values straight through from
  * the stored record, and IsSelected tracks the user's pick with change notification.
  */
 using Abr.AuskeyManager.KeyStore;
