@@ -1,7 +1,8 @@
 /*
  * Wraps a credential record so it can appear in a selectable list. The constructor rejects null
- * and any credential that is not a user's ("U"), and builds a one-line DisplayName. The read-only properties pass values straight through from
- * the stored record, and IsSelected tracks the user's pick with change notification.
+ * and any credential that is not a user's ("U"), and builds a one-line DisplayName. The read-only
+ * properties pass values straight through from the stored record, and IsSelected tracks the
+ * user's pick with change notification.
  */
 using Abr.AuskeyManager.KeyStore;
 using System;
