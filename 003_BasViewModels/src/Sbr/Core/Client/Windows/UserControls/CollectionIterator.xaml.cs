@@ -7,6 +7,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Sbr.Core.Client.Windows.ViewModel;
+using Helper.Commands;
 using System.Windows.Input;
 
 namespace Sbr.Core.Client.Windows.UserControls
