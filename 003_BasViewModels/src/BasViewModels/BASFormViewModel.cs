@@ -14,7 +14,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
-using Abr.MyAccount;
 using Helper.Commands;
 using Helper.Common;
 using Models;
@@ -23,14 +22,11 @@ using Xbrl;
 using Views;
 using System.IO;
 using Microsoft.Win32;
-using Forms_Metadata;
 using System.Configuration;
-using BasViewModels.Common;
 using ValidEdit;
 using BasViewModels.Controller;
 using ValidBAS.Validators;
 using BasViewModels.Factories;
-using static ValidEdit.FormatVerifier;
 using System.ComponentModel;
 
 namespace BasViewModels
@@ -451,8 +447,8 @@ namespace BasViewModels
 
         public void Logout()
         {
-            // Broadcasts TxLogout to the mediator's colleagues with a null payload.
-            Mediator.NotifyColleagues(ViewModelMessages.TxLogout, null);
+            // Broadcasts ExitCommand, whose logout dialog decides, to the mediator's colleagues with a null payload.
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         public ICommand LogoutCommand
@@ -519,7 +515,7 @@ namespace BasViewModels
                     }
                     // ImportQB reports success or failure and may fill sMessage with warning or
                     // error text for the boxes below.
-                    if (merge.ImportQB(path, ref sMessage, BASTypeImport))
+                    if (merge.ImportQB(path, out sMessage, BASTypeImport))
                     {
                         if (null != sMessage)
                         {
@@ -748,14 +744,14 @@ namespace BasViewModels
         private IDictionary<string, FrameworkElement> _controls;
 
         /// <summary>
-        /// Sends TxPrelodge only when ParentController.Validate passes. Otherwise it moves the tab
+        /// Asks for the declaration page only when ParentController.Validate passes. Otherwise it moves the tab
         /// view to the index from FactoryBASTabs.GetErrorIndex, and -1 leaves the tab unchanged.
         /// </summary>
         public void SendPrelodge()
         {
             if (ParentController.Validate() == true)
             {
-                Mediator.NotifyColleagues(ViewModelMessages.TxPrelodge, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowDeclarationPage, null);
             }
             else
             {
@@ -767,13 +763,13 @@ namespace BasViewModels
 
 
         /// <summary>
-        /// Same flow as SendPrelodge, except a passing validation sends TxLodgement.
+        /// Same flow as SendPrelodge, except a passing validation sends ShowLodgeResponsePage.
         /// </summary>
         public void SendLodge()
         {
             if (ParentController.Validate() == true)
             {
-                Mediator.NotifyColleagues(ViewModelMessages.TxLodgement, null);
+                Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeResponsePage, null);
             }
             else
             {

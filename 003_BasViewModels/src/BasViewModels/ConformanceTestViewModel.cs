@@ -4,7 +4,7 @@
  * is loaded once and cached. SelectCase makes one case current and shows the OK button. The
  * read-only properties mirror the selected case for binding. OK runs NextPage, which may redirect
  * the prefill and prelodge file paths, copies the case into the shared list-request and AusKey
- * view models, and then sends ListRequestLoad through the mediator; Exit sends the Exit message.
+ * view models, and then sends ShowListRequestPage through the mediator; Exit sends ExitCommand.
  */
 using System;
 using System.Collections.Generic;
@@ -19,7 +19,7 @@ using System.Xml.Linq;
 using Helper.Commands;
 using Helper.Common;
 
-using BasViewModels.Views;
+using Views;
 using BasViewModels.Factories;
 
 using Models;
@@ -178,12 +178,12 @@ namespace BasViewModels
             }
 
             // Sent last, so the list-request screen sees every value filled in above.
-            Mediator.NotifyColleagues(ViewModelMessages.ListRequestLoad, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowListRequestPage, null);
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void SelectCase(object testCase)
@@ -304,9 +304,8 @@ namespace BasViewModels
                 {
                     _abn = value;
                     ChooseCases();
-                    // Hides OK through the field directly, so no IsOkVisible change is raised;
-                    // SelectedTestCase keeps its previous value.
-                    _isOkVisible = false;
+                    // Hides OK; SelectedTestCase keeps its previous value.
+                    IsOkVisible = false;
                 }
             }
         }

@@ -25,8 +25,8 @@ using GuiBas;
 using Microsoft.Win32;
 using Models;
 using Sbr.Core.Client.Windows.ViewModel;
-using Sbr.Core.Client.Windows.Views;
-using Sbr.Core.Forms;
+using Views;
+using Dradatix.Core.Forms;
 using Sbr.Core.List;
 using Sbr.Core.Lodge;
 using Sbr.Core.PreFill;
@@ -42,7 +42,6 @@ using System.Configuration;
 using Xbrl;
 using System.Reflection;
 using System.Dynamic;
-using SBRBAS.Views;
 using ABR.SecurityTokenManager;
 using System.Xml;
 using System.IO;
@@ -1610,9 +1609,9 @@ namespace BasViewModels
                     IsMessageSelected = true;
                     DisplayLodgeResponse(response);
 
-                    // Sends the Saved message for every lodge reply, before its outcome is
+                    // Sends RxBASEnd for every lodge reply, before its outcome is
                     // checked.
-                    Mediator.NotifyColleagues(ViewModelMessages.Saved, null);
+                    Mediator.NotifyColleagues(ViewModelMessages.RxBASEnd, null);
 
                     exit = true;
                     // The success screen appears only when the reply has no exceptions and no

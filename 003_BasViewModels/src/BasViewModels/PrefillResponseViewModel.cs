@@ -6,11 +6,11 @@
  * defaults to "Simpler" and can be replaced from the current user's registry.
  */
 using System;
-using Helper;
+using Helper.Common;
 using Helper.Commands;
+using Xbrl;
 using Models;
 using System.Xml.Schema;
-using Helper.ExceptionHelper;
 using BasViewModels.Controller;
 using System.Windows;
 using BasViewModels.Factories;
@@ -123,15 +123,15 @@ namespace BasViewModels
         /// </summary>
         private void NextPage()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.ShowActionsPage, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
 
-            Mediator.NotifyColleagues(ViewModelMessages.LodgementReset, null);
+            Mediator.NotifyColleagues(ViewModelMessages.RxNewBASPrelodge, null);
 
         }
 
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.Exit, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ExitCommand, null);
         }
 
         private void DoParse()
