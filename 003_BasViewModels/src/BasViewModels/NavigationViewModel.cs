@@ -534,7 +534,7 @@ namespace BasViewModels
             aDispatcher.BeginInvoke(
                new Action(() =>
                {
-                   _selectedPage = new Uri("/Views/AusKeyView.xaml", UriKind.Relative);
+                   _selectedPage = new Uri("/Views/AusKey.xaml", UriKind.Relative);
                    _navigationService.Navigate(_selectedPage);
                }), System.Windows.Threading.DispatcherPriority.Background);
         }
@@ -1609,9 +1609,9 @@ namespace BasViewModels
                     IsMessageSelected = true;
                     DisplayLodgeResponse(response);
 
-                    // Sends the Saved message for every lodge reply, before its outcome is
+                    // Sends RxBASEnd for every lodge reply, before its outcome is
                     // checked.
-                    Mediator.NotifyColleagues(ViewModelMessages.Saved, null);
+                    Mediator.NotifyColleagues(ViewModelMessages.RxBASEnd, null);
 
                     exit = true;
                     // The success screen appears only when the reply has no exceptions and no

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.ServiceModel;
 using Helper.Commands;
 using BasViewModels.Factories;
-using Helper.BASLog;
-using PelvetroSBRSending;
 using BasViewModels;
 using System.Windows.Controls.Primitives;
 

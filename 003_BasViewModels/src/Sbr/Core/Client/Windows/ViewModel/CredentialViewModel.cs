@@ -1,7 +1,8 @@
 /*
  * Wraps a credential record so it can appear in a selectable list. The constructor rejects null
- * and builds a one-line DisplayName. The read-only properties pass values straight through from
- * the stored record, and IsSelected tracks the user's pick with change notification.
+ * and any credential that is not a user's ("U"), and builds a one-line DisplayName. The read-only
+ * properties pass values straight through from the stored record, and IsSelected tracks the
+ * user's pick with change notification.
  */
 using Abr.AuskeyManager.KeyStore;
 using System;
@@ -18,7 +19,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
         {
             if (credential == null) throw new ArgumentNullException("credential");
             reckoncredential = credential;
-            if (credential.CredentialType != credential.CredentialType) throw new ArgumentException("credential");
+            if (credential.CredentialType != "U") throw new ArgumentException("credential");
 
             // DisplayName follows the pattern "given family of organisation with ABN: number" and
             // is formatted once, here at construction.
