@@ -122,9 +122,6 @@ namespace UserControls
             binding.Source = this.DataContext;
             binding.Mode = BindingMode.OneWay;
             yesNoBox.SetBinding(YesNoBox.IsYesProperty, binding);
-            // The binding above has an explicit Source, so replacing DataContext here leaves it
-            // pointing at the previous data.
-            DataContext = this;
         }
 
 
