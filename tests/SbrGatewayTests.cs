@@ -17,6 +17,7 @@ namespace Tests
     /// Requests built by part 002 (SBRListBAS, SBRPrefillBAS, SBRLodgeBAS), wrapped and sent the way
     /// NavigationViewModel does, answered by the gateway stand-in and read back by BASInstance.
     /// </summary>
+    [Collection("SBR gateway")]
     public class SbrGatewayTests
     {
         private const string Abn = "95471173493";
