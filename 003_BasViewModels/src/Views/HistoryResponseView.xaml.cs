@@ -1,6 +1,7 @@
 /*
- * Code-behind for the history response page; it only loads the markup, and all data comes through
- * bindings to its view model resource.
+ * Code-behind for the history response page; it loads the markup and hands the entry list's
+ * selections to the list's ReportEntrySelected; all data comes through bindings to its view model
+ * resource.
  */
 using System.Windows.Controls;
 using System.Windows;
@@ -18,6 +19,8 @@ namespace Views
         public HistoryResponseView()
         {
             InitializeComponent();
+            // Choosing an entry runs the list's ReportEntrySelected, which records it and enables OK.
+            new GuiBas.SelectorSelectedCommandBehavior(requestList) { Command = ((BasViewModels.HistoryResponseViewModel)DataContext).ListResponse.ReportEntrySelected };
         }
     }
 }

@@ -16,6 +16,8 @@ namespace Views
         public ListResponseView()
         {
             InitializeComponent();
+            // Choosing an entry runs the list's ReportEntrySelected, which records it and enables OK.
+            new GuiBas.SelectorSelectedCommandBehavior(requestList) { Command = ((BasViewModels.ListResponseViewModel)DataContext).ListResponse.ReportEntrySelected };
         }
     }
 }
