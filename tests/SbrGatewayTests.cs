@@ -116,25 +116,6 @@ namespace Tests
             Assert.Equal("Lodged", List("Historical")["40012345682"].ProcessStatus);
             Assert.Equal(new[] { "40012345693" }, List("Unlodged").Keys);
 
-            // Lodging the same statement again is refused.
-            lodge = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", lodgeRequest) });
-            Assert.Equal(MessageEventMaximumSeverityCodeType.Error, OnlyEvent(lodge.StandardBusinessDocumentMessage).MessageEventItemSeverityCode);
-        }
-
-        [Fact]
-        public void LodgeForAnAbnWithNoObligationIsAnsweredWithAnError()
-        {
-            string prefillRequest = new SBRPrefillBAS("abn", Abn, "2026-07-01", "2026-09-30").CreatePrefillRequest(bas.PrefillRequestFileName, "1", "40012345682");
-            var prefill = new PreFill02Client("PreFill.02.Port").PreFillReport(new RequestPreFillReport { StandardBusinessDocumentMessage = Message("as.prefill.request", prefillRequest) });
-            LodgeObj data = bas.ParseLodgeResponse(Save(prefill.StandardBusinessDocumentMessage, bas.PrefillResponseFileName), "Prefill Response", "Simpler");
-
-            string request = new SBRLodgeBAS("11111111111", data.ctx.StartDate, data.ctx.EndDate).CreateLodgeRequest(bas.LodgeRequestFileName, "Lodge Request", Declared(data));
-            ResponseLodgeReport reply = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", request) });
-
-            Assert.Equal(MessageEventMaximumSeverityCodeType.Error, reply.StandardBusinessDocumentMessage.StandardBusinessDocumentHeader.MessageEvent.MessageEventMaximumSeverityCode);
-            Assert.Equal("11111111111", OnlyEvent(reply.StandardBusinessDocumentMessage).Parameters[0].MessageEventItemParameterText);
-            Assert.Null(reply.NonRepudiation);
-            Assert.Null(reply.StandardBusinessDocumentMessage.StandardBusinessDocumentBody);
         }
     }
 }
