@@ -2,7 +2,7 @@
  * Stand-in for the SBR core client library (not the original): the signing, schema-validation and
  * software-ID header behaviours and the token details they are built from. Nothing is signed or
  * validated here: the gateway is in-process and no message leaves the machine, so each behaviour
- * only keeps what it was given.
+ * does nothing.
  */
 using System;
 using System.ServiceModel.Channels;
@@ -28,14 +28,7 @@ namespace Sbr.Core.Signing
     {
         public SbrSigningMessageBehaviour(string assertion, string proofToken, bool isMtom)
         {
-            Assertion = assertion;
-            ProofToken = proofToken;
-            IsMtom = isMtom;
         }
-
-        public string Assertion { get; private set; }
-        public string ProofToken { get; private set; }
-        public bool IsMtom { get; private set; }
     }
 }
 
@@ -45,14 +38,7 @@ namespace Sbr.Core.Validation.Schema
     {
         public SchemaValidationBehavior(bool validateRequest, XmlSchemaSet schemas, XmlDictionaryReaderQuotas quotas)
         {
-            ValidateRequest = validateRequest;
-            Schemas = schemas;
-            Quotas = quotas;
         }
-
-        public bool ValidateRequest { get; private set; }
-        public XmlSchemaSet Schemas { get; private set; }
-        public XmlDictionaryReaderQuotas Quotas { get; private set; }
     }
 
     /// <summary>The message schemas; none ship with the stand-in, so the set is empty.</summary>
@@ -77,21 +63,16 @@ namespace Sbr.Core.Security
         {
             Assertion = assertion;
             ProofToken = proofToken;
-            Expires = expires;
         }
 
         public string Assertion { get; private set; }
         public string ProofToken { get; private set; }
-        public DateTime Expires { get; private set; }
     }
 
     public class SecurityHeaderBehavior : Sbr.Core.Services.PassiveEndpointBehavior
     {
         public SecurityHeaderBehavior(string softwareId)
         {
-            SoftwareId = softwareId;
         }
-
-        public string SoftwareId { get; private set; }
     }
 }
