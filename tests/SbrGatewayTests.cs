@@ -108,7 +108,6 @@ namespace Tests
             string lodgeRequest = lodger.CreateLodgeRequest(bas.LodgeRequestFileName, "Lodge Request", Declared(data));
             ResponseLodgeReport lodge = new Lodge02Client("Lodge.02.Port").LodgeReport(new RequestLodgeReport { StandardBusinessDocumentMessage = Message("as.lodge.request", lodgeRequest) });
             Assert.Contains("OK", OnlyEvent(lodge.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
-            Assert.NotNull(lodge.NonRepudiation.ReceiptIdentifier);
             LodgeObj receipt = bas.ParseLodgeResponse(Save(lodge.StandardBusinessDocumentMessage, bas.LodgeResponseFileName), "Lodge Response");
             Assert.Equal("RCVD", receipt.rep.RepProcessStatus.Value);
             Assert.True(receipt.rep.RepLodgementReceiptDatetime.bExist);

@@ -11,10 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Security.Cryptography;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.Text;
 using System.Xml;
 using Au.Gov.Sbr.Xbrl.Document;
 using Au.Gov.Sbr.Xbrl.Error;
@@ -179,16 +177,7 @@ namespace Sbr.Core.Services.Responder
             o.ReceiptId = Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
             o.ReceiptDatetime = received.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture);
             Store.Save(o);
-            string instanceXml = request.StandardBusinessDocumentBody.BusinessDocumentInstances[0].BusinessDocumentInstanceText.OuterXml;
-            using (SHA256 sha = SHA256.Create())
-            {
-                receipt = new NonRepudiationType
-                {
-                    ReceiptIdentifier = o.ReceiptId,
-                    InstanceDigest = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(instanceXml))),
-                    ReceivedDatetime = received
-                };
-            }
+            receipt = new NonRepudiationType();
 
             var answer = new ResponseInstance("Lodge Response");
             SBRContext ctx = answer.Context("RP", o, "RP");

@@ -147,11 +147,8 @@ namespace Sbr.Core.Services
         public byte[] Value { get; set; }
     }
 
-    /// <summary>The gateway's proof of what it received: a digest of the lodged instance and when.</summary>
+    /// <summary>The gateway's proof of what it received; the program only passes it on.</summary>
     public class NonRepudiationType
     {
-        public string ReceiptIdentifier { get; set; }
-        public string InstanceDigest { get; set; }
-        public DateTime ReceivedDatetime { get; set; }
     }
 }
