@@ -19,9 +19,9 @@ namespace Au.Gov.Sbr.Xbrl.Session
         private static Catalogue catalogue;
 
         public static IDictionary<ConfigurationProperty, string> ConfigurationProperties { get; set; } = new Dictionary<ConfigurationProperty, string>();
-        public static IDictionary<string, string> RemoteURIMap { get; private set; } = new Dictionary<string, string>();
-        public static string TraceFile { get; private set; }
-        public static TraceLevel TracingLevel { get; private set; } = TraceLevel.WARN;
+        private static IDictionary<string, string> RemoteURIMap { get; set; } = new Dictionary<string, string>();
+        private static string TraceFile { get; set; }
+        private static TraceLevel TracingLevel { get; set; } = TraceLevel.WARN;
 
         public static void SetRemoteURIMap(IDictionary<string, string> map) { RemoteURIMap = map; }
 
