@@ -72,6 +72,7 @@ namespace Tests
         [Fact]
         public void ListRequestIsSentThroughTheCatalogueInteractionAndTheSavedReplyParsesToTheObligations()
         {
+            SbrGatewayTests.FreshData();
             BASInstance bas = BASInstance.Instance;
             // The form and interaction SendListRequest selects, from the program's catalogue.
             Form form;

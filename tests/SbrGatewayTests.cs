@@ -23,9 +23,11 @@ namespace Tests
         private const string Abn = "95471173493";
         private readonly BASInstance bas = BASInstance.Instance;
 
-        public SbrGatewayTests()
+        public SbrGatewayTests() { FreshData(); }
+
+        /// <summary>A fresh copy of the sample obligations (tests/App.config: SbrGatewayDataDir).</summary>
+        internal static void FreshData()
         {
-            // A fresh copy of the sample obligations for each test (tests/App.config: SbrGatewayDataDir).
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SbrGatewayTest");
             if (Directory.Exists(data)) Directory.Delete(data, true);
             Directory.CreateDirectory(data);
