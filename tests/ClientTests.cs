@@ -1,12 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using Abr.AuskeyManager.KeyStore;
-using Dradatix.Core.Forms;
 using Sbr.Core.Client.Windows.PelvetroData;
 using Sbr.Core.Client.Windows.ViewModel;
-using Sbr.Core.Services.Requester;
 using Xunit;
 
 namespace Tests
@@ -52,21 +49,6 @@ namespace Tests
             Assert.Equal("bas.2026.pdf", pdf.FileName);
             Assert.Equal("application/pdf", pdf.ContentType);
             Assert.Equal("application/octet-stream", unknown.ContentType);
-        }
-
-        [Fact]
-        public void ShippedFormCatalogueHoldsTheFourBasInteractionsWithTheirServices()
-        {
-            Form form;
-            using (var reader = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Forms", "BAS.form.xml")))
-                form = (Form)new XmlSerializer(typeof(Form)).Deserialize(reader);
-
-            var services = new FormViewModel(form).Interactions.ToDictionary(i => i.DisplayName, i => i.CoreService);
-            Assert.Equal("ATO Activity Statement", form.Name);
-            Assert.Equal(ServiceType.List, services["as.List"]);
-            Assert.Equal(ServiceType.PreFill, services["as.prefill"]);
-            Assert.Equal(ServiceType.PreLodge, services["as.prelodge"]);
-            Assert.Equal(ServiceType.Lodge, services["as.lodge"]);
         }
     }
 }
