@@ -9,6 +9,7 @@ using Xunit;
 namespace Tests
 {
     // Part 002 (Xbrl) through its own classes, on the SBR XBRL stand-in (stubs/SbrXbrl).
+    [Collection("SBR gateway")]
     public class XbrlTests
     {
         const string Abn = "12345678901", Start = "2024-07-01", End = "2024-09-30";
