@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using Sbr.Core.Client.Windows.ViewModel;
 using Helper.Commands;
 using System.Windows.Input;
-using Helper.Commands;
 
 namespace Sbr.Core.Client.Windows.UserControls
 {
