@@ -1,7 +1,7 @@
 /*
  * Code-behind for the history response page; it loads the markup and hands the entry list's
- * selections to the list's ReportEntrySelected; all data comes through bindings to its view model
- * resource.
+ * selections to the list's ReportEntrySelected; all data comes through bindings to the view model
+ * its factory gives it.
  */
 using System.Windows.Controls;
 using System.Windows;
