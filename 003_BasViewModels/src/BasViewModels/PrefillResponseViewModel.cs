@@ -6,6 +6,7 @@
  * defaults to "Simpler" and can be replaced from the current user's registry.
  */
 using System;
+using Helper;
 using Helper.Common;
 using Helper.Commands;
 using Xbrl;

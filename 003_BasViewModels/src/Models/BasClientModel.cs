@@ -34,6 +34,7 @@ using Sbr.Windows.Client.Util;
 using System.IO;
 using File = System.IO.File;
 using GuiBas;
+using Helper;
 using Helper.Commands;
 using Microsoft.Win32;
 using Xbrl;
