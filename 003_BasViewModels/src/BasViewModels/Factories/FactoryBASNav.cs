@@ -1,11 +1,9 @@
 /*
  * Supplies one shared BASNavViewModel to every navigation bar, created on first use.
  */
-using System.Windows;
-
 namespace BasViewModels.Factories
 {
-    internal class FactoryBASNav : Helper.Factory.IFactory
+    internal class FactoryBASNav
     {
         static public BASNavViewModel view_model = null;
 
@@ -13,11 +11,6 @@ namespace BasViewModels.Factories
         {
             if (view_model == null) view_model = new BASNavViewModel();
             return view_model;
-        }
-
-        public object CreateViewModel(DependencyObject sender)
-        {
-            return Make();
         }
     }
 }
