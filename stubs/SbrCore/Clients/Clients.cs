@@ -1,8 +1,8 @@
 /*
  * Stand-in for the SBR core client library (not the original): the four gateway clients and their
  * request and response messages. A client is made from an endpoint configuration name ("List.02.Port",
- * with ".Mtom" for the MTOM encoding); no network is used: each call is answered by the in-process
- * gateway in Sbr.Core.Services.Responder.
+ * "List.02.Port.Mtom", ...) of the program's config; no network is used: each call is answered by the
+ * in-process gateway in Sbr.Core.Services.Responder.
  */
 using System.ServiceModel;
 using Sbr.Core.Services;

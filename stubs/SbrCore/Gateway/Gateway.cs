@@ -13,6 +13,8 @@ using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Configuration;
+using System.Configuration;
 using System.Xml;
 using Au.Gov.Sbr.Xbrl.Document;
 using Au.Gov.Sbr.Xbrl.Error;
@@ -64,10 +66,14 @@ namespace Sbr.Core.Services.Responder
             return binding;
         }
 
-        /// <summary>An in-process address for the endpoint name; nothing listens on it.</summary>
+        /// <summary>The address that the program's config gives the endpoint name; nothing listens on it.</summary>
         public static EndpointAddress Address(string endpointConfigurationName)
         {
-            return new EndpointAddress("http://localhost/sbr/" + endpointConfigurationName);
+            var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
+            foreach (ChannelEndpointElement endpoint in client.Endpoints)
+                if (endpoint.Name == endpointConfigurationName)
+                    return new EndpointAddress(endpoint.Address);
+            throw new InvalidOperationException("No endpoint named '" + endpointConfigurationName + "' in the config.");
         }
 
         private ObligationStore Store
