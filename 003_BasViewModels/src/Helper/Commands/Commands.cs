@@ -43,57 +43,19 @@ namespace Helper.Commands
         }
     }
 
-    public class DelegateCommand : ICommand
+    public class DelegateCommand : RelayCommand
     {
-        private readonly Action _execute;
-
         public DelegateCommand(Action execute)
+            : base(execute == null ? null : new Action<object>(parameter => execute()))
         {
-            if (execute == null) throw new ArgumentNullException("execute");
-            _execute = execute;
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public void Execute(object parameter)
-        {
-            _execute();
         }
     }
 
-    public class DelegateCommand<T> : ICommand
+    public class DelegateCommand<T> : RelayCommand
     {
-        private readonly Action<T> _execute;
-
         public DelegateCommand(Action<T> execute)
+            : base(execute == null ? null : new Action<object>(parameter => execute((T)parameter)))
         {
-            if (execute == null) throw new ArgumentNullException("execute");
-            _execute = execute;
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public void Execute(object parameter)
-        {
-            _execute((T)parameter);
         }
     }
 
