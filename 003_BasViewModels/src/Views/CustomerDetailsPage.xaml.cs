@@ -1,8 +1,9 @@
 /*
  * Code-behind for the customer details page. On load it hands itself to the shared verification
  * view model, when one exists, so that view model holds a reference to this page. The page exposes
- * the entered PIN through Pin and switches the mouse cursor with ChangeToWait and ChangeToNormal.
- * The hyperlink shows an information box about the PIN.
+ * the entered PIN through Pin, hands it to the view model's Pin as it is typed, and switches the
+ * mouse cursor with ChangeToWait and ChangeToNormal. The hyperlink shows an information box about
+ * the PIN.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -33,6 +34,11 @@ namespace Views
         {
             // Reads the password box's text at the time of the call.
             return pin.Password;
+        }
+
+        private void pin_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ((BasViewModels.VerificationViewModel)DataContext).Pin = Pin();
         }
 
         private void Page_Loaded(object sender, RoutedEventArgs e)
