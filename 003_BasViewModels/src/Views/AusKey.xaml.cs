@@ -1,7 +1,7 @@
 /*
  * Code-behind for the credential selection page. It wires events on the credential combo box and
- * passes the radio button choices for party and form type to the shared view model from
- * AusKeyModelFactory.
+ * passes the credential chosen in it and the radio button choices for party and form type to the
+ * shared view model from AusKeyModelFactory.
  */
 using System;
 using System.Windows;
@@ -23,8 +23,8 @@ namespace Views
         {
             InitializeComponent();
 
-            // Of the four handlers wired here, only SourceUpdated does anything; the drop-down and
-            // selection handlers are empty.
+            // Of the four handlers wired here, SourceUpdated and SelectionChanged do something; the
+            // drop-down handlers are empty.
             this.CredentialComboBox.SourceUpdated +=
                 new EventHandler<DataTransferEventArgs>(CredentialComboBox_SourceUpdated);
             this.CredentialComboBox.SelectionChanged +=
@@ -47,7 +47,7 @@ namespace Views
 
         void CredentialComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            
+            AusKeyModelFactory.AusKeyViewModel.SelectedCommand.Execute(CredentialComboBox.SelectedItem);
         }
 
         /// <summary>
