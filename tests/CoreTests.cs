@@ -47,20 +47,21 @@ namespace Tests
             return vm;
         }
 
-        // A reason list standing at a position (0 is the empty reason).
-        internal static ICollectionView At(int position)
+        // A reason list standing at a position (0 is the empty reason), or a list standing at an item.
+        internal static ICollectionView At(int position, object current = null)
         {
-            return (ICollectionView)new Position(position).GetTransparentProxy();
+            return (ICollectionView)new Position(position, current).GetTransparentProxy();
         }
 
         class Position : RealProxy
         {
             readonly int _position;
-            public Position(int position) : base(typeof(ICollectionView)) { _position = position; }
+            readonly object _current;
+            public Position(int position, object current) : base(typeof(ICollectionView)) { _position = position; _current = current; }
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
-                return new ReturnMessage(call.MethodName == "get_CurrentPosition" ? (object)_position : null, null, 0, call.LogicalCallContext, call);
+                return new ReturnMessage(call.MethodName == "get_CurrentPosition" ? (object)_position : call.MethodName == "get_CurrentItem" ? _current : null, null, 0, call.LogicalCallContext, call);
             }
         }
 
@@ -190,6 +191,25 @@ namespace Tests
             Assert.Empty(gst.Calls);
             Assert.False(tabs[0].HasError || tabs[3].HasError);
             Assert.True(tabs[1].HasError);
+        }
+
+        [Fact]
+        public void ErrorsTabShowsTheFirstFailedPageAndItsValidateChecksTheForm()
+        {
+            var errors = new BASErrorsViewModel();
+            var failed = new PageFailed { PageName = "FBT" };
+            errors.ErrorPages = Core.At(0, failed);
+            Assert.Same(failed, errors.BadPage);
+
+            Core.Lodge().fbt.bExist = true;
+            var fbt = new Form();
+            FactoryBASTabs.TabList = new List<TabProxy> { new TabProxy { ViewTagId = ViewTag.Fbt, IForm = fbt }, new TabProxy { ViewTagId = ViewTag.BASErrors } };
+            FactoryBASTabs.EvalList = null;
+            FactoryBASErrors.view_model = errors;
+            try { errors.ValidateCommand.Execute(null); }
+            // Under Mono there is no WPF for the errors page view built after the forms were checked.
+            catch (FileNotFoundException e) when (e.Message.Contains("PresentationFramework")) { }
+            Assert.Contains("Validate", fbt.Calls);
         }
     }
 }

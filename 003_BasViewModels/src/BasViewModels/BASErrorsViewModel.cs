@@ -2,7 +2,8 @@
  * Backs the error list page. ErrorPages is a view of failed pages and BadPage is the one shown,
  * kept in step with the view's current item. Loading the page raises an ErrorPages change so
  * bindings re-read it, then reports the form as loaded to the parent controller with a null
- * argument. Validate, Save and BASChanged do nothing.
+ * argument. Validate validates the form through the parent controller; Save and BASChanged do
+ * nothing.
  */
 using System;
 using System.ComponentModel;
@@ -50,7 +51,7 @@ namespace BasViewModels
 
 		public void Validate()
 		{
-
+            Controller.ParentController.Validate();
 		}
 
         public PageFailed _badPage;
@@ -66,6 +67,7 @@ namespace BasViewModels
                 if (_errorPages != null) _errorPages.CurrentChanged -= ErrorPages_CurrentChanged;
                 _errorPages = value;
                 if (_errorPages != null) _errorPages.CurrentChanged += ErrorPages_CurrentChanged;
+                BadPage = _errorPages == null ? null : _errorPages.CurrentItem as PageFailed;
                 OnPropertyChanged("ErrorPages");
             }
         }
