@@ -4,8 +4,8 @@
  * When the tool is online and lodging by software ID, the constructor hides the software-ID
  * section and fills the shared AusKey view model's ABN and legal name from the RA information.
  * Each time the view loads, OnLoaded clears the tick and name, registers the navigation top bar
- * and records the view as the toolbar's last visual. Exit sends the mediator to the version and
- * settings screen instead.
+ * and records the view as the toolbar's last visual. Exit takes the user back to the BAS form
+ * instead.
  */
 #region Using directives
 
@@ -194,7 +194,7 @@ namespace BasViewModels
         }
         private void Exit()
         {
-            Mediator.NotifyColleagues(ViewModelMessages.MoveToVersionAndSetting, null);
+            Mediator.NotifyColleagues(ViewModelMessages.ShowLodgeRequestPage, null);
         }
         #endregion Private methods
     }
