@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Abr.AuskeyManager.KeyStore;
 using Sbr.Core.Client.Windows.PelvetroData;
 using Sbr.Core.Client.Windows.ViewModel;
@@ -38,6 +39,31 @@ namespace Tests
             var device = new PelvetroCredential(null, null) { CredentialType = "D" };
 
             Assert.Throws<ArgumentException>(() => new CredentialViewModel(device));
+        }
+
+        [Fact]
+        public void PasswordSetOnTheAusKeyViewModelOpensTheCredentialsKey()
+        {
+            var ausKey = new BasViewModels.AusKeyViewModel { KeyStore = PelvetroCredential.GetAbrKeyStore(SampleKeyStore) };
+            ausKey.LoadKeystoreInformation();
+            // Choosing through UserCredential also updates the list request page, which needs WPF, so the credential is set on its field.
+            typeof(BasViewModels.AusKeyViewModel).GetField("_userCredential", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ausKey, ausKey.CredentialCollection[0]);
+
+            ausKey.Password = "wrong";
+            Assert.ThrowsAny<Exception>(() => ausKey.PrivateKey);
+            ausKey.Password = "Sample123";
+            Assert.True(ausKey.PrivateKey.HasPrivateKey);
+        }
+
+        [Fact]
+        public void AboutBoxFindsTheProgramsTitleProductAndVersion()
+        {
+            // AboutViewModel reads these from the program's assembly (the entry assembly when the program runs).
+            Assembly program = typeof(BasViewModels.AboutViewModel).Assembly;
+
+            Assert.Equal("GovConnectAS", program.GetCustomAttribute<AssemblyTitleAttribute>().Title);
+            Assert.Equal("GovConnect", program.GetCustomAttribute<AssemblyProductAttribute>().Product);
+            Assert.Equal("Version 1.0.0.0", "Version " + program.GetName().Version);
         }
 
         [Fact]

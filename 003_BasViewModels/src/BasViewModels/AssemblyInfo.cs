@@ -1,6 +1,11 @@
 /*
- * Lets the test project reach the program's internal classes.
+ * Lets the test project reach the program's internal classes, and names the program for the
+ * About box (AboutViewModel reads the title, product and version).
  */
+using System.Reflection;
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Tests")]
+[assembly: AssemblyTitle("GovConnectAS")]
+[assembly: AssemblyProduct("GovConnect")]
+[assembly: AssemblyVersion("1.0.0.0")]
