@@ -2,8 +2,7 @@
  * Backs the lodgement result page. Its OK and Exit commands only send ShowLodgeRequestPage or ExitCommand through the
  * mediator, which leaves the actual page change to whatever listens. On load it registers the
  * navigation top bar and records the page as the toolbar's last visual. Document holds the
- * response text set by the caller; unlike IsNextVisible it raises no change notification, so a
- * binding sees only the value present when it first reads.
+ * text of the saved lodge response, which DisplayLodgeResponse sets when the reply arrives.
  */
 using Helper;
 using Helper.Commands;
@@ -67,6 +66,7 @@ namespace BasViewModels
                 if (_document != value)
                 {
                     _document = value;
+                    OnPropertyChanged("Document");
                 }
             }
         }

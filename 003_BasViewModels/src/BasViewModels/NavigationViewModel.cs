@@ -1719,7 +1719,7 @@ namespace BasViewModels
 
         /// <summary>
         /// Saves the returned lodge document and hands it to the lodge request view model, which
-        /// then shows the response file as its document.
+        /// then shows the response file as its document; the lodge result page shows its text.
         /// </summary>
         private static void DisplayLodgeResponse(ResponseViewModel responseModel)
         {
@@ -1733,6 +1733,7 @@ namespace BasViewModels
                 businessDocument.SaveBusinessDocumentToFile(fileName);
                 var viewmodel = LodgeRequestModelFactory.LodgeRequestViewModel;
                 viewmodel.Document = fileName;
+                LodgeResponseResultModelFactory.LodgeResponseResultViewModel.Document = System.IO.File.ReadAllText(fileName);
                 // Next is shown only when FactoryLodgeObj.Data is not null; EndRequest may change
                 // this again afterwards.
                 LodgeResponseResultModelFactory.LodgeResponseResultViewModel.IsNextVisible = FactoryLodgeObj.Data == null ? false : true;
