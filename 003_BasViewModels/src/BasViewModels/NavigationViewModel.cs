@@ -412,18 +412,20 @@ namespace BasViewModels
 
             if (isSavedLodge)
             {
+                // The intermediary details, as ListRequestDocument makes them on the connected path.
+                IntermediaryModelFactory.IntermediaryViewModel.UpdateData();
                 //Load Prefill
                 var prefillFileName = basInstance.PrefillResponseFileName;
-                // The disconnected path roots the prefill file at the SdkXbrlApiInstancesDir app
-                // setting, whereas DisplayPrefillResponse writes it under basInstance.InstanceDir.
-                var SdkXbrlApiInstancesDir = ConfigurationManager.AppSettings["SdkXbrlApiInstancesDir"];
-                var fileName = Path.Combine(SdkXbrlApiInstancesDir, prefillFileName);
+                // The SdkXbrlApiInstancesDir folder; a relative one (the shipped value is empty) is
+                // taken from basInstance.InstanceDir, where DisplayPrefillResponse saves the file.
+                var SdkXbrlApiInstancesDir = ConfigurationManager.AppSettings["SdkXbrlApiInstancesDir"] ?? "";
+                var fileName = Path.Combine(basInstance.InstanceDir, SdkXbrlApiInstancesDir, prefillFileName);
                 var viewmodel = LodgeRequestModelFactory.LodgeRequestViewModel;
                 viewmodel.Document = fileName;
 
-                _selectedPage = new Uri("/Views/BASFormView.xaml", UriKind.Relative);
-                FrameTitle = "Lodge";
-                _navigationService.Navigate(_selectedPage);
+                // The form opens as after a prefill reply (PrefillResponseViewModel.NextPage).
+                GotoLodgeRequestPage();
+                Mediator.NotifyColleagues(ViewModelMessages.RxNewBASPrelodge, null);
             }
             else
             {
