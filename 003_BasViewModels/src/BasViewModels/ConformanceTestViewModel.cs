@@ -90,14 +90,15 @@ namespace BasViewModels
         /// </summary>
         private void NextPage()
         {
+            // The configured prefill response, taken from the program's folder when relative.
+            string prefillPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["QA_Prefill_Response_Path"] ?? "");
             bool isOffline = false;
             // TryParse yields false when the setting is missing or not a boolean, so offline mode
             // is off by default.
             bool.TryParse(ConfigurationManager.AppSettings["QA_Offline"], out isOffline);
             if (isOffline)
             {
-                string responsePath = ConfigurationManager.AppSettings["QA_Prefill_Response_Path"];
-                string folder = Path.GetDirectoryName(responsePath);
+                string folder = Path.GetDirectoryName(prefillPath);
                 // With a response path in folder D and case "T1", the file looked for is
                 // D\T1.01_Prefill_Response.xml; if it is absent, a message is shown and nothing
                 // else changes.
@@ -107,9 +108,8 @@ namespace BasViewModels
                     MessageBox.Show(fileName, "File not exist");
                     return;
                 }
-                // Stores the chosen file under QA_Prefill_response_path, the key the preload step
-                // below reads to find its folder.
-                ConfigurationManager.AppSettings["QA_Prefill_response_path"] = fileName;
+                // The chosen file, in whose folder the preload step below looks.
+                prefillPath = fileName;
             }
 
             bool isPreload = false;
@@ -118,15 +118,14 @@ namespace BasViewModels
             {
                 // The prelodge request is looked for in the folder of the prefill response path,
                 // which the offline step may just have set.
-                string responsePath = ConfigurationManager.AppSettings["QA_Prefill_response_path"];
-                string folder = Path.GetDirectoryName(responsePath);
+                string folder = Path.GetDirectoryName(prefillPath);
                 string fileName = folder + "\\" + SelectedTestCase.Case + ".01_Prelodge_Request.xml";
                 if (!File.Exists(fileName))
                 {
                     MessageBox.Show(fileName, "File not exist");
                     return;
                 }
-                ConfigurationManager.AppSettings["QA_Prelodge_request_path"] = fileName;
+                LodgeRequestViewModel.PrelodgeRequestPath = fileName;
             }
 
             // Tfn is cleared so that the list request is driven by the case's payer ABN alone.

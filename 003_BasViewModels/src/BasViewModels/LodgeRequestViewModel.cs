@@ -42,6 +42,11 @@ namespace BasViewModels
         private LodgeObj _data = null;
         //For instance file mapping
         private LodgeObj _oldData = null;
+        /// <summary>
+        /// The prelodge request a QA_Preload parse lays over the prefill: QA_Prelodge_request_path,
+        /// taken from the program's folder when relative, until the conformance test picks a case's.
+        /// </summary>
+        internal static string PrelodgeRequestPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["QA_Prelodge_request_path"] ?? "");
         #endregion
 
         #region Properties
@@ -350,7 +355,7 @@ namespace BasViewModels
 					bool.TryParse(ConfigurationManager.AppSettings["QA_Preload"], out bPreload);
 					if (bPreload)
 					{
-						var preloadedRequest = ConfigurationManager.AppSettings["QA_Prelodge_request_path"];
+						var preloadedRequest = PrelodgeRequestPath;
 						var obj = instance.ParseLodgeRequest(preloadedRequest, "Prelodge Request");
                         string version = null;
                         // Copies the parsed prelodge request onto the prefilled data; version
