@@ -128,14 +128,10 @@ namespace BasViewModels
                 LodgeRequestViewModel.PrelodgeRequestPath = fileName;
             }
 
-            // Tfn is cleared so that the list request is driven by the case's payer ABN alone.
-            ListRequestModelFactory.ListRequestViewModel.Abn = SelectedTestCase.Payer;
-            ListRequestModelFactory.ListRequestViewModel.Tfn = "";
             try
             {
                 // DateTime.Parse follows the current culture; on failure the message is shown and
-                // the method stops, with Abn and Tfn already set but the criteria and AusKey
-                // values untouched.
+                // the method stops, with the criteria, AusKey values, Abn and Tfn untouched.
                 ListRequestModelFactory.ListRequestViewModel.StartDate = DateTime.Parse(SelectedTestCase.StartDate);
                 ListRequestModelFactory.ListRequestViewModel.EndDate = DateTime.Parse(SelectedTestCase.EndDate);
             }
@@ -175,6 +171,11 @@ namespace BasViewModels
                 AusKeyModelFactory.AusKeyViewModel.IsIntermediaryChecked = false;
                 AusKeyModelFactory.AusKeyViewModel.Tan = string.Empty;
             }
+
+            // Set after the intermediary choice, whose setter clears them. Tfn is cleared so that
+            // the list request is driven by the case's payer ABN alone.
+            ListRequestModelFactory.ListRequestViewModel.Abn = SelectedTestCase.Payer;
+            ListRequestModelFactory.ListRequestViewModel.Tfn = "";
 
             // Sent last, so the list-request screen sees every value filled in above.
             Mediator.NotifyColleagues(ViewModelMessages.ShowListRequestPage, null);
