@@ -119,5 +119,29 @@ namespace Tests
             Assert.Equal(new[] { "40098765431", "40098765442" }, entries.Keys.OrderBy(k => k));
             Assert.Equal("2026-11-21", entries["40098765431"].LodgmentDueDate);
         }
+
+        [Fact]
+        public void ConformanceCasesOfTheSampleCredentialsListTheirStatements()
+        {
+            SbrGatewayTests.FreshData();
+            BASInstance bas = BASInstance.Instance;
+            var conformance = new ConformanceTestViewModel();
+            foreach (string abn in new[] { "95471173493", "25999583278" })
+            {
+                // GotoConformanceTestPage: the credential's ABN picks its cases from TestCases.xml.
+                conformance.Abn = abn;
+                Assert.NotEmpty(conformance.TestCases);
+                foreach (TestCase c in conformance.TestCases)
+                {
+                    // NextPage and ListRequestDocument: the case's payer, period and criteria.
+                    string request = new SBRListBAS("abn", c.Payer, DateTime.Parse(c.StartDate).ToString("yyyy-MM-dd"), DateTime.Parse(c.EndDate).ToString("yyyy-MM-dd"))
+                        .CreateListRequest(bas.ListRequestFileName, c.SearchCriteria, "");
+                    ResponseList reply = new List02Client("List.02.Port").List(new RequestList { StandardBusinessDocumentMessage = SbrGatewayTests.Message("as.list.request", request) });
+                    string saved = Path.Combine(bas.InstanceDir, bas.ListResponseFileName);
+                    File.WriteAllText(saved, reply.StandardBusinessDocumentMessage.StandardBusinessDocumentBody.BusinessDocumentInstances[0].BusinessDocumentInstanceText.OuterXml);
+                    Assert.NotEmpty(bas.ParseListResponse(saved));
+                }
+            }
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace Tests
         }
 
         /// <summary>The message BuildHeader and BuildBusinessDocs make for one request file.</summary>
-        private static StandardBusinessDocumentMessageType Message(string messageType, string requestFile)
+        internal static StandardBusinessDocumentMessageType Message(string messageType, string requestFile)
         {
             var instance = new XmlDocument();
             instance.Load(requestFile);
