@@ -423,9 +423,8 @@ namespace BasViewModels
                 var viewmodel = LodgeRequestModelFactory.LodgeRequestViewModel;
                 viewmodel.Document = fileName;
 
-                // The form opens as after a prefill reply (PrefillResponseViewModel.NextPage).
-                GotoLodgeRequestPage();
-                Mediator.NotifyColleagues(ViewModelMessages.RxNewBASPrelodge, null);
+                // On to the form, as EndRequest goes after a clean prefill reply.
+                PrefillResponseModelFactory.PrefillResponseViewModel.GoToPrelodgeRequestPage();
             }
             else
             {
