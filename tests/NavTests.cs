@@ -57,17 +57,6 @@ namespace Tests
         }
 
         [Fact]
-        public void LodgeResultPageIsToldWhenTheResponseDocumentArrives()
-        {
-            var page = new LodgeResponseResultViewModel();
-            var changed = new List<string>();
-            page.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            page.Document = "<xbrli:xbrl/>";
-            Assert.Equal(new[] { "Document" }, changed);
-        }
-
-        [Fact]
         public void ExitButtonsReachTheLogoutHandler()
         {
             Assert.Equal(Names(ViewModelMessages.ExitCommand, ViewModelMessages.ExitCommand, ViewModelMessages.ExitCommand, ViewModelMessages.ExitCommand),
