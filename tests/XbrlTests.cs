@@ -154,6 +154,17 @@ namespace Tests
         }
 
         [Fact]
+        public void RequestInstancesNameTheirSchemaForTheValidationUri()
+        {
+            // BusinessDocumentViewModel's file constructor reads //link:schemaRef/@xlink:href.
+            string list = new SBRListBAS("abn", Abn, Start, End).CreateListRequest("xbrltests.schema.list.request.xml", "Unlodged", "1");
+            string lodge = new SBRLodgeBAS(Abn, Start, End).CreateLodgeRequest("xbrltests.schema.lodge.request.xml", BASInstance.LODGE_REQ, NewLodge());
+            XNamespace link = "http://www.xbrl.org/2003/linkbase", xlink = "http://www.w3.org/1999/xlink";
+            Assert.Equal(new[] { "as.0001.list.request.02.00.report.xsd", "as.0001.lodge.request.02.00.report.xsd" },
+                new[] { list, lodge }.Select(f => XDocument.Load(Local(f)).Descendants(link + "schemaRef").Single().Attribute(xlink + "href").Value.Split('/').Last()));
+        }
+
+        [Fact]
         public void SumUpAddsPayableAndRefundableAndTakesTheNet()
         {
             var lodge = new LodgeObj(BASInstance.LODGE_REQ);

@@ -42,6 +42,8 @@ namespace Au.Gov.Sbr.Xbrl
     {
         public Dictionary<string, string> Prefixes = new Dictionary<string, string>();
         public Dictionary<string, ReportDef> Reports = new Dictionary<string, ReportDef>();
+        /// <summary>The schema an instance names in its schemaRef; {0} is the report name in lower case, words joined by dots.</summary>
+        public string Schema;
 
         // Windows paths from the callers: backslashes become this system's separator; a relative
         // path is taken from baseDir.
@@ -81,6 +83,7 @@ namespace Au.Gov.Sbr.Xbrl
                 if (indent == 0 && words[0] == "prefix") cat.Prefixes[words[1]] = words[2];
                 else if (indent == 0 && words[0] == "group") groups[words[1]] = group = new List<ElementDef>();
                 else if (indent == 0 && words[0] == "report") cat.AddReport(text.Substring(6), groups);
+                else if (indent == 0 && words[0] == "schema") cat.Schema = words[1];
                 else
                 {
                     ElementDef def = cat.ParseElement(text);

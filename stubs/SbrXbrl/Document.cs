@@ -1,7 +1,8 @@
 /*
  * Stand-in for the SBR XBRL library (document part): a document per report holding the elements
  * that report carries (from the catalogue); it makes contexts and units, validates the facts,
- * writes them as an XBRL instance file (Produce) and reads such a file back (Consume).
+ * writes them as an XBRL instance file that names its schema (Produce) and reads such a file back
+ * (Consume).
  */
 using System;
 using System.Collections.Generic;
@@ -34,6 +35,7 @@ namespace Au.Gov.Sbr.Xbrl.Document
         private static readonly XNamespace link = "http://www.xbrl.org/2003/linkbase";
         private static readonly XNamespace iso4217 = "http://www.xbrl.org/2003/iso4217";
         private static readonly XNamespace xsi = "http://www.w3.org/2001/XMLSchema-instance";
+        private static readonly XNamespace xlink = "http://www.w3.org/1999/xlink";
         private static readonly string[] xbrlAttributes = { "id", "contextRef", "unitRef", "decimals", "precision" };
 
         private readonly Dictionary<string, SBRUnit> units = new Dictionary<string, SBRUnit>();
@@ -222,7 +224,9 @@ namespace Au.Gov.Sbr.Xbrl.Document
             XElement root = new XElement(xbrli + "xbrl",
                 new XAttribute(XNamespace.Xmlns + "xbrli", xbrli), new XAttribute(XNamespace.Xmlns + "xbrldi", xbrldi),
                 new XAttribute(XNamespace.Xmlns + "link", link), new XAttribute(XNamespace.Xmlns + "iso4217", iso4217),
-                new XAttribute(XNamespace.Xmlns + "xsi", xsi));
+                new XAttribute(XNamespace.Xmlns + "xsi", xsi), new XAttribute(XNamespace.Xmlns + "xlink", xlink),
+                new XElement(link + "schemaRef", new XAttribute(xlink + "type", "simple"),
+                    new XAttribute(xlink + "href", string.Format(SBRSession.Catalogue.Schema, ReportName.ToLowerInvariant().Replace(' ', '.')))));
             foreach (SBRContext c in contexts.ToList())
             {
                 XElement entity = new XElement(xbrli + "entity",
