@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using BasViewModels;
 using Dradatix.Core.Forms;
 using Helper.Common;
+using Models;
 using Sbr.Core.Client.Windows.ViewModel;
 using Sbr.Core.List;
 using Sbr.Core.Services;
@@ -67,6 +68,23 @@ namespace Tests
                     new LodgeResponseResultViewModel().ExitCommand.Execute(null);
                     new AusKeyViewModel().ExitCommand.Execute(null);
                 }));
+        }
+
+        [Theory]
+        [InlineData("95471173493", "40012345682", "2026-07-01", "2026-09-30", "12", "Report Details,GST,FBT,PAYG withholding,PAYG Income,Summary,Organisation Details,Errors")]
+        [InlineData("95471173493", "40012345693", "2026-10-01", "2026-12-31", "2", "Report Details,GST,PAYG withholding,PAYG Income,Summary,Organisation Details,Errors")]
+        [InlineData("25999583278", "40098765431", "2026-10-01", "2026-10-31", "", "Report Details,PAYG withholding,Summary,Organisation Details,Errors")]
+        public void PrefilledStatementBuildsTheFormsTabsAndItsPaygInstalmentOptions(string abn, string id, string start, string end, string paygiOptions, string tabs)
+        {
+            // DoParse hands the prefill on to FactoryLodgeObj; BindForm builds the tab list (the tab
+            // view models' constructors need WPF, so unconstructed ones stand in for them).
+            FactoryLodgeObj.Data = SbrGatewayTests.Prefill(abn, id, start, end);
+            Core.SeedTabFactories();
+            Assert.Equal(tabs, string.Join(",", FactoryBASTabs.GetTabList().Select(t => t.TabName)));
+            // What PaygIncomeViewModel and FactoryPaygIList read to list the instalment options.
+            PAYGIObj paygi = FactoryLodgeObj.GetLodgeObj().paygi;
+            Assert.Equal(paygiOptions, paygi.bExist ? (paygi.Option1Exist ? "1" : "") + (paygi.Option2Exist ? "2" : "") : "");
+            Assert.Equal(paygiOptions.Length, paygi.NumberOfOption);
         }
 
         [Fact]

@@ -17,6 +17,10 @@ namespace Tests
     /// Requests built by part 002 (SBRListBAS, SBRPrefillBAS, SBRLodgeBAS), wrapped and sent the way
     /// NavigationViewModel does, answered by the gateway stand-in and read back by BASInstance.
     /// </summary>
+    // The gateway's data folder, BASInstance's files and the program's lodgement are shared, so these run alone.
+    [CollectionDefinition("SBR gateway", DisableParallelization = true)]
+    public class SbrGatewayCollection { }
+
     [Collection("SBR gateway")]
     public class SbrGatewayTests
     {
@@ -33,6 +37,17 @@ namespace Tests
             Directory.CreateDirectory(data);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SbrGateway")))
                 File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
+        }
+
+        /// <summary>A fresh statement prefilled as the prefill page does and read as LodgeRequestViewModel.DoParse reads it.</summary>
+        internal static LodgeObj Prefill(string abn, string id, string start, string end)
+        {
+            FreshData();
+            BASInstance bas = BASInstance.Instance;
+            string request = new SBRPrefillBAS("abn", abn, start, end).CreatePrefillRequest(bas.PrefillRequestFileName, "1", id);
+            var reply = new PreFill02Client("PreFill.02.Port").PreFillReport(new RequestPreFillReport { StandardBusinessDocumentMessage = Message("as.prefill.request", request) });
+            Assert.Contains("OK", OnlyEvent(reply.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
+            return bas.ParseLodgeResponse(Save(reply.StandardBusinessDocumentMessage, bas.PrefillResponseFileName), "Prefill Response", "Simpler");
         }
 
         /// <summary>The message BuildHeader and BuildBusinessDocs make for one request file.</summary>
@@ -56,9 +71,9 @@ namespace Tests
         }
 
         /// <summary>Saves the reply's first document where the Display*Response methods put it.</summary>
-        private string Save(StandardBusinessDocumentMessageType reply, string fileName)
+        private static string Save(StandardBusinessDocumentMessageType reply, string fileName)
         {
-            string file = Path.Combine(bas.InstanceDir, fileName);
+            string file = Path.Combine(BASInstance.Instance.InstanceDir, fileName);
             File.WriteAllText(file, reply.StandardBusinessDocumentBody.BusinessDocumentInstances[0].BusinessDocumentInstanceText.OuterXml);
             return file;
         }
@@ -95,10 +110,7 @@ namespace Tests
             Assert.Equal("2026-10-28", open["40012345682"].LodgmentDueDate);
 
             ReportEntry entry = open["40012345682"];
-            string prefillRequest = new SBRPrefillBAS("abn", Abn, entry.PeriodStart, entry.PeriodEnd).CreatePrefillRequest(bas.PrefillRequestFileName, "1", entry.GovernmentGeneratedIdentifier);
-            var prefill = new PreFill02Client("PreFill.02.Port").PreFillReport(new RequestPreFillReport { StandardBusinessDocumentMessage = Message("as.prefill.request", prefillRequest) });
-            Assert.Contains("OK", OnlyEvent(prefill.StandardBusinessDocumentMessage).MessageEventItemErrorCode);
-            LodgeObj data = bas.ParseLodgeResponse(Save(prefill.StandardBusinessDocumentMessage, bas.PrefillResponseFileName), "Prefill Response", "Simpler");
+            LodgeObj data = Prefill(Abn, entry.GovernmentGeneratedIdentifier, entry.PeriodStart, entry.PeriodEnd);
             Assert.Equal("2026-07-01", data.ctx.StartDate);
             Assert.Equal("2150", data.paygi.PAYGI_CC_LiabilityAmount.Value);
 
@@ -117,6 +129,25 @@ namespace Tests
             Assert.Equal("Lodged", List("Historical")["40012345682"].ProcessStatus);
             Assert.Equal(new[] { "40012345693" }, List("Unlodged").Keys);
 
+        }
+
+        [Theory]
+        [InlineData("40012345682", "2026-07-01", "2026-09-30")]
+        [InlineData("40012345693", "2026-10-01", "2026-12-31")]
+        public void PrefillShowsEverySectionsLabelsAndLetsTheUnfilledOnesBeEdited(string id, string start, string end)
+        {
+            LodgeObj data = Prefill(Abn, id, start, end);
+            Func<IEnumerable<FieldAttr>, string> flags = fields => string.Concat(fields.Select(f => LodgeObj.IsFieldVisible(f) ? LodgeObj.IsFieldEditable(f) ? "E" : "R" : "-"));
+            var w = data.paygw; var i = data.paygi; var f2 = data.fbt; var g = data.gst; var r = data.rep;
+            // W1-W5; T1, T4 reason, T5 (prefilled), T8, T9, T2 rate (prefilled), T3 rate, 5A; G1 or G21-G24, 1A, 1B; summary.
+            Assert.Equal("EEEEE", flags(new[] { w.PAYGWWageAndSalariesPlusOtherAmount, w.PAYGW_W2Amount, w.PAYGW_W3Amount, w.PAYGW_DNOABNAmount, w.PAYGW_WithheldTotalAmount }));
+            Assert.Equal("EEREEREE", flags(new[] { i.PAYGI_IncTaxInstalIncomeAmount, i.PAYGI_IncTaxLiabVarReasonCode, i.PAYGI_CC_LiabilityAmount, i.PAYGI_BE_LiabilityAmount,
+                i.PAYGI_BV_LiabilityAmount, i.PAYGI_CC_TaxRateDestRate, i.PAYGI_BV_TaxRateDestRate, i.PAYGI_IncTaxInstalPayableAmount }));
+            Assert.Equal(id == "40012345682" ? "E----EE" : "-REEEE-", flags(new[] { g.GSTIncomeWholeAmt, g.GST_CC_LiabilityAmount, g.GST_BE_LiabilityAmount, g.GST_BV_LiabilityAmount,
+                g.GSTLiabVarReasonCode, g.GSTPayableAmount, g.GSTClaimableCreditsAmount }));
+            Assert.Equal(id == "40012345682" ? "REEEEE" : "------", flags(new[] { f2.FBT_CC_LiabilityAmount, f2.FBT_BE_LiabilityAmount, f2.FBT_BV_LiabilityAmount,
+                f2.FBTLiabilityVariationReasonCode, f2.FBTPayableAmount, f2.FBTClaimableCreditsAmount }));
+            Assert.Equal("RRR", flags(new[] { r.RepStmtSumPayableAmt, r.RepStmtSumRefundableAmt, r.RepStmtSumNetAmt }));
         }
     }
 }

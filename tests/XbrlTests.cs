@@ -122,11 +122,11 @@ namespace Tests
             Assert.Null(BASInstance.Instance.ParseListResponse(path));
         }
 
-        static string WriteAccountsExport(bool withGstSummary)
+        static string WriteAccountsExport(bool withGstSummary, string abn = Abn, string start = Start, string end = End)
         {
             string path = Path.Combine(Path.GetTempPath(), "xbrltests.qbeas.xml");
-            File.WriteAllText(path, "<BAS><SoftwareNameStr>Pelvetro Accounts</SoftwareNameStr><ABN>" + Abn + "</ABN>" +
-                "<PeriodFromDate>" + Start + "</PeriodFromDate><PeriodToDate>" + End + "</PeriodToDate><Branch>001</Branch>" +
+            File.WriteAllText(path, "<BAS><SoftwareNameStr>Pelvetro Accounts</SoftwareNameStr><ABN>" + abn + "</ABN>" +
+                "<PeriodFromDate>" + start + "</PeriodFromDate><PeriodToDate>" + end + "</PeriodToDate><Branch>001</Branch>" +
                 "<ITW><TotalPaymentsWithholdingAmt>777</TotalPaymentsWithholdingAmt></ITW>" +
                 "<ITWSummary><PAYGTaxWithheldPayableAmt>46905</PAYGTaxWithheldPayableAmt></ITWSummary>" +
                 "<GST><GSTTotalSalesAmt>1194544</GSTTotalSalesAmt></GST>" +

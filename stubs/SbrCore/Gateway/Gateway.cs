@@ -4,8 +4,9 @@
  * XBRL instance and writes each answer's instance through the SBR XBRL library, and reports its
  * findings as message events. List: the ABN's obligations inside the requested period that match
  * the search criteria (Unlodged, Historical, All). PreFill: the named obligation with its prefilled
- * facts. PreLodge: checks that the ABN and period name an open obligation and the instance is
- * valid. Lodge: the same checks, then records the lodgement and answers with a receipt.
+ * facts (with their isVisible and isEditable attributes).
+ * PreLodge: checks that the ABN and period name an open obligation and the instance is valid.
+ * Lodge: the same checks, then records the lodgement and answers with a receipt.
  */
 using System;
 using System.Collections.Generic;
@@ -149,7 +150,7 @@ namespace Sbr.Core.Services.Responder
             {
                 SBRContext segmentContext = segment.Key == "RP" ? ctx : answer.Context(segment.Key, o, segment.Key);
                 foreach (ObligationFact fact in segment)
-                    answer.Set(facts, fact.Name, fact.Value, segmentContext);
+                    answer.Set(facts, fact, segmentContext);
             }
             events.Add(MessageEventMaximumSeverityCodeType.Information, "SBR.GW.PREFILL.OK", "Activity statement {Id} prefilled", "Id", o.GovernmentGeneratedId);
             return Reply(request, events, InstanceFile.Write(answer.Document), o.GovernmentGeneratedId);
@@ -326,6 +327,32 @@ namespace Sbr.Core.Services.Responder
 
             public SBRDocument Document { get; private set; }
 
+            /// <summary>Elements given a fact so far: the same element again (in another context) takes a new occurrence.</summary>
+            private readonly HashSet<SBRElement> _used = new HashSet<SBRElement>();
+
+            /// <summary>Puts an obligation's fact (a nil one too, or a tuple with its parts) in the context, with its isVisible and isEditable attributes.</summary>
+            public void Set(IDictionary<string, SBRElement> elements, ObligationFact fact, SBRContext context)
+            {
+                SBRElement element = elements[fact.Name];
+                if (!_used.Add(element))
+                    element = element.CreateOccurrences(1)[0];
+                foreach (ObligationFact part in fact.Parts)
+                    Set(element.ChildElementsMap, part, context);
+                if (element.IsTuple)
+                    return;
+                if (fact.Value == null)
+                {
+                    element.IsNil = true;
+                    element.Context = context;
+                }
+                else
+                    Set(element, fact.Value, context);
+                if (fact.Visible != null)
+                    element.UserDefinedAttributes.Add(new SBRUserDefinedAttribute("isVisible", fact.Visible));
+                if (fact.Editable != null)
+                    element.UserDefinedAttributes.Add(new SBRUserDefinedAttribute("isEditable", fact.Editable));
+            }
+
             /// <summary>A context for the obligation's ABN and period with the segment's dimensions.</summary>
             public SBRContext Context(string id, Obligation o, string segment)
             {
@@ -336,9 +363,12 @@ namespace Sbr.Core.Services.Responder
             /// <summary>Puts a fact in the context; numbers get whole-number decimals, and non-monetary ones the pure unit.</summary>
             public void Set(IDictionary<string, SBRElement> elements, string name, string value, SBRContext context)
             {
-                if (value == null)
-                    return;
-                SBRElement element = elements[name];
+                if (value != null)
+                    Set(elements[name], value, context);
+            }
+
+            private void Set(SBRElement element, string value, SBRContext context)
+            {
                 if (element.IsMonetaryType || element.IsNumericType)
                 {
                     element.Decimals = "0";

@@ -24,11 +24,19 @@ namespace Sbr.Core.Services.Model
         public List<ObligationFact> Facts { get; set; }
     }
 
-    /// <summary>A prefilled value: its context segment (RP, RP.GST, RP.PAYGI.CC ...) and element {namespace}name.</summary>
+    /// <summary>
+    /// A prefilled fact: its context segment (RP, RP.GST, RP.PAYGI.CC ...), element {namespace}name
+    /// and value (null: a nil fact, a label still to be filled in); Visible and Editable ("true",
+    /// "false" or null) become the fact's isVisible and isEditable attributes. A tuple holds its
+    /// item facts in Parts, which take the tuple's segment.
+    /// </summary>
     public class ObligationFact
     {
         public string Segment { get; set; }
         public string Name { get; set; }
         public string Value { get; set; }
+        public string Visible { get; set; }
+        public string Editable { get; set; }
+        public List<ObligationFact> Parts { get; set; }
     }
 }

@@ -53,13 +53,22 @@ namespace Sbr.Core.Cache
                 Status = (string)o.Attribute("status"),
                 ReceiptId = (string)o.Attribute("receipt"),
                 ReceiptDatetime = (string)o.Attribute("received"),
-                Facts = o.Elements("Fact").Select(f => new ObligationFact
-                {
-                    Segment = (string)f.Attribute("segment"),
-                    Name = (string)f.Attribute("name"),
-                    Value = f.Value
-                }).ToList()
+                Facts = o.Elements("Fact").Select(f => ReadFact(f, (string)f.Attribute("segment"))).ToList()
             }).ToList();
+        }
+
+        /// <summary>A Fact element (and a tuple's facts inside it); one without text is a nil fact.</summary>
+        private static ObligationFact ReadFact(XElement f, string segment)
+        {
+            return new ObligationFact
+            {
+                Segment = segment,
+                Name = (string)f.Attribute("name"),
+                Value = f.Value.Length == 0 ? null : f.Value,
+                Visible = (string)f.Attribute("visible"),
+                Editable = (string)f.Attribute("editable"),
+                Parts = f.Elements("Fact").Select(p => ReadFact(p, segment)).ToList()
+            };
         }
 
         /// <summary>Writes the obligation's status and receipt back to its ABN's file.</summary>
