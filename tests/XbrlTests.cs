@@ -154,6 +154,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportQBFillsTheEditableLabelsOfAPrefilledStatementOfTheSameBranch()
+        {
+            // The sample statement's prefill (branch 1, from the prefill request) and the accounts export of its ABN, period and branch 001.
+            LodgeObj lodge = SbrGatewayTests.Prefill("95471173493", "40012345682", "2026-07-01", "2026-09-30");
+            string msg;
+
+            Assert.True(lodge.ImportQB(WriteAccountsExport(true, "95471173493", "2026-07-01", "2026-09-30"), out msg, "Simpler"), msg);
+            Assert.Equal(new[] { "1194544", "777", "23280", "21296", "46905", "1000" }, new[] { lodge.gst.GSTIncomeWholeAmt.Value, lodge.paygw.PAYGW_W2Amount.Value,
+                lodge.fbt.FBT_BV_LiabilityAmount.Value, lodge.gst.GSTPayableAmount.Value, lodge.paygw.PAYGW_WithheldTotalAmount.Value, lodge.fbt.FBTPayableAmount.Value });
+        }
+
+        [Fact]
         public void RequestInstancesNameTheirSchemaForTheValidationUri()
         {
             // BusinessDocumentViewModel's file constructor reads //link:schemaRef/@xlink:href.

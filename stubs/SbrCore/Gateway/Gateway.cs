@@ -4,7 +4,7 @@
  * XBRL instance and writes each answer's instance through the SBR XBRL library, and reports its
  * findings as message events. List: the ABN's obligations inside the requested period that match
  * the search criteria (Unlodged, Historical, All). PreFill: the named obligation with its prefilled
- * facts (with their isVisible and isEditable attributes).
+ * facts (with their isVisible and isEditable attributes) and the branch the request names.
  * PreLodge: checks that the ABN and period name an open obligation and the instance is valid.
  * Lodge: the same checks, then records the lodgement and answers with a receipt.
  */
@@ -32,6 +32,8 @@ namespace Sbr.Core.Services.Responder
         public static readonly Gateway Instance = new Gateway();
 
         private const string PYIN = "{http://sbr.gov.au/icls/py/pyin/pyin.02.00.data}";
+        private const string PYDE = "{http://sbr.gov.au/icls/py/pyde/pyde.02.00.data}";
+        private const string BRANCH = "OrganisationDetails.OrganisationBranch.Code";
         private const string GOVERNMENT_ID = "BusinessDocument.GovernmentGeneratedIdentifier.Text";
         private const string SEARCH_CRITERIA = "Report.Statement.SearchCriteriaGroupStatus.Code";
         private const string STATEMENT = "{http://sbr.gov.au/rprt/ato/as/as.0001.list.response.02.00.report}Statement";
@@ -146,6 +148,7 @@ namespace Sbr.Core.Services.Responder
             answer.Set(facts, PYIN + "Report.ProcessStatus.Code", o.Status, ctx);
             answer.Set(facts, PYIN + "Lodgment.Due.Date", o.LodgmentDue, ctx);
             answer.Set(facts, PYIN + "PaymentRecord.Due.Date", o.PaymentDue, ctx);
+            answer.Set(facts, PYDE + BRANCH, FactValue(document, rp, BRANCH), ctx);
             foreach (IGrouping<string, ObligationFact> segment in o.Facts.GroupBy(f => f.Segment))
             {
                 SBRContext segmentContext = segment.Key == "RP" ? ctx : answer.Context(segment.Key, o, segment.Key);
