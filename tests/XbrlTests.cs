@@ -122,11 +122,11 @@ namespace Tests
             Assert.Null(BASInstance.Instance.ParseListResponse(path));
         }
 
-        static string WriteAccountsExport(bool withGstSummary)
+        static string WriteAccountsExport(bool withGstSummary, string abn = Abn, string start = Start, string end = End)
         {
             string path = Path.Combine(Path.GetTempPath(), "xbrltests.qbeas.xml");
-            File.WriteAllText(path, "<BAS><SoftwareNameStr>Pelvetro Accounts</SoftwareNameStr><ABN>" + Abn + "</ABN>" +
-                "<PeriodFromDate>" + Start + "</PeriodFromDate><PeriodToDate>" + End + "</PeriodToDate><Branch>001</Branch>" +
+            File.WriteAllText(path, "<BAS><SoftwareNameStr>Pelvetro Accounts</SoftwareNameStr><ABN>" + abn + "</ABN>" +
+                "<PeriodFromDate>" + start + "</PeriodFromDate><PeriodToDate>" + end + "</PeriodToDate><Branch>001</Branch>" +
                 "<ITW><TotalPaymentsWithholdingAmt>777</TotalPaymentsWithholdingAmt></ITW>" +
                 "<ITWSummary><PAYGTaxWithheldPayableAmt>46905</PAYGTaxWithheldPayableAmt></ITWSummary>" +
                 "<GST><GSTTotalSalesAmt>1194544</GSTTotalSalesAmt></GST>" +
@@ -151,6 +151,29 @@ namespace Tests
 
             Assert.False(lodge.ImportQB(WriteAccountsExport(false), out msg));
             Assert.Equal("ERROR: GSTSummary node does not exist in RA data file", msg);
+        }
+
+        [Fact]
+        public void ImportQBFillsTheEditableLabelsOfAPrefilledStatementOfTheSameBranch()
+        {
+            // The sample statement's prefill (branch 1, from the prefill request) and the accounts export of its ABN, period and branch 001.
+            LodgeObj lodge = SbrGatewayTests.Prefill("95471173493", "40012345682", "2026-07-01", "2026-09-30");
+            string msg;
+
+            Assert.True(lodge.ImportQB(WriteAccountsExport(true, "95471173493", "2026-07-01", "2026-09-30"), out msg, "Simpler"), msg);
+            Assert.Equal(new[] { "1194544", "777", "23280", "21296", "46905", "1000" }, new[] { lodge.gst.GSTIncomeWholeAmt.Value, lodge.paygw.PAYGW_W2Amount.Value,
+                lodge.fbt.FBT_BV_LiabilityAmount.Value, lodge.gst.GSTPayableAmount.Value, lodge.paygw.PAYGW_WithheldTotalAmount.Value, lodge.fbt.FBTPayableAmount.Value });
+        }
+
+        [Fact]
+        public void RequestInstancesNameTheirSchemaForTheValidationUri()
+        {
+            // BusinessDocumentViewModel's file constructor reads //link:schemaRef/@xlink:href.
+            string list = new SBRListBAS("abn", Abn, Start, End).CreateListRequest("xbrltests.schema.list.request.xml", "Unlodged", "1");
+            string lodge = new SBRLodgeBAS(Abn, Start, End).CreateLodgeRequest("xbrltests.schema.lodge.request.xml", BASInstance.LODGE_REQ, NewLodge());
+            XNamespace link = "http://www.xbrl.org/2003/linkbase", xlink = "http://www.w3.org/1999/xlink";
+            Assert.Equal(new[] { "as.0001.list.request.02.00.report.xsd", "as.0001.lodge.request.02.00.report.xsd" },
+                new[] { list, lodge }.Select(f => XDocument.Load(Local(f)).Descendants(link + "schemaRef").Single().Attribute(xlink + "href").Value.Split('/').Last()));
         }
 
         [Fact]
