@@ -3,6 +3,9 @@ using System;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
 
+// The stand-in of the device credential service (stubs/HostedServices) hands a device credential's PKCS#12 on as it is.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("HostedServices")]
+
 namespace Abr.AuskeyManager.KeyStore
 {
     /// <summary>
