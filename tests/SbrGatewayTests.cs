@@ -2,12 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.ServiceModel;
 using System.Xml;
+using ABR.SecurityTokenManager;
+using Sbr.Core.Client.Windows.PelvetroData;
 using Sbr.Core.List;
 using Sbr.Core.Lodge;
 using Sbr.Core.PreFill;
 using Sbr.Core.PreLodge;
 using Sbr.Core.Services;
+using Sbr.Core.Signing;
 using Xbrl;
 using Xunit;
 
@@ -79,10 +84,10 @@ namespace Tests
             return Assert.Single(reply.StandardBusinessDocumentHeader.MessageEvent.MessageEventItems);
         }
 
-        private IDictionary<string, ReportEntry> List(string criteria)
+        private IDictionary<string, ReportEntry> List(string criteria, List02Client client = null)
         {
             string request = new SBRListBAS("abn", Abn, "2026-04-01", "2026-12-31").CreateListRequest(bas.ListRequestFileName, criteria, "");
-            ResponseList reply = new List02Client("List.02.Port").List(new RequestList { StandardBusinessDocumentMessage = Message("as.list.request", request) });
+            ResponseList reply = (client ?? new List02Client("List.02.Port")).List(new RequestList { StandardBusinessDocumentMessage = Message("as.list.request", request) });
             Assert.Contains(".list.response", reply.StandardBusinessDocumentMessage.StandardBusinessDocumentHeader.MessageTypeText);
             return bas.ParseListResponse(Save(reply.StandardBusinessDocumentMessage, bas.ListResponseFileName));
         }
@@ -117,6 +122,29 @@ namespace Tests
             Assert.Equal("Lodged", List("Historical")["40012345682"].ProcessStatus);
             Assert.Equal(new[] { "40012345693" }, List("Unlodged").Keys);
 
+        }
+
+        // Mono's WCF finds a config endpoint's contract by name in the loaded assemblies' types and fails on
+        // GovConnectAS (its WPF types don't load here); these names, in this earlier assembly, end the search.
+        [ServiceContract(ConfigurationName = "AuthenticationService.IAuthenticationService")] private interface ISignInName { }
+        [ServiceContract(ConfigurationName = "AusKeyDeviceCredentialService.IAuskeyDeviceCredentialService")] private interface IDeviceCredentialName { }
+
+        [Fact]
+        public void OnlineByDeviceCredentialTheListIsSignedWithTheCredentialTheHostedServicesGive()
+        {
+            using (HostedServices.Program.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "device.xml")))
+            {
+                // BeginSendRequest, online and lodging by software ID: the device credential.
+                X509Certificate2 device = PelvetroCredential.GetDeviceCredential();
+                Assert.NotNull(device);
+                Assert.True(device.HasPrivateKey);
+                // configureHandlers with Signing on: a token for the endpoint from that certificate, then the signing behaviour.
+                var client = new List02Client("List.02.Port");
+                SecurityToken token = new SecurityTokenManager().GetSecurityIdentityToken(client.Endpoint.Address.Uri.AbsoluteUri, "", device);
+                client.ClientCredentials.ClientCertificate.Certificate = device;
+                client.Endpoint.Behaviors.Add(new SbrSigningMessageBehaviour(token.AssertionAsXML, token.ProofTokenAsString, false));
+                Assert.NotEmpty(List("Unlodged", client));
+            }
         }
     }
 }
