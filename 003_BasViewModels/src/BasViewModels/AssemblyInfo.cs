@@ -1,6 +1,7 @@
 /*
  * Lets the test project reach the program's internal classes, and names the program for the
- * About box (AboutViewModel reads the title, product and version).
+ * About box (AboutViewModel reads the title, product and version) and the requests
+ * (AssemblyInformation.Product, which the device credential request carries).
  */
 using System.Reflection;
 using System.Runtime.CompilerServices;
