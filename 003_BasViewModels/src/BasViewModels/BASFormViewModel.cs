@@ -137,6 +137,7 @@ namespace BasViewModels
         /// </summary>
         public void LoadedEvent(object sender, RoutedEventArgs e)
         {
+            ToolBarModelFactory.ToolBarViewModel.LastVisual = (FrameworkElement)sender;
             InitBinding();
             if (_data.strInstanceType == "Prefill Response")
             {

@@ -422,6 +422,8 @@ namespace BasViewModels
                 var fileName = Path.Combine(basInstance.InstanceDir, SdkXbrlApiInstancesDir, prefillFileName);
                 var viewmodel = LodgeRequestModelFactory.LodgeRequestViewModel;
                 viewmodel.Document = fileName;
+                // A prefill that could not be parsed has been reported; stay on this page.
+                if (viewmodel.Data == null) return;
 
                 // On to the form, as EndRequest goes after a clean prefill reply.
                 PrefillResponseModelFactory.PrefillResponseViewModel.GoToPrelodgeRequestPage();
