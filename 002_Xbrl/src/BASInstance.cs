@@ -548,6 +548,7 @@ namespace Xbrl
                         sMessage += String.Format( "\n\nInner:\n{0}\n{1}", excep.InnerException.Message, excep.InnerException.StackTrace );
                     }
                     MessageBox.Show( sMessage, "Error - Creating Instance Directory" );
+                    _InstanceDir = "";
                     return "c:\\temp";
                 }
             }
@@ -1477,14 +1478,24 @@ namespace Xbrl
 
                 // Validate the initial form before writing the data out
                 IList<SBRValidationError> valError = _Document.Validate();
-                // The validation result alone decides whether the file is written or -1 is
-                // returned.
+                // The validation result decides whether the file is written; -1 is returned when
+                // validation or writing reports errors.
                 if( valError.Count==0 ) 
                 {
                     // No error
                     // then dump to the file
                     FileInfo fileInfo        = new FileInfo( strRequestFile );
-                    _Document.Produce( fileInfo, false );
+                    IList<SBRValidationError> errorList = _Document.Produce( fileInfo, false );
+                    if( errorList.Count>0 )
+                    {
+                        for(int i=0; i < errorList.Count; i++)
+                        {
+                            Console.WriteLine("Produce error encountered");
+                            Console.WriteLine("Code        : "+errorList[i].ErrorCode);
+                            Console.WriteLine("Description : "+errorList[i].DetailedDescription);
+                        }
+                        return -1;
+                    }
                 }
                 else
                 {
