@@ -123,8 +123,7 @@ namespace BasViewModels
         /// Returns null until both a credential is selected and a key store is loaded; otherwise
         /// the credential opens its private key with the typed password. MachineKeySet places the
         /// key in the machine store rather than the user profile, Exportable lets it be exported
-        /// again, and PersistKeySet keeps the key container when the certificate object is
-        /// released.
+        /// again, and the key container is removed when the certificate object is released.
         /// </summary>
         public X509Certificate2 PrivateKey
         {
@@ -135,7 +134,7 @@ namespace BasViewModels
                 {
                     _userCredential.AbrUserCredential.IsReadyForRenewal();
                     privateKey = _userCredential.AbrUserCredential.PrivateKey(KeyStorePassword,
-                            X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+                            X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable);
                 }
                 return privateKey;
             }
@@ -593,10 +592,9 @@ namespace BasViewModels
                     string onlinedir = ConfigurationManager.AppSettings["OnlineDrive"];
                     if (null != onlinedir)
                     {
-                        // Every backslash and slash in the value is removed, not just a trailing
-                        // one, so Z:\ becomes Z:.
-                        onlinedir = onlinedir.Replace("\\", "");
-                        onlinedir = onlinedir.Replace("/", "");
+                        // Only trailing backslashes and slashes are removed, so Z:\ becomes Z:.
+                        onlinedir = onlinedir.TrimEnd('\\');
+                        onlinedir = onlinedir.TrimEnd('/');
                         initDir = onlinedir;
                     }
                 }
@@ -974,6 +972,8 @@ namespace BasViewModels
             else
             {
                 MessageBox.Show("You have changed your BAS type since pre-filling your BAS. You must restart GovConnect to proceed with this BAS type.", "BAS Type Changed", MessageBoxButton.OK);
+                if (MyReg != null)
+                    MyReg.Close();
             }
         }
 
