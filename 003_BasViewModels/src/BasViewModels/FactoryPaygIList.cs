@@ -139,7 +139,7 @@ namespace BasViewModels
                 SetOption2();
             }
 
-            Selected = 0;
+            Selected = PaygIList.Count > 0 ? 0 : -1;
 
             return PaygIList;
         }
@@ -176,12 +176,11 @@ namespace BasViewModels
         }
 
         /// <summary>
-        /// Enumerable.First throws on an empty list, so callers need at least one option tab in the
-        /// list.
+        /// Null when the list holds no option tab.
         /// </summary>
         public static TabProxy First()
         {
-            TabProxy first_tab = PaygIList.First();
+            TabProxy first_tab = PaygIList.FirstOrDefault();
             return first_tab;
         }
     }
