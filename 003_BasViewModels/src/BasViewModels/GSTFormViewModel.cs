@@ -86,12 +86,15 @@ namespace BasViewModels
             }
 
             Int32 si;
-            // A missing or non-numeric stored option leaves Selected unchanged from any earlier
-            // call.
+            // A missing or non-numeric stored option sets Selected to −1.
             Boolean b = Int32.TryParse(d.gst.GSTSelRepOpt.Value, out si);
             if (b)
             {
                 Selected = FindIndex(si);
+            }
+            else
+            {
+                Selected = -1;
             }
             return GSTList;
         }
