@@ -12,7 +12,7 @@ namespace BasViewModels
     class GSTOption2ViewModel : FormValidate, IFormModel, IDataErrorInfo
     {
         private LodgeObj _data = null;
-        private static string _g1;
+        private string _g1;
         private bool _GST_Yes;
 
         public bool IsReportEditable
