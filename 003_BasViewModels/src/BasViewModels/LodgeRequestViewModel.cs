@@ -406,10 +406,10 @@ namespace BasViewModels
 			}
 
             // These reset on every parse, whether it succeeded or failed. They are set through the
-            // fields, so no change notification is raised for them.
-            _validateButtonVisibility = "Visible";
-            _prelodgeButtonVisibility = "Hidden";
-            _lodgeButtonVisibility = "Hidden";
+            // properties, so a change notification is raised for each.
+            ValidateButtonVisibility = "Visible";
+            PrelodgeButtonVisibility = "Hidden";
+            LodgeButtonVisibility = "Hidden";
 		}
 		#endregion
 
