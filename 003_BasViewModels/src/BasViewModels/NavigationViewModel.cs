@@ -721,6 +721,8 @@ namespace BasViewModels
         public void SendPrelodgeRequest()
         {
             AddPrelodgeInstanceDocument();
+            if (BusinessDocuments.Count == 0)
+                return;
 
             // Every form is cleared first because BeginSendRequest uses Single on IsSelected and
             // throws unless exactly one form is selected.
@@ -763,6 +765,8 @@ namespace BasViewModels
         public void SendLodgeRequest()
         {
             AddLodgeInstanceDocument();
+            if (BusinessDocuments.Count == 0)
+                return;
 
             foreach (FormViewModel viewModel in Forms)
             {
@@ -797,6 +801,8 @@ namespace BasViewModels
         public void SendPrefillRequest()
         {
             AddPrefillInstanceDocument();
+            if (BusinessDocuments.Count == 0)
+                return;
 
             foreach (FormViewModel viewModel in Forms)
             {
@@ -831,13 +837,12 @@ namespace BasViewModels
         {
             try
             {
+                // Cleared first, so a file that fails to build or load leaves no document and
+                // nothing is sent.
+                BusinessDocuments.Clear();
                 var instance = new XmlDocument();
                 var fileName = LodgeRequestModelFactory.LodgeRequestViewModel.PrelodgeRequestDocument();
-                // The file is loaded before BusinessDocuments is cleared, so a file that fails to
-                // load leaves the previous documents in place and the send still goes ahead with
-                // them.
                 instance.Load(fileName);
-                BusinessDocuments.Clear();
                 // The entry keeps the file name, its last write time and the parsed root element;
                 // BuildBusinessDocs later reads these through the view model's properties.
                 BusinessDocuments.Add(new BusinessDocumentViewModel(fileName, System.IO.File.GetLastWriteTime(fileName), instance.DocumentElement));
@@ -850,9 +855,9 @@ namespace BasViewModels
             {
                 MessageView.Show(ioException.Message, "Contoso SBR Client Errors: Error with Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-
+                MessageView.Show(exception.Message, "Error in Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -872,10 +877,12 @@ namespace BasViewModels
             }
             catch (XmlException xmlException)
             {
+                BusinessDocuments.Clear();
                 MessageView.Show(xmlException.Message, "Contoso SBR Client Errors: Xml Error in Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             catch (IOException ioException)
             {
+                BusinessDocuments.Clear();
                 MessageView.Show(ioException.Message, "Contoso SBR Client Errors: Error with Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
@@ -888,10 +895,10 @@ namespace BasViewModels
         {
             try
             {
+                BusinessDocuments.Clear();
                 var instance = new XmlDocument();
                 var fileName = PrefillRequestModelFactory.PrefillRequestViewModel.PrefillRequestDocument();
                 instance.Load(fileName);
-                BusinessDocuments.Clear();
                 BusinessDocuments.Add(new BusinessDocumentViewModel(fileName, System.IO.File.GetLastWriteTime(fileName), instance.DocumentElement));
             }
             catch (XmlException xmlException)
@@ -1148,12 +1155,14 @@ namespace BasViewModels
         }
 
         /// <summary>
-        /// Single throws InvalidOperationException unless exactly one document is selected, so
-        /// nothing is removed when zero or several are marked.
+        /// Removes a document only when exactly one has IsSelected set. With none, or with more
+        /// than one, nothing is removed.
         /// </summary>
         public void RemoveBusinessDocument()
         {
-            BusinessDocuments.Remove(BusinessDocuments.Single(businessDocument => businessDocument.IsSelected));
+            var selected = BusinessDocuments.Where(businessDocument => businessDocument.IsSelected).ToList();
+            if (selected.Count == 1)
+                BusinessDocuments.Remove(selected[0]);
         }
 
         /// <summary>
