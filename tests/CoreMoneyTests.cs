@@ -83,6 +83,15 @@ namespace Tests
         }
 
         [Fact]
+        public void PaygInstalmentT11FollowsAnEditedT2Rate()
+        {
+            var vm = Core.Vm<PaygOption2ViewModel>(Core.Lodge());
+            vm.T1 = "10000";
+            vm.T2 = "2.5";
+            Assert.Equal("250", vm.T11);
+        }
+
+        [Fact]
         public void RefundSummaryTotals8BIntoTheRefundableField()
         {
             var lo = Core.Lodge();

@@ -351,12 +351,13 @@ namespace BasViewModels {
             get { return _t2; }
             set
             {
-                // Changing T2 does not recalculate T11 here; the new rate takes effect at the next
-                // recalculation from T1, T3 or ReadData.
+                // Changing T2 recalculates T11, so the new rate takes effect at once when T3 is
+                // empty.
                 if (_t2 != value)
                 {
                     _t2 = value;
                     OnPropertyChanged("T2");
+                    this.CalculateT11();
                 }
             }
         }
@@ -580,9 +581,10 @@ namespace BasViewModels {
             CalculateT11();
 
             var rc_ = _data.paygi.PAYGI_IncTaxLiabVarReasonCode.Value;
-            // Moving to the stored code's position fires CurrentChanged, which sets ReasonText; an
-            // unknown or missing code leaves the previous selection and text in place.
-            int ind = ReasonList.FindIndex(x => x.Code == rc_);
+            // Moving to the stored code's position fires CurrentChanged, which sets ReasonText; a
+            // missing code is matched against the empty code that Save stores as null, and an
+            // unknown code leaves the previous selection and text in place.
+            int ind = ReasonList.FindIndex(x => x.Code == (rc_ ?? string.Empty));
             if (ind != -1)  //try to find the matched code
                 this.Choice.MoveCurrentToPosition(ind);
 
