@@ -159,6 +159,7 @@ namespace BasViewModels
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                Data = null;
             }
         }
     }
