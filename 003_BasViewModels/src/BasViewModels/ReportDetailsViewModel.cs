@@ -1,6 +1,7 @@
 using ABR.SecurityTokenManager;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
@@ -151,7 +152,9 @@ namespace BasViewModels
             if (string.IsNullOrEmpty(text))
                 return text;
 
-            DateTime date = DateTime.Parse(text);
+            DateTime date;
+            if (!DateTime.TryParseExact(text, "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                date = DateTime.Parse(text);
             return date.ToString("yyyy-MM-dd");
         }
 
