@@ -217,6 +217,8 @@ namespace BasViewModels
                     string filename = dlg.FileName;
                     // Kept so the full path can be stored once the key has been accepted.
                     FileInfo getfileinfo = new FileInfo(filename);
+                    AbrKeyStore previousKeyStore = _keyStore;
+                    AbrKeyStore previousSharedKeyStore = AusKeyModelFactory.AusKeyViewModel.KeyStore;
                     _keyStore = PelvetroCredential.GetAbrKeyStore(filename);
 
                     // Writes into the shared view model, which Update and the AusKey property also
@@ -225,13 +227,16 @@ namespace BasViewModels
                     AusKeyModelFactory.AusKeyViewModel.LoadKeystoreInformation();
                     if (!AusKeyModelFactory.AusKeyViewModel.IsValidKeystore())
                     {
+                        _keyStore = previousKeyStore;
+                        AusKeyModelFactory.AusKeyViewModel.KeyStore = previousSharedKeyStore;
+                        if (previousSharedKeyStore != null)
+                            AusKeyModelFactory.AusKeyViewModel.LoadKeystoreInformation();
                         Views.MessageView.Show(
                              "Keystore file is not valid.",
                             "GovConnect KeyStore Error",
                             MessageBoxButton.OK, MessageBoxImage.Stop, MessageBoxResult.OK);
                         // Returns before the path is saved, so settings keep the previous file,
-                        // although _keyStore and the shared view model now hold the rejected
-                        // keystore.
+                        // and _keyStore and the shared view model hold the previous keystore.
                         return;
                     }
                     else
