@@ -142,7 +142,7 @@ public class FactoryBASTabs
 		{
 			// GetGSTTab decides which of the four GST variants becomes this tab.
 			_mTab = GetGSTTab();
-            TabList.Add(_mTab);
+            if (_mTab != null) TabList.Add(_mTab);
 		}
 
 		// Create FBT
