@@ -426,9 +426,8 @@ namespace Models
 			// PropertyChanged always fires. Each credential is cast to AbrUserCredential; one of
 			// another type throws, and that exception reaches the message box in ImportKeyStore.
 			CredentialCollection = new ReadOnlyCollection<UserCredentialModel>(userCreds.Select(credential => new UserCredentialModel(new PelvetroCredential((AbrUserCredential)credential, userKS))).ToList());
-			// With zero credentials IsVisible keeps its previous value; this method never sets it
-			// back to "Hidden", so importing an empty store after a non-empty one leaves "Visible"
-			// in place.
+			// With zero credentials IsVisible is set back to "Hidden", so importing an empty store
+			// after a non-empty one hides the credential area again.
 			if (CredentialCollection.Count > 0)
 			{
 				IsVisible = "Visible";
@@ -438,6 +437,10 @@ namespace Models
 					// list updates the shared properties.
 					credentialModel.SetupCredentialDelegate(this.SelectCredential);
 				}
+			}
+			else
+			{
+				IsVisible = "Hidden";
 			}
 		}
         #endregion
