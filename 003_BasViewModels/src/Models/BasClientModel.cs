@@ -385,12 +385,14 @@ namespace Models
         }
 
         /// <summary>
-        /// Single needs exactly one document with IsSelected set. With none, or with more than one,
-        /// it throws InvalidOperationException and nothing is removed.
+        /// Removes a document only when exactly one has IsSelected set. With none, or with more
+        /// than one, nothing is removed.
         /// </summary>
         public void RemoveBusinessDocument()
         {
-            BusinessDocuments.Remove(BusinessDocuments.Single(businessDocument => businessDocument.IsSelected));
+            var selected = BusinessDocuments.Where(businessDocument => businessDocument.IsSelected).ToList();
+            if (selected.Count == 1)
+                BusinessDocuments.Remove(selected[0]);
         }
 
         /// <summary>
