@@ -167,6 +167,17 @@ namespace Sbr.Core.Client.Windows
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+
+                if (progressWindow != null)
+                {
+                    progressWindow.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
+                    {
+                        if (progressWindow.IsVisible)
+                        {
+                            progressWindow.Close();
+                        }
+                    }));
+                }
             }
         }
 
