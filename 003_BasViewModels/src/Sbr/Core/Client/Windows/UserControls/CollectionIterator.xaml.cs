@@ -117,11 +117,6 @@ namespace Sbr.Core.Client.Windows.UserControls
         public CollectionIterator()
         {
             InitializeComponent();
-
-            // A class handler fires for PreviewCountChangeEvent on every MessageBoard, not only
-            // those inside this control, and this registration runs once for each instance
-            // constructed.
-            EventManager.RegisterClassHandler(typeof(MessageBoard), MessageBoard.PreviewCountChangeEvent, new RoutedEventHandler(OnPreviewCountChange));
         }
 
         void PrevRecord()
@@ -225,7 +220,10 @@ namespace Sbr.Core.Client.Windows.UserControls
             }
         }
 
-        private void OnPreviewCountChange(object sender, RoutedEventArgs e)
+        /// <summary>
+        /// The MessageBoard that holds this iterator hands its PreviewCountChange events here.
+        /// </summary>
+        internal void OnPreviewCountChange(object sender, RoutedEventArgs e)
         {
             // The direct cast throws if the original source is not a MessageBoard, and the null
             // check covers a null source.
@@ -242,6 +240,7 @@ namespace Sbr.Core.Client.Windows.UserControls
                     IsPanelEnabled = true;
                     Current = 1;
                     UpdateRange();
+                    ChangeRecord();
                 }
             }
         }

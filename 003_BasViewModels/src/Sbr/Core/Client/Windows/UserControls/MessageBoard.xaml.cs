@@ -65,6 +65,7 @@ namespace Sbr.Core.Client.Windows.UserControls
             // runs OnCollectionChanged, which sets Count to 0.
             this.SetValue(ItemCollectionProperty, new MessageEventItemType[0]);
             InitializeComponent();
+            PreviewCountChange += iterator.OnPreviewCountChange;
         }
 
         public static readonly DependencyProperty ItemCollectionProperty =
