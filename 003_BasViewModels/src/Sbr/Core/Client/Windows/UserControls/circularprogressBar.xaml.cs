@@ -51,7 +51,7 @@ namespace Sbr.Core.Client.Windows.UserControls
             {
                 this.started = false;
                 this.animationTimer.Stop();
-				Mouse.OverrideCursor = System.Windows.Input.Cursors.Arrow;
+				Mouse.OverrideCursor = null;
                 this.animationTimer.Tick -= this.HandleAnimationTick;
             }
         }
@@ -75,9 +75,10 @@ namespace Sbr.Core.Client.Windows.UserControls
             this.SetPosition(this.C7, Math.PI, 7.0, 0.6283185307179586);
             this.SetPosition(this.C8, Math.PI, 8.0, 0.6283185307179586);
             
-			// Starts as soon as the canvas loads, whether or not the control is visible at that
-			// moment.
-			this.Start();
+			// Starts when the canvas loads only if the control is visible at that moment;
+			// otherwise the visibility handler starts it once shown.
+			if (this.IsVisible)
+				this.Start();
         }
 
         private void SetPosition(System.Windows.Shapes.Ellipse ellipse, double offset, double posOffSet, double step)
