@@ -128,6 +128,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
             _businessDocument.BusinessDocumentBusinessGeneratedIdentifierText = Guid.NewGuid().ToString();
             // Written directly to the field, so no Instance change notification is raised.
             _businessDocumentInstance.BusinessDocumentInstanceText = instanceDocument;
+            HasBusinessDocumentInstance = true;
         }
 
         /// <summary> Constructor.
@@ -373,9 +374,9 @@ namespace Sbr.Core.Client.Windows.ViewModel
         /// </summary>
         public void RemoveAttachment()
         {
-            // Single throws InvalidOperationException unless exactly one attachment has IsSelected
-            // set, so removing with none or several selected fails here.
-            this.Attachments.Remove(this.Attachments.Single(attachment => attachment.IsSelected));
+            // Every attachment with IsSelected set is removed; with none selected nothing changes.
+            foreach (var selected in this.Attachments.Where(attachment => attachment.IsSelected).ToList())
+                this.Attachments.Remove(selected);
         }
 
         /// <summary> Command that views the Business Document.
