@@ -124,10 +124,9 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
                         var businessDocument = new BusinessDocumentViewModel(d, instance);
 
-                        // The counter restarts for each document, so every document pairs its
-                        // attachments with AttachmentInstances starting from index 0.
-                        attachmentCounter = 0;
-                        if (d.Attachments != null)
+                        // The counter runs across all documents, so each document pairs its
+                        // attachments with the next AttachmentInstances in order.
+                        if (d.Attachments != null && _response.StandardBusinessDocumentBody != null)
                         {
                             foreach (var a in d.Attachments)
                             {
