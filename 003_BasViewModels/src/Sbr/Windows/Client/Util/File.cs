@@ -42,12 +42,13 @@ namespace Sbr.Windows.Client.Util
             // Create the mapping table from the extensions mapping resource if it was found
             if (foundResource != null)
             {
-                var rr = new ResourceReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(foundResource));
-
-                var dict = rr.GetEnumerator();
-                while (dict.MoveNext())
+                using (var rr = new ResourceReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(foundResource)))
                 {
-                    table.Add(dict.Key as string, dict.Value as string);
+                    var dict = rr.GetEnumerator();
+                    while (dict.MoveNext())
+                    {
+                        table.Add(dict.Key as string, dict.Value as string);
+                    }
                 }
             }
         }
