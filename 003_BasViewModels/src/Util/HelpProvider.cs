@@ -189,9 +189,9 @@ namespace Util
       }
       else
       {
-        // Any other element always reports Help as available, although Executed acts only for a
-        // Page, Frame or Button sender.
-        e.CanExecute = true;
+        // Only a Button claims Help here; other elements leave the command unhandled so it routes
+        // on to the enclosing Page or Frame.
+        e.CanExecute = sender is System.Windows.Controls.Button;
       }
     }
 
