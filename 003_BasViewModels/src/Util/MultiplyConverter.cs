@@ -70,19 +70,19 @@ namespace Util
                     // The rate is a percentage: amount "1000" with tax code "10" gives 0.1 × 1000
                     // = 100. The cast truncates toward zero, so a rate of "46.5" on "333" gives
                     // 154.845 and returns "154".
-                    double taxDouble = double.Parse(taxCode) / 100.00;
+                    double taxDouble = double.Parse(taxCode);
 
-                    long retVal = (long)(taxDouble * srcVal);
+                    long retVal = (long)(taxDouble * srcVal / 100.00);
 
                     return retVal.ToString();
                 }
 
                 // with holding code 
-                double withHoldingDouble = double.Parse(withHoldingRate) / 100.00;
+                double withHoldingDouble = double.Parse(withHoldingRate);
 
                 // Same calculation using the withholding rate, reached only when no tax code is
                 // present.
-                long withHoldingVal = (long)(withHoldingDouble * srcVal);
+                long withHoldingVal = (long)(withHoldingDouble * srcVal / 100.00);
 
                 return withHoldingVal.ToString();
             }
