@@ -23,6 +23,7 @@ namespace Tests
         [InlineData("", "1A " + Empty)]
         [InlineData("-5", "1A " + Negative)]
         [InlineData("0", "")]
+        [InlineData("12.5", "1A Amount must be a whole number")]
         public void PaySummaryNeeds1A(string amount, string errors)
         {
             var lo = Core.Lodge();
