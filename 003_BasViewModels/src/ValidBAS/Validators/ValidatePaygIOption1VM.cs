@@ -30,10 +30,12 @@ namespace ValidBAS.Validators
             {
                 try
                 {
-                    // Returning here skips the ValidationErrors assignment at the end, so the form
-                    // keeps whatever errors it already had.
+                    // When option 1 is not selected, any earlier errors are cleared before returning.
                     if (!formViewModel.IsPaygIOption1)
+                    {
+                        formViewModel.ValidationErrors = failures;
                         return;
+                    }
 
                     // A null Estimated makes Trim throw, which the catch turns into an "Error:"
                     // failure. " 0 " trims to "0" and counts as empty, but "00" does not.
