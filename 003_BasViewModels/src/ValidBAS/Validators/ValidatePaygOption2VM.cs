@@ -32,9 +32,9 @@ namespace ValidBAS.Validators
 
             if (formViewModel.IsReportEditable)
             {
-                // Returning here leaves the earlier ValidationErrors in place instead of
-                // publishing the new collection.
-                if (!formViewModel.IsPaygIOption2) return;
+                // When option 2 isn't selected, the empty collection is published before
+                // returning.
+                if (!formViewModel.IsPaygIOption2) { formViewModel.ValidationErrors = seq; return; }
 
                 if(String.IsNullOrEmpty(formViewModel.T1))seq.Add(new ValidationFailure("T1", "Amount can't be empty"));
 
