@@ -58,21 +58,25 @@ namespace Views
         {
             // Show wait cursor when loading main page
             Mouse.OverrideCursor = Cursors.Wait;
+            try
+            {
+                // Update nav links on StartUp page
+                if (PelvetroCredential.IsOnline())
+                    StartUpHostFactory.StartUpHostViewModel.Update();
+                else
+                    StartUpFactory.StartUpViewModel.Update();
 
-            // Update nav links on StartUp page
-            if (PelvetroCredential.IsOnline())
-                StartUpHostFactory.StartUpHostViewModel.Update();
-            else
-                StartUpFactory.StartUpViewModel.Update();
-
-            // The view model gets this window's dispatcher before it loads a page into the frame's
-            // navigation service.
-            vm.aDispatcher = Dispatcher;
-            vm.LoadPage(BasFrame.NavigationService);
-            DataContext = vm;
-
-            // Reset wait cursor
-            Mouse.OverrideCursor = Cursors.Arrow;
+                // The view model gets this window's dispatcher before it loads a page into the frame's
+                // navigation service.
+                vm.aDispatcher = Dispatcher;
+                vm.LoadPage(BasFrame.NavigationService);
+                DataContext = vm;
+            }
+            finally
+            {
+                // Reset wait cursor
+                Mouse.OverrideCursor = null;
+            }
         }
     }
 }
