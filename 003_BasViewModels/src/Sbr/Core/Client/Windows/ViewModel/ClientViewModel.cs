@@ -295,9 +295,11 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
         public void RemoveBusinessDocument()
         {
-            // Single throws unless exactly one document has IsSelected set, and that exception is
-            // not caught here; Remove then drops the matching instance from the list.
-            BusinessDocuments.Remove(BusinessDocuments.Single(businessDocument => businessDocument.IsSelected));
+            // Removes a document only when exactly one has IsSelected set; with none, or with
+            // more than one, nothing is removed.
+            var selected = BusinessDocuments.Where(businessDocument => businessDocument.IsSelected).ToList();
+            if (selected.Count == 1)
+                BusinessDocuments.Remove(selected[0]);
         }
 
         #region Send Request Command
