@@ -42,20 +42,24 @@ namespace ValidBAS.Validators
         {
             //create the error collection
             ObservableCollection<ValidationFailure> ValidationErrors = new ObservableCollection<ValidationFailure>();
+            long amount;
 
             // amount 1B
             if (formViewModel.Exist1B && formViewModel.Editable1B)
             {
                 // A field is checked only when it both exists and is editable. Null or empty text
                 // gives the empty error; otherwise the text is parsed as a whole number, so "0"
-                // passes while "-20" in 5B adds one failure keyed "5B" for a negative amount.
+                // passes while "-20" in 5B adds one failure keyed "5B" for a negative amount, and
+                // "12.5" one for text that is not a whole number.
                 if (string.IsNullOrEmpty(formViewModel.Amount_1B))
                 {
                     ValidationErrors.Add(new ValidationFailure("1B", "Amount can't be empty"));
                 }
                 else
                 {
-                    if (long.Parse(formViewModel.Amount_1B) < 0)
+                    if (!long.TryParse(formViewModel.Amount_1B, out amount))
+                        ValidationErrors.Add(new ValidationFailure("1B", "Amount must be a whole number"));
+                    else if (amount < 0)
                         ValidationErrors.Add(new ValidationFailure("1B", "Amount can't be negative"));
 
                 }
@@ -69,7 +73,9 @@ namespace ValidBAS.Validators
                 }
                 else
                 {
-                    if (long.Parse(formViewModel.Amount_5B) < 0)
+                    if (!long.TryParse(formViewModel.Amount_5B, out amount))
+                        ValidationErrors.Add(new ValidationFailure("5B", "Amount must be a whole number"));
+                    else if (amount < 0)
                         ValidationErrors.Add(new ValidationFailure("5B", "Amount can't be negative"));
 
                 }
@@ -82,7 +88,9 @@ namespace ValidBAS.Validators
                 }
                 else
                 {
-                    if (long.Parse(formViewModel.Amount_6B) < 0)
+                    if (!long.TryParse(formViewModel.Amount_6B, out amount))
+                        ValidationErrors.Add(new ValidationFailure("6B", "Amount must be a whole number"));
+                    else if (amount < 0)
                         ValidationErrors.Add(new ValidationFailure("6B", "Amount can't be negative"));
 
                 }
