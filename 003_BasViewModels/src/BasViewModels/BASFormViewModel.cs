@@ -92,10 +92,10 @@ namespace BasViewModels
                     // concatenation below leaves just the file name.
                     if (null != Path)
                     {
-                        // Both slash kinds are stripped, so a drive setting of "X:\" becomes "X:"
+                        // Trailing slashes are removed, so a drive setting of "X:\" becomes "X:"
                         // before the export sub-path setting is appended.
-                        Path = Path.Replace("\\", "");
-                        Path = Path.Replace("/", "");
+                        Path = Path.TrimEnd('\\');
+                        Path = Path.TrimEnd('/');
                         ImportPath = Path;
                         ImportPath += System.Configuration.ConfigurationManager.AppSettings["QBExportPath"];  
                     }

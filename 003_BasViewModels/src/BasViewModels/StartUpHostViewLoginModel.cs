@@ -174,9 +174,9 @@ namespace BasViewModels
                         string drive = System.Configuration.ConfigurationManager.AppSettings["OnlineDrive"];
                         if (null != drive)
                         {
-                            // Both slash kinds are removed, so a setting of "H:\" becomes "H:".
-                            drive = drive.Replace("\\", "");
-                            drive = drive.Replace("/", "");
+                            // Trailing slashes are removed, so a setting of "H:\" becomes "H:".
+                            drive = drive.TrimEnd('\\');
+                            drive = drive.TrimEnd('/');
                             directory = drive;
                         }
 
@@ -570,8 +570,8 @@ namespace BasViewModels
 
                 if (null != drive)
                 {
-                    drive = drive.Replace("\\", "");
-                    drive = drive.Replace("/", "");
+                    drive = drive.TrimEnd('\\');
+                    drive = drive.TrimEnd('/');
                     returnValue = drive + @"\ato.device.keystore.xml";
                     var exists = File.Exists(returnValue);
                     if (exists)

@@ -265,13 +265,13 @@ namespace BasViewModels
                 {
                     if (IsOnline())
                     {
-                        // Every backslash and forward slash is stripped from OnlineDrive, so a
+                        // Trailing slashes are removed from OnlineDrive, so a
                         // value of H:\ becomes H: and is used as the start folder.
                         initialDirectory = ConfigurationManager.AppSettings["OnlineDrive"];
                         if (null != initialDirectory)
                         {
-                            initialDirectory = initialDirectory.Replace("\\", "");
-                            initialDirectory = initialDirectory.Replace("/", "");
+                            initialDirectory = initialDirectory.TrimEnd('\\');
+                            initialDirectory = initialDirectory.TrimEnd('/');
                             directory = initialDirectory;
                         }
                     }
@@ -619,8 +619,8 @@ namespace BasViewModels
                 ausKeyFile = string.Empty;
                 if (null != ausKeyName)
                 {
-                    ausKeyName = ausKeyName.Replace("\\", "");
-                    ausKeyName = ausKeyName.Replace("/", "");
+                    ausKeyName = ausKeyName.TrimEnd('\\');
+                    ausKeyName = ausKeyName.TrimEnd('/');
                     ausKeyFile = ausKeyName + "\\ato.device.keystore.xml";
                     if (File.Exists(ausKeyFile))
                     {

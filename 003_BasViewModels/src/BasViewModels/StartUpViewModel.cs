@@ -173,9 +173,9 @@ namespace BasViewModels
                         string drive = ConfigurationManager.AppSettings["OnlineDrive"];
                         if (drive != null)
                         {
-                            // Both slash kinds are stripped, so a setting of "Z:\" becomes "Z:".
-                            drive = drive.Replace("\\", string.Empty);
-                            drive = drive.Replace("/", string.Empty);
+                            // Trailing slashes are removed, so a setting of "Z:\" becomes "Z:".
+                            drive = drive.TrimEnd('\\');
+                            drive = drive.TrimEnd('/');
                             initialDirectory = drive;
                         }
                     }
@@ -515,8 +515,8 @@ namespace BasViewModels
                 privateKey = string.Empty;
                 if (drive != null)
                 {
-                    drive = drive.Replace("\\", string.Empty);
-                    drive = drive.Replace("/", string.Empty);
+                    drive = drive.TrimEnd('\\');
+                    drive = drive.TrimEnd('/');
                     privateKey = drive + "\\ato.device.keystore.xml";
                     if (File.Exists(privateKey))
                     {
