@@ -142,9 +142,9 @@ namespace Views
 
         private void _this_Loaded(object sender, RoutedEventArgs e)
         {
-            // OverrideCursor applies to the whole application and stays set after the dialog
-            // closes.
-            Mouse.OverrideCursor = System.Windows.Input.Cursors.Arrow;
+            // Clears an application-wide override such as a wait cursor, so the dialog and every
+            // control after it show their own cursors.
+            Mouse.OverrideCursor = null;
         }
     }
 }
