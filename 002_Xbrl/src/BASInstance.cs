@@ -1089,8 +1089,8 @@ namespace Xbrl
             // The submission date is always today's local date in year-month-day form with dashes.
             // It overwrites whatever the caller put in lodgeObj.intm and forces bExist, so
             // SetElementValue does not skip it.
-            DateTime largeDate = DateTime.Now;
-            string strToday = String.Format( "{0:0000}-{1:00}-{2:00}", largeDate.Year, largeDate.Month, largeDate.Day );
+            DateTime now = DateTime.Now;
+            string strToday = String.Format( "{0:0000}-{1:00}-{2:00}", now.Year, now.Month, now.Day );
             lodgeObj.intm.INT_RepSubmissionDate.Value = strToday;
             lodgeObj.intm.INT_RepSubmissionDate.bExist = true;
             SetElementValue( _ElementsMap[REPORT_SUBMISSION_DATE], lodgeObj.intm.INT_RepSubmissionDate, ctxINT );
@@ -1138,7 +1138,7 @@ namespace Xbrl
         {
             // Default context
             string strContext   = "GST_obligation";
-            bool   bSetOptional = false;
+            bool   bSkipOptional = false;
             AddContext( strContext, strEntityId, "abn", "RP.GST", strStartDate, strEndDate, _Document, _ContextList );
             SBRContext ctxGST = _ContextList[strContext];
 
@@ -1148,20 +1148,20 @@ namespace Xbrl
             // A Simpler BAS type, compared without regard to case, leaves out the reporting
             // options, exempt and export sales and the two expense amounts. All other GST facts
             // are written in either case.
-            if( _basType.Equals( "Simpler", StringComparison.OrdinalIgnoreCase ) ) bSetOptional = true;
-            if( !bSetOptional )
+            if( _basType.Equals( "Simpler", StringComparison.OrdinalIgnoreCase ) ) bSkipOptional = true;
+            if( !bSkipOptional )
             {
                 SetElementValue( _ElementsMap[GST_SELECTED_REPORTING_OPTION_CODE], lodgeObj.gst.GSTSelRepOpt,       ctxGST );
                 SetElementValue( _ElementsMap[GST_AVAILABLE_REPORTING_OPTIONS_TEXT],  lodgeObj.gst.GSTAvailRepOpt, ctxGST );
             }
             SetElementValue( _ElementsMap[GST_LIABILITY_VARIATION_REASON_CODE], lodgeObj.gst.GSTLiabVarReasonCode, ctxGST );
             SetElementValue( _ElementsMap[INCOME_SALE_OF_GST_WHOLE_AMOUNT],     lodgeObj.gst.GSTIncomeWholeAmt, ctxGST );
-            if( !bSetOptional )
+            if( !bSkipOptional )
             {
                 SetElementValue( _ElementsMap[GST_EXEMPT_SALES_AMOUNT],         lodgeObj.gst.GSTExemptSalesAmt, ctxGST );
             }
             SetElementValue( _ElementsMap[GST_INCOME_GST_TAX_INCLUDED_INDICATOR], lodgeObj.gst.GSTIncomeIncludedInd, ctxGST );
-            if( !bSetOptional )
+            if( !bSkipOptional )
             {
                 SetElementValue( _ElementsMap[GST_EXPORT_SALES_AMOUNT],           lodgeObj.gst.GSTExportSalesAmount, ctxGST );
                 SetElementValue( _ElementsMap[EXPENSE_CAPITAL_AMOUNT],            lodgeObj.gst.GSTExpCapitalAmount, ctxGST );
@@ -2133,7 +2133,7 @@ namespace Xbrl
             lodgeObj.paygw.bExist = true;
             // Holds the last code read. It persists across facts, so a second amount with no code
             // of its own reuses the previous code.
-            string strWhoABN = null;
+            string strPaymentCode = null;
             for( int i=0; i<contextElements.Count; ++i )
             {
                 string strName = contextElements[i].Name;
@@ -2147,12 +2147,12 @@ namespace Xbrl
                     break;
                 case "IncomeTax.PayAsYouGoWithholding.PaymentType.Code":
                     // The code itself is not stored in a field; it only routes the next amount.
-                    strWhoABN = contextElements[i].Value;
+                    strPaymentCode = contextElements[i].Value;
                     break;
                 case "IncomeTax.PayAsYouGoWithholding.TaxWithheld.Amount":
                     // Setting the code value here lets a later lodge request write the same code.
                     // The code field's bExist is not changed.
-                    switch( strWhoABN )
+                    switch( strPaymentCode )
                     {
                     case "W2":
                         lodgeObj.paygw.PAYGW_W2Amount.SetFieldAttribute( contextElements[i] );

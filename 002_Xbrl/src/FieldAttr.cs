@@ -211,22 +211,22 @@ namespace Xbrl
             }
         }
 
-        public void SetFieldAttribute(SBRElement _element)
+        public void SetFieldAttribute(SBRElement sbrElement)
         {
             this.bExist = true;
             // bNil records the element's nil state at binding time; Validate later changes
             // element.IsNil, not this copy.
-            this.bNil = _element.IsNil;
-            this.element = _element;
-            this.Value = _element.Value;
-            this.Name = _element.Name;
-            this.Type = _element.Type;
+            this.bNil = sbrElement.IsNil;
+            this.element = sbrElement;
+            this.Value = sbrElement.Value;
+            this.Name = sbrElement.Name;
+            this.Type = sbrElement.Type;
             // Consecutive labels are separated by a blank line, so labels A and B give A, two
             // newlines, B. Label is appended to, so a second call adds to the earlier text.
-            for (int i = 0; i < _element.Labels.Count;i++ )
+            for (int i = 0; i < sbrElement.Labels.Count;i++ )
             {
-                this.Label += _element.Labels[i].ToString();
-                if (_element.Labels.Count > 1 && i < _element.Labels.Count -1)
+                this.Label += sbrElement.Labels[i].ToString();
+                if (sbrElement.Labels.Count > 1 && i < sbrElement.Labels.Count -1)
                 {
                     this.Label += Environment.NewLine;
                     this.Label += Environment.NewLine;
@@ -236,7 +236,7 @@ namespace Xbrl
             // text types and 0 for numeric ones.
             if (this.Value == null) this.Value = "";
 
-             SetUserAttribute(this,_element.UserDefinedAttributes);  
+             SetUserAttribute(this,sbrElement.UserDefinedAttributes);  
         }
   
     }

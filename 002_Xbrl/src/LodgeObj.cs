@@ -567,12 +567,12 @@ namespace Xbrl
                 switch (node.Name)
                 {
                     case "PAYGITIOptionCode":
-                        string isError = node.InnerText;
+                        string optionCode = node.InnerText;
                         string opts = paygi.PAYGI_IncTaxAvailRepOptionText.Value;
                         // The option code must appear somewhere in the available-options text;
                         // IndexOf is a substring search, so any code contained in that text
                         // passes, and empty text matches at index 0.
-                        int index = opts.IndexOf(isError);
+                        int index = opts.IndexOf(optionCode);
 
                         if (index == -1)
                         {
@@ -669,8 +669,8 @@ namespace Xbrl
                 double dAmtCal = (Convert.ToInt32(paygi.PAYGI_IncTaxInstalIncomeAmount.Value) * dRate) / 100;
                 // Convert.ToInt32 on a double rounds half to even, so 1109252.5 would become
                 // 1109252, not 1109253.
-                int dAmt = Convert.ToInt32(dAmtCal);
-                paygi.PAYGI_IncTaxInstalPayableAmount.Value = dAmt.ToString();
+                int iAmt = Convert.ToInt32(dAmtCal);
+                paygi.PAYGI_IncTaxInstalPayableAmount.Value = iAmt.ToString();
             }
             return true;
         }
@@ -684,11 +684,11 @@ namespace Xbrl
         private bool ImportGST(XmlDocument xmlDoc, ref string Msg, string strBASType = "")
         {
 
-            bool isDefOpt3 = false;
+            bool isSimplerBas = false;
 
             if (strBASType.Equals("Simpler", StringComparison.OrdinalIgnoreCase))
             {
-                isDefOpt3 = true;
+                isSimplerBas = true;
             }
 
             XmlNodeList GST_list = xmlDoc.GetElementsByTagName("GST");
@@ -754,8 +754,8 @@ namespace Xbrl
                     case "GSTReportingOptionCode":
                         // Only the exact texts "1", "2" and "3" are accepted; "01" or " 1" fail
                         // here.
-                        bool rc_val = (node.InnerText != "1" && node.InnerText != "2" && node.InnerText != "3");
-                        if (rc_val)
+                        bool isInvalidOption = (node.InnerText != "1" && node.InnerText != "2" && node.InnerText != "3");
+                        if (isInvalidOption)
                         {
                             Msg += string.Format("RA importing GST option({0}) is invalid. Only allows '1' to '3'. Import file may be corrupted.", node.InnerText);
                             return false;
@@ -768,7 +768,7 @@ namespace Xbrl
                             // Outside the Simpler type an imported "1" is stored as "2"; with
                             // Simpler it stays "1". For example, a file option "1" with strBASType
                             // "" leaves GSTSelRepOpt as "2".
-                            if (gst.GSTSelRepOpt.Value == "1" && !isDefOpt3)
+                            if (gst.GSTSelRepOpt.Value == "1" && !isSimplerBas)
                             {
                                 gst.GSTSelRepOpt.Value = "2";
                             }
@@ -778,7 +778,7 @@ namespace Xbrl
                             // An option that prefill does not offer fails only for Simpler;
                             // otherwise GSTSelRepOpt keeps its existing value and the import goes
                             // on.
-                            if (isDefOpt3)
+                            if (isSimplerBas)
                             {
                                 Msg += string.Format("RA import GST Option({0}) does not match requirement with ATO Option({1})", node.InnerText, gst.GSTSelRepOpt.Value);
                                 return false;
@@ -833,25 +833,25 @@ namespace Xbrl
                     case "GSTExportSalesAmt":
                         // The four detail boxes in this group are left untouched for the Simpler
                         // type, so they keep their prefill values.
-                        if (!isDefOpt3)
+                        if (!isSimplerBas)
                         {
                             SetFieldValuePos(gst.GSTExportSalesAmount, node.InnerText, "G2 Export sales");
                         }
                         break;
                     case "GSTOtherFreeSalesAmt":
-                        if (!isDefOpt3)
+                        if (!isSimplerBas)
                         {
                             SetFieldValuePos(gst.GSTExemptSalesAmt, node.InnerText, "G3 Other GST-free sales");
                         }
                         break;
                     case "GSTCapitalPurchasesAmt":
-                        if (!isDefOpt3)
+                        if (!isSimplerBas)
                         {
                             SetFieldValuePos(gst.GSTExpCapitalAmount, node.InnerText, "G10 Capital Purchases");
                         }
                         break;
                     case "GSTNonCapitalPurchasesAmt":
-                        if (!isDefOpt3)
+                        if (!isSimplerBas)
                         {
                             SetFieldValuePos(gst.GSTExpNonCapitalAmount, node.InnerText, "G11 Non Capital Purchases");
                         }
