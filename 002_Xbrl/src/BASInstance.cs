@@ -496,7 +496,7 @@ namespace Xbrl
 
                     if( !Directory.Exists( retVal ) )
                     {
-                        DirectoryInfo lognew = Directory.CreateDirectory( retVal );
+                        Directory.CreateDirectory( retVal );
                     }
                     return retVal;
                 }
@@ -536,7 +536,7 @@ namespace Xbrl
 
                     if( !Directory.Exists( _InstanceDir ) )
                     {
-                        DirectoryInfo lognew = Directory.CreateDirectory( _InstanceDir );
+                        Directory.CreateDirectory( _InstanceDir );
                     }
                     return _InstanceDir;
                 }
@@ -668,8 +668,7 @@ namespace Xbrl
                 strDimension = REPORTINGPARTY_DIMENSION;
                 break;
             }
-            SBRDimensionDomain dimDom = _Document.CreateDimensionDomain( strDimension, strDimDomain );
-            return dimDom;
+            return _Document.CreateDimensionDomain( strDimension, strDimDomain );
         }
 
         /// <summary>
@@ -968,8 +967,7 @@ namespace Xbrl
                 // Only the message is carried into the new exception; the original is not attached
                 // as its inner exception.
                 string strMsg = String.Format( "SetElementValue() failed ({0}), name={1} value={2}", excep.Message, element.Name, field.Value );
-                Exception excepout = new Exception( strMsg );
-                throw excepout;
+                throw new Exception( strMsg );
             }
         }
 
@@ -1470,8 +1468,7 @@ namespace Xbrl
                 {
                     if ( !lodgeObj.decl.bExist )
                     {
-                        Exception excep = new Exception("CreateLodgeRequest('Lodge Request'): lodgeObj.decl.bExist must be true");
-                        throw excep;
+                        throw new Exception("CreateLodgeRequest('Lodge Request'): lodgeObj.decl.bExist must be true");
                     }
                     AddContextFacts_Declaration( lodgeObj, _Document, _ContextList );
                 }

@@ -50,9 +50,7 @@ namespace Xbrl
                     return 0;
                 else
                 {
-                    string str = PAYGI_IncTaxAvailRepOptionText.Value;
-                    string[] arrStr = str.Split(',');
-                    return arrStr.Length;
+                    return PAYGI_IncTaxAvailRepOptionText.Value.Split(',').Length;
                 }
             }
         }

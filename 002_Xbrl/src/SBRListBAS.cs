@@ -114,8 +114,7 @@ namespace Xbrl
 				{
 					string errormsg = string.Format("CreateListRequest(): scheme '{0}' is not supported", this.strScheme);
 
-					System.Exception ex = new System.Exception(errormsg);
-					throw ex;
+					throw new System.Exception(errormsg);
 				}
 
 				// The reporting-party context is added first; the intermediary context joins the
@@ -136,8 +135,7 @@ namespace Xbrl
 
 				// Joins the configured output directory and the file name with a backslash; for
 				// example C:\out and list.request give C:\out\list.request.
-				string strReqFilename = SBRSession.ConfigurationProperties[ConfigurationProperty.INSTANCE_OUTPUT_DIR] + '\\' + strListReqFile;
-				return strReqFilename;        // return the full filename
+				return SBRSession.ConfigurationProperties[ConfigurationProperty.INSTANCE_OUTPUT_DIR] + '\\' + strListReqFile;        // return the full filename
 			} // try
 			catch (System.Exception ex)
 			{

@@ -96,8 +96,7 @@ namespace Xbrl
 				// null, so callers must check for null as well as catch exceptions.
 				if (status == 0)
 				{
-					string dir = instance.InstanceDir;
-					return dir + '\\' + strRequestFile;
+					return instance.InstanceDir + '\\' + strRequestFile;
 				} // if
 				else
 					return null;

@@ -113,8 +113,7 @@ namespace Xbrl
 				{
 					string errormsg = string.Format("CreatePrefillRequest(): scheme '{0}' is not supported", this.strScheme);
 
-					System.Exception ex = new System.Exception(errormsg);
-					throw ex;
+					throw new System.Exception(errormsg);
 				}
 
 				if (this.intm.bExist)
@@ -134,8 +133,7 @@ namespace Xbrl
 
 				// Joins InstanceDir and the requested file name with a backslash; for example
 				// C:\inst and bas.request give C:\inst\bas.request.
-				string dir = instance.InstanceDir;
-				return dir + '\\' + strRequestFile;
+				return instance.InstanceDir + '\\' + strRequestFile;
 
 			} // try
 			catch (System.Exception ex)
