@@ -26,15 +26,15 @@ namespace ValidBAS.Validators
         #region Validate
         public void Validate()
         {
-            ObservableCollection<ValidEdit.ValidationFailure> vfAll = new ObservableCollection<ValidEdit.ValidationFailure>();
+            ObservableCollection<ValidEdit.ValidationFailure> failures = new ObservableCollection<ValidEdit.ValidationFailure>();
 
 
             // G1 is reported empty only while the report is editable, so a read-only report never
             // fails this check.
             if ((String.IsNullOrEmpty(formViewModel.G1)) && formViewModel.IsReportEditable)
-                vfAll.Add(new ValidationFailure("G1", "Amount can't be empty"));
+                failures.Add(new ValidationFailure("G1", "Amount can't be empty"));
 
-            formViewModel.ValidationErrors = vfAll;
+            formViewModel.ValidationErrors = failures;
         }
 
         #endregion Validate

@@ -12,11 +12,11 @@ namespace ValidBAS.Validators
 {
     class ValidatePaygIncomeVM : IFormValidate
     {
-        private PaygIncomeViewModel sp;
+        private PaygIncomeViewModel _formViewModel;
         private PaygIncomeViewModel formViewModel
         {
-            get { return sp; }
-            set { sp = value; }
+            get { return _formViewModel; }
+            set { _formViewModel = value; }
                     
         }
 

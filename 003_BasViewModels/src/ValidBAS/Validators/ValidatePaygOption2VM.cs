@@ -13,12 +13,12 @@ namespace ValidBAS.Validators
 
     class ValidatePaygOption2VM : IFormValidate
     {
-        private PaygOption2ViewModel vd;
+        private PaygOption2ViewModel _formViewModel;
 
         private PaygOption2ViewModel formViewModel
         {
-            get { return vd; }
-            set { vd = value; }
+            get { return _formViewModel; }
+            set { _formViewModel = value; }
         }
 
         public ValidatePaygOption2VM(PaygOption2ViewModel formViewModel)
@@ -28,43 +28,43 @@ namespace ValidBAS.Validators
 
         public void Validate()
         {
-            ObservableCollection<ValidationFailure> seq = new ObservableCollection<ValidationFailure>();
+            ObservableCollection<ValidationFailure> failures = new ObservableCollection<ValidationFailure>();
 
             if (formViewModel.IsReportEditable)
             {
                 // When option 2 isn't selected, the empty collection is published before
                 // returning.
-                if (!formViewModel.IsPaygIOption2) { formViewModel.ValidationErrors = seq; return; }
+                if (!formViewModel.IsPaygIOption2) { formViewModel.ValidationErrors = failures; return; }
 
-                if(String.IsNullOrEmpty(formViewModel.T1))seq.Add(new ValidationFailure("T1", "Amount can't be empty"));
+                if(String.IsNullOrEmpty(formViewModel.T1))failures.Add(new ValidationFailure("T1", "Amount can't be empty"));
 
                 try
                 {
-                    string rater = formViewModel.T3.Trim();
+                    string variedRate = formViewModel.T3.Trim();
                     // A rate of "0" counts as no rate, so " 0 " trims to "0" and then becomes
                     // empty.
-                    if (rater == "0") rater = "";
+                    if (variedRate == "0") variedRate = "";
 
-                    // Here empty is true when a varied rate was entered, and range is true when a
-                    // choice other than position 0 is selected.
-                    bool empty = !String.IsNullOrEmpty(rater);
-                    bool range = !(formViewModel.Choice.CurrentPosition == 0);
+                    // Here hasVariedRate is true when a varied rate was entered, and reasonSelected
+                    // is true when a choice other than position 0 is selected.
+                    bool hasVariedRate = !String.IsNullOrEmpty(variedRate);
+                    bool reasonSelected = !(formViewModel.Choice.CurrentPosition == 0);
 
-                    if (empty && !range)
+                    if (hasVariedRate && !reasonSelected)
                     {
-                        seq.Add(new ValidationFailure("T4", "Require reason for variation if varied rate field is not empty"));
+                        failures.Add(new ValidationFailure("T4", "Require reason for variation if varied rate field is not empty"));
                     }
-                    else if(!empty && range)
+                    else if(!hasVariedRate && reasonSelected)
                     {
-                        seq.Add(new ValidationFailure("T3", "Require Varied instalment rate"));
+                        failures.Add(new ValidationFailure("T3", "Require Varied instalment rate"));
                     }
                 }
-                catch (Exception ez)
+                catch (Exception ex)
                 {
-                    seq.Add(new ValidationFailure("Error:", ez.Message));
+                    failures.Add(new ValidationFailure("Error:", ex.Message));
                 }
             }
-            formViewModel.ValidationErrors = seq;
+            formViewModel.ValidationErrors = failures;
         }
     }
 }

@@ -22,15 +22,15 @@ namespace ValidBAS.Validators
 
         public void Validate()
         {
-            ObservableCollection<ValidationFailure> seq = new ObservableCollection<ValidationFailure>();
+            ObservableCollection<ValidationFailure> failures = new ObservableCollection<ValidationFailure>();
 
-            if (String.IsNullOrEmpty(PScratchPad.G16)) seq.Add(new ValidationFailure("G16", "Amount can't be empty"));
+            if (String.IsNullOrEmpty(PScratchPad.G16)) failures.Add(new ValidationFailure("G16", "Amount can't be empty"));
             if (Util.NumericAmount.ToValidAmount(PScratchPad.G17).Amount < 0)
             {
-                seq.Add(new ValidationFailure("G17", "Amount can't be negative"));
+                failures.Add(new ValidationFailure("G17", "Amount can't be negative"));
             }
 
-            formViewModel.ValidationErrors = seq;
+            formViewModel.ValidationErrors = failures;
         }
     }
 }

@@ -15,12 +15,12 @@ namespace ValidBAS.Validators
 
     class ValidateSalesWorksheetVM : IFormValidate
     {
-        private SalesWorksheetViewModel vc;
+        private SalesWorksheetViewModel _formViewModel;
 
         private SalesWorksheetViewModel formViewModel
         {
-            get { return vc; }
-            set { vc = value; }
+            get { return _formViewModel; }
+            set { _formViewModel = value; }
         }
 
         public ValidateSalesWorksheetVM(SalesWorksheetViewModel formViewModel)
@@ -30,16 +30,16 @@ namespace ValidBAS.Validators
 
         public void Validate()
         {
-            ObservableCollection<ValidationFailure> seq = new ObservableCollection<ValidationFailure>();
+            ObservableCollection<ValidationFailure> failures = new ObservableCollection<ValidationFailure>();
 
             // Null and the empty string both count as missing.
-            if (String.IsNullOrEmpty(SScratchPad.G5)) seq.Add(new ValidationFailure("G5", "Amount can't be empty"));
+            if (String.IsNullOrEmpty(SScratchPad.G5)) failures.Add(new ValidationFailure("G5", "Amount can't be empty"));
             if(SScratchPad.G6Amount < 0)
             {
-                seq.Add(new ValidationFailure("G6", "Amount can't be negative"));
+                failures.Add(new ValidationFailure("G6", "Amount can't be negative"));
             }
 
-            formViewModel.ValidationErrors = seq;
+            formViewModel.ValidationErrors = failures;
         }
     }
 }
