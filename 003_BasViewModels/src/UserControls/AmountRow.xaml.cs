@@ -232,14 +232,14 @@ namespace UserControls
 		    // is changed before the row loads.
 		    LabelTextAlignment = TextAlignment.Right;
             InitializeComponent();
-            this.Loaded += new RoutedEventHandler(temp_Loaded);
+            this.Loaded += new RoutedEventHandler(AmountRow_Loaded);
         }
 
         /// <summary>
         /// Loaded can fire again if the row is removed from the tree and added back; each time the
         /// labels are reapplied and the binding is rebuilt.
         /// </summary>
-        void temp_Loaded(object sender, RoutedEventArgs e)
+        void AmountRow_Loaded(object sender, RoutedEventArgs e)
         {
             SetLabelNames();
             SetSource();

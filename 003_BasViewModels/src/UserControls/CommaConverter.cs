@@ -27,17 +27,17 @@ namespace UserControls
             }
             else
             {
-                string retVal = (string)value;
+                string text = (string)value;
 
-                if (string.IsNullOrEmpty(retVal))
+                if (string.IsNullOrEmpty(text))
                 {
-                    return retVal;
+                    return text;
                 }
                 else
                 {
                     // " 1,234,567 " becomes "1234567"; null and empty strings are returned as they
                     // are. The value is cast to string, so the converter expects text.
-                    return retVal.Trim().Replace(",", "");
+                    return text.Trim().Replace(",", "");
                 }                    
             }
         }

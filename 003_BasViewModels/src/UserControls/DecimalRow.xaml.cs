@@ -136,10 +136,10 @@ namespace UserControls
         public DecimalRow()
         {
             InitializeComponent();
-            this.Loaded += new RoutedEventHandler(temp_Loaded);
+            this.Loaded += new RoutedEventHandler(DecimalRow_Loaded);
         }
 
-        private void temp_Loaded(object sender, RoutedEventArgs e)
+        private void DecimalRow_Loaded(object sender, RoutedEventArgs e)
         {
             SetLabelNames();
             SetSource();

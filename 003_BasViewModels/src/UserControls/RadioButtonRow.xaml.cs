@@ -92,12 +92,12 @@ namespace UserControls
             // at this moment, so a later DataContext change does not move the binding.
             var binding = new Binding(BoundPropertyName);
             binding.Source = this.DataContext;
-            string temp = Yes ? "rbYes" : "rbNo";
+            string groupName = Yes ? "rbYes" : "rbNo";
             // The Yes and No buttons of one row share the counter value, so the first editable row
             // gets groups rbYes0 and rbNo0 and the next gets rbYes1 and rbNo1; because the counter
             // is static, no two rows share a group name.
-            temp += YesNoCounter.ToString();
-            radioB.GroupName = temp;
+            groupName += YesNoCounter.ToString();
+            radioB.GroupName = groupName;
             binding.Converter = new Util.YesBoolConverter();
             binding.ConverterParameter = Yes;
             binding.Mode = BindingMode.TwoWay;
@@ -156,11 +156,11 @@ namespace UserControls
             // Binding waits for Loaded so that properties set in markup and the inherited
             // DataContext are in place. Loaded can fire more than once, which rebinds the row and
             // advances the counter each time.
-            this.Loaded += temp_Loaded;
+            this.Loaded += RadioButtonRow_Loaded;
 
         }
 
-        void temp_Loaded(object sender, RoutedEventArgs e)
+        void RadioButtonRow_Loaded(object sender, RoutedEventArgs e)
         {
             SetLabelNames();
             SetSource();

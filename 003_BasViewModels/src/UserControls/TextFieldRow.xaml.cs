@@ -100,7 +100,7 @@ namespace UserControls
             // Setup waits for Loaded because properties set by the parent XAML and the inherited
             // DataContext are not yet present inside the constructor. Loaded can fire again when
             // the row is reattached, and each time it rebuilds the binding.
-            this.Loaded += new RoutedEventHandler(temp_Loaded);
+            this.Loaded += new RoutedEventHandler(TextFieldRow_Loaded);
         }
         #endregion Control Constructor
 
@@ -197,13 +197,13 @@ namespace UserControls
         #endregion Behavior_DataContextChanged
 
 
-        #region temp_Loaded
-        private void temp_Loaded(object sender, RoutedEventArgs e)
+        #region TextFieldRow_Loaded
+        private void TextFieldRow_Loaded(object sender, RoutedEventArgs e)
         {
             SetLabelNames();
             SetSource();
         }
-        #endregion temp_Loaded
+        #endregion TextFieldRow_Loaded
 
         #region Declarations and Definitions
 
