@@ -92,7 +92,7 @@ namespace Views
             {
                 // Fetched on each press, so the dialog works on the keystore currently held by the
                 // factory's view model.
-                Abr.AuskeyManager.KeyStore.AbrKeyStore ksNew = BasViewModels.Factories.AusKeyModelFactory.AusKeyViewModel.KeyStore;
+                Abr.AuskeyManager.KeyStore.AbrKeyStore keyStore = BasViewModels.Factories.AusKeyModelFactory.AusKeyViewModel.KeyStore;
                 // Checked before the old password, so the press after the third counted failure
                 // closes the dialog whatever was typed.
                 if (incorrectPasswordAttempts >= 3)
@@ -104,7 +104,7 @@ namespace Views
                     // false.
                     BasViewModels.Factories.StartUpFactory.StartUpViewModel.IsChangePasswordOk = false;
                 }
-                else if (ksNew.IsCorrectPassword(OldPassword()))
+                else if (keyStore.IsCorrectPassword(OldPassword()))
                 {
                     // Each entry is checked alone, so either one failing counts as an attempt
                     // before they are compared.
@@ -127,14 +127,14 @@ namespace Views
                     {
                         try
                         {
-                            ksNew.ChangePassword(OldPassword(), NewPassword());
+                            keyStore.ChangePassword(OldPassword(), NewPassword());
                             MessageView.Show("Password has been successfully changed.",
                                              "GovConnect Information", MessageBoxButton.OK, MessageBoxImage.Asterisk, MessageBoxResult.OK);
                             // Written only after the in-memory change succeeds, to the path
                             // PelvetroCredential holds.
                             using (FileStream fs = File.Create(PelvetroCredential.KeyStoreFileLocation))
                             {
-                                ksNew.Save(fs);
+                                keyStore.Save(fs);
                             }
                             DialogResult = true;
                         }
