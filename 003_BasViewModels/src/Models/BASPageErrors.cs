@@ -23,7 +23,7 @@ namespace Models
     internal class BASPageErrors
     {
         private static List<PageFailed> ErrorPages;
-        private static System.ComponentModel.ICollectionView IFailedPages;
+        private static System.ComponentModel.ICollectionView FailedPagesView;
 
         /// <summary>
         /// Each tag appears once here, which keeps SingleOrDefault in Add from throwing; these
@@ -143,8 +143,8 @@ namespace Models
         {
             // WPF returns one default view per source collection, so a new list after Create gives
             // the errors view a new view object.
-            IFailedPages = CollectionViewSource.GetDefaultView(ErrorPages);
-            FactoryBASErrors.view_model.ErrorPages = IFailedPages;
+            FailedPagesView = CollectionViewSource.GetDefaultView(ErrorPages);
+            FactoryBASErrors.view_model.ErrorPages = FailedPagesView;
             TabProxy tb = FactoryBASTabs.FindTabProxy(ViewTag.BASErrors);
             // The errors tab is flagged whenever at least one page is listed, whatever its
             // failures.

@@ -415,12 +415,12 @@ namespace Models
             var request = responseModel.Request;
             // Suffix for the endpoint configuration name. With the Mtom bit set, List uses
             // "List.02.Port.Mtom" instead of "List.02.Port".
-            string addt = "";
+            string endpointSuffix = "";
             try
             {
                 if ((flags & RequestFlags.Mtom) != 0)
                 {
-                    addt = ".Mtom";
+                    endpointSuffix = ".Mtom";
                 }
 
                 StandardBusinessDocumentMessageType response = null;
@@ -439,7 +439,7 @@ namespace Models
                         // strip behaviours, set the certificate, make the call, then Close. The
                         // behaviour and certificate changes must come before the call, because the
                         // first call opens the channel and fixes the endpoint.
-                        var client = new List02Client("List.02.Port" + addt);
+                        var client = new List02Client("List.02.Port" + endpointSuffix);
                         try
                         {
                             // Remove Security from the binding if requested not to use it
@@ -473,7 +473,7 @@ namespace Models
                         var sendLodge = new Lodge.RequestLodgeReport();
                         sendLodge.StandardBusinessDocumentMessage = request;
 
-                        var client = new Lodge.Lodge02Client("Lodge.02.Port" + addt);
+                        var client = new Lodge.Lodge02Client("Lodge.02.Port" + endpointSuffix);
                         try
                         {
                             // Remove Security from the binding if requested not to use it
@@ -504,7 +504,7 @@ namespace Models
                         var sendPrefill = new PreFill.RequestPreFillReport();
                         sendPrefill.StandardBusinessDocumentMessage = request;
 
-                        var client = new PreFill.PreFill02Client("PreFill.02.Port" + addt);
+                        var client = new PreFill.PreFill02Client("PreFill.02.Port" + endpointSuffix);
                         try
                         {
                             // Remove Security from the binding if requested not to use it
@@ -532,7 +532,7 @@ namespace Models
                         var sendPrelodge = new PreLodge.RequestPreLodgeReport();
                         sendPrelodge.StandardBusinessDocumentMessage = request;
 
-                        var client = new PreLodge.PreLodge02Client("PreLodge.02.Port" + addt);
+                        var client = new PreLodge.PreLodge02Client("PreLodge.02.Port" + endpointSuffix);
                         try
                         {
                             // Remove Security from the binding if requested not to use it

@@ -114,8 +114,8 @@ namespace Models
 			BASInstance inst = BASInstance.Instance;
 			string fileName = inst.PrefillRequestFileName;
 
-			SBRPrefillBAS sbrPrefix = new SBRPrefillBAS("abn", _abn, _startDate.ToString("yyyy-MM-dd"), _endDate.ToString("yyyy-MM-dd"));
-			return sbrPrefix.CreatePrefillRequest(fileName, "1", _reportID);
+			SBRPrefillBAS sbrPrefill = new SBRPrefillBAS("abn", _abn, _startDate.ToString("yyyy-MM-dd"), _endDate.ToString("yyyy-MM-dd"));
+			return sbrPrefill.CreatePrefillRequest(fileName, "1", _reportID);
 		}
 	}
 }
