@@ -220,16 +220,16 @@ namespace Util
         // Called from from any Page in ContentFrame
         // also from Header when Help clicked
         // and pages and dialog for te new compiled help files.
-        string outputValue;
+        string topicId;
         // If LastVisual is null or neither a Page nor a Frame, GetName returns an empty name, no
         // key matches, and nothing opens.
-        if (PageCollection.TryGetValue(GetName(element), out outputValue))
+        if (PageCollection.TryGetValue(GetName(element), out topicId))
         {
-          if ( false == String.IsNullOrEmpty(outputValue) )
+          if ( false == String.IsNullOrEmpty(topicId) )
           {
             // HelpNavigator.TopicId opens the compiled help file at the topic whose id is
-            // outputValue, with no parent control.
-            Help.ShowHelp( null, CompliledHelpFile(), HelpNavigator.TopicId, outputValue); 
+            // topicId, with no parent control.
+            Help.ShowHelp( null, CompliledHelpFile(), HelpNavigator.TopicId, topicId); 
           }
         }
       }
