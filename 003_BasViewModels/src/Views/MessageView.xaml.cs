@@ -53,7 +53,7 @@ namespace Views
                 {
                     double over = (double)Message.Length - (double)100;
 
-                    double height = (over / (double)50.00) * 20;
+                    double height = (over / 50.00) * 20;
                     
                     _this.Height = 140 + height;
 
