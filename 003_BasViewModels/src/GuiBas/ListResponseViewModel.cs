@@ -88,9 +88,7 @@ namespace GuiBas
                 // With no entries, the range defaults to one month before now through now;
                 // otherwise the selected entry's period strings are parsed with DateTime.Parse.
                 if (ReportEntries.Count == 0) { return DateTime.Now.AddMonths(-1); }
-                string date = CurrentSelected.PeriodStart;
-                DateTime PDate = DateTime.Parse(date);
-                return PDate;
+                return DateTime.Parse(CurrentSelected.PeriodStart);
             }
         }
         public DateTime EndDate
@@ -98,9 +96,7 @@ namespace GuiBas
             get
             {
                 if (ReportEntries.Count == 0) { return DateTime.Now; }
-                string date = CurrentSelected.PeriodEnd;
-                DateTime PDate = DateTime.Parse(date);
-                return PDate;
+                return DateTime.Parse(CurrentSelected.PeriodEnd);
             }
         }
 
