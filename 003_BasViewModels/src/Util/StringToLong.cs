@@ -8,9 +8,8 @@ namespace Util
         public static long GetAmount(string s_number)
         {
             long number;
-            bool num = long.TryParse(s_number, out number);
 
-            if (num)
+            if (long.TryParse(s_number, out number))
             {
                 return number;
             }

@@ -31,11 +31,9 @@ namespace Util
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            string val;
-            val = value.ToString();
             // Any text containing "Visible" maps back to true, so "Visible" gives true while
             // "Collapsed" or "Hidden" give false.
-            return val.Contains("Visible") ? true : false;
+            return value.ToString().Contains("Visible") ? true : false;
         }
     }
 
@@ -44,14 +42,12 @@ namespace Util
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var v = (bool)value;
-            return !v;
+            return !(bool)value;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var v = (bool)value;
-            return !v;
+            return !(bool)value;
         }
     }
 
