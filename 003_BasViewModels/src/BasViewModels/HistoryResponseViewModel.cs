@@ -35,8 +35,8 @@ namespace BasViewModels
 
         public GuiBas.ListResponseViewModel ListResponse
         {
-            get { return _oldModel; }
-            set { _oldModel = value; }
+            get { return _listResponse; }
+            set { _listResponse = value; }
         }
         #endregion ListResponse
         #endregion Public Properties
@@ -125,7 +125,7 @@ namespace BasViewModels
         /// <summary>
         /// Created with the instance, so ListResponse is not null unless it is set to null.
         /// </summary>
-        private GuiBas.ListResponseViewModel _oldModel = new GuiBas.ListResponseViewModel();
+        private GuiBas.ListResponseViewModel _listResponse = new GuiBas.ListResponseViewModel();
         #endregion Declarations and Definitions
     }
 }

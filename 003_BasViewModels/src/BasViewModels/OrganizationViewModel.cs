@@ -44,24 +44,24 @@ namespace BasViewModels
         private AmountItem emailAddress;
 
         /// <summary>
-        /// Gets or sets the addresslineSoneItem.
+        /// Gets or sets the line1Item.
         /// </summary>
-        private AmountItem addresslineSoneItem;
+        private AmountItem line1Item;
 
         /// <summary>
-        /// Gets or sets the addresslinestwoItem.
+        /// Gets or sets the line2Item.
         /// </summary>
-        private AmountItem addresslinestwoItem;
+        private AmountItem line2Item;
 
         /// <summary>
-        /// Gets or sets the addresslinesthreeItem.
+        /// Gets or sets the line3Item.
         /// </summary>
-        private AmountItem addresslinesthreeItem;
+        private AmountItem line3Item;
 
         /// <summary>
-        /// Gets or sets the addresslinesfournItem.
+        /// Gets or sets the line4Item.
         /// </summary>
-        private AmountItem addresslinesfournItem;
+        private AmountItem line4Item;
 
         /// <summary>
         /// Gets or sets the stateItem.
@@ -305,8 +305,8 @@ namespace BasViewModels
         /// </summary>
         public AmountItem Line1Item
         {
-            get { return this.addresslineSoneItem; }
-            private set { this.addresslineSoneItem = value; }
+            get { return this.line1Item; }
+            private set { this.line1Item = value; }
         }
 
         /// <summary>
@@ -333,8 +333,8 @@ namespace BasViewModels
         /// </summary>
         public AmountItem Line2Item
         {
-            get { return this.addresslinestwoItem; }
-            private set { this.addresslinestwoItem = value; }
+            get { return this.line2Item; }
+            private set { this.line2Item = value; }
         }
 
         /// <summary>
@@ -361,8 +361,8 @@ namespace BasViewModels
         /// </summary>
         public AmountItem Line3Item
         {
-            get { return this.addresslinesthreeItem; }
-            private set { this.addresslinesthreeItem = value; }
+            get { return this.line3Item; }
+            private set { this.line3Item = value; }
         }
 
         /// <summary>
@@ -389,8 +389,8 @@ namespace BasViewModels
         /// </summary>
         public AmountItem Line4Item
         {
-            get { return this.addresslinesfournItem; }
-            private set { this.addresslinesfournItem = value; }
+            get { return this.line4Item; }
+            private set { this.line4Item = value; }
         }
 
         /// <summary>

@@ -445,8 +445,8 @@ namespace BasViewModels
         {
             // Holds one delegate, replaced on assignment; Sum8A calls it with no null check, so it
             // must be set before any amount or label changes.
-            get { return wg; }
-            set { wg = value; }
+            get { return _sumChanged; }
+            set { _sumChanged = value; }
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace BasViewModels
         /// <summary>
         /// 
         /// </summary>
-        ReportSumChanged wg;
+        ReportSumChanged _sumChanged;
         #endregion
 
         public void ReadData()

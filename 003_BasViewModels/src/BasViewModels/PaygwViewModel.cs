@@ -105,12 +105,12 @@ namespace BasViewModels
         /// <summary>
         /// Set only in ReadData; raises no change notification.
         /// </summary>
-        private bool sq;
+        private bool _isSummary9;
 
         public bool IsSummary9
         {
-            get { return sq; }
-            set { sq = value; }
+            get { return _isSummary9; }
+            set { _isSummary9 = value; }
         }
 
         private string _w2;

@@ -385,8 +385,8 @@ namespace BasViewModels
         {
             // Holds a single delegate, replaced on assignment rather than combined; Sum8B calls it
             // without a null check, so it must be set before any total is computed.
-            get { return wf; }
-            set { wf = value; }
+            get { return _sumChanged; }
+            set { _sumChanged = value; }
         }
         /// <summary>
         /// 
@@ -510,7 +510,7 @@ namespace BasViewModels
         /// <summary>
         /// 
         /// </summary>
-        ReportSumChanged wf;
+        ReportSumChanged _sumChanged;
 
         /// <summary>
         /// 
