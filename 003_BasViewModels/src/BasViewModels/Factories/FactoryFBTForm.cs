@@ -38,8 +38,8 @@ namespace BasViewModels.Factories
         {
             if (view_model == null)
                 view_model = new FBTFormViewModel();
-            FBTForm ccp = (FBTForm)sender;
-            ccp.Loaded += view_model.LoadedEvent;
+            FBTForm view = (FBTForm)sender;
+            view.Loaded += view_model.LoadedEvent;
             return view_model;
         }
         #endregion
