@@ -275,15 +275,15 @@ namespace BasViewModels
 
         private void NextPage()
         {
-            bool b = false;
+            bool isQa = false;
             // The ABN is set again here from the current choice: the company ABN for reporting
             // party, empty otherwise.
             ListRequestModelFactory.ListRequestViewModel.Abn = _isReportingPartyChecked ? Abn : "";
 
-            // A missing or unparsable QA setting leaves b false. Boolean.TryParse ignores case, so
+            // A missing or unparsable QA setting leaves isQa false. Boolean.TryParse ignores case, so
             // "True" leads to ShowConformanceTestPage while "yes" leads to ShowListRequestPage.
-            Boolean.TryParse(ConfigurationManager.AppSettings["QA"], out b);
-            Mediator.NotifyColleagues(b ? ViewModelMessages.ShowConformanceTestPage : ViewModelMessages.ShowListRequestPage, null);
+            Boolean.TryParse(ConfigurationManager.AppSettings["QA"], out isQa);
+            Mediator.NotifyColleagues(isQa ? ViewModelMessages.ShowConformanceTestPage : ViewModelMessages.ShowListRequestPage, null);
         }
 
         private void Exit()

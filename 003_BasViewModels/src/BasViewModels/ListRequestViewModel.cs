@@ -246,7 +246,7 @@ namespace BasViewModels
             var bas = BASInstance.Instance;
             var slb  = (SBRListBAS)null;
             // The file name from the shared BAS instance is passed unchanged to CreateListRequest.
-            var UID = bas.ListRequestFileName;
+            var requestFileName = bas.ListRequestFileName;
 
             // UpdateData runs before the Intermediary value is read below.
             BasViewModels.Factories.IntermediaryModelFactory.IntermediaryViewModel.UpdateData();
@@ -306,15 +306,15 @@ namespace BasViewModels
             // requested.
             if (_isHistoryRequest)
             {
-                return slb.CreateListRequest(UID, "Historical", branchcode);
+                return slb.CreateListRequest(requestFileName, "Historical", branchcode);
             }
             else if (_isUnlodgeRequest)
             {
-                return slb.CreateListRequest(UID, "Unlodged", branchcode); 
+                return slb.CreateListRequest(requestFileName, "Unlodged", branchcode); 
             }
             else
             {
-                 return slb.CreateListRequest(UID, "All", branchcode);
+                 return slb.CreateListRequest(requestFileName, "All", branchcode);
             }
         }
 
@@ -556,13 +556,13 @@ namespace BasViewModels
         /// </summary>
         private static int GetQuarterMonth(int mth)
         {
-            int second_mth = 0;
-            if (mth >= 7 && mth <= 9) second_mth = 7;
-            else if (mth >= 10 && mth <= 12) second_mth = 10;
-            else if (mth >= 1 && mth <= 3) second_mth = 1;
-            else if (mth >= 4 && mth <= 6) second_mth = 4;
-            else second_mth = 0;
-            return second_mth;
+            int quarterMonth = 0;
+            if (mth >= 7 && mth <= 9) quarterMonth = 7;
+            else if (mth >= 10 && mth <= 12) quarterMonth = 10;
+            else if (mth >= 1 && mth <= 3) quarterMonth = 1;
+            else if (mth >= 4 && mth <= 6) quarterMonth = 4;
+            else quarterMonth = 0;
+            return quarterMonth;
         }
 
         /// <summary>

@@ -225,13 +225,13 @@ namespace BasViewModels
 
         private void Validate()
         {
-            bool error = ParentController.Validate();
+            bool isValid = ParentController.Validate();
 
             // When ParentController.Validate returns true, the Validate button hides and the
             // Prelodge and Lodge buttons show. When it returns false, only Validate is visible.
-            ValidateButtonVisibility = error ? "Hidden" : "Visible";
-            PrelodgeButtonVisibility = error ? "Visible" : "Hidden";
-            LodgeButtonVisibility = error ? "Visible" : "Hidden";
+            ValidateButtonVisibility = isValid ? "Hidden" : "Visible";
+            PrelodgeButtonVisibility = isValid ? "Visible" : "Hidden";
+            LodgeButtonVisibility = isValid ? "Visible" : "Hidden";
         }
 
         public void Prelodge()

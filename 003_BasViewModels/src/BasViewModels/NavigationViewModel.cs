@@ -405,12 +405,12 @@ namespace BasViewModels
         public void GotoListRequestPage()
         {
 
-            bool isSavedLodge = false;
+            bool isDisconnected = false;
             // bool.TryParse ignores case, so "True" and "true" both enable disconnected mode,
             // while a missing or unparseable value such as "yes" leaves it false.
-            bool.TryParse(ConfigurationManager.AppSettings["Disconnected"], out isSavedLodge);
+            bool.TryParse(ConfigurationManager.AppSettings["Disconnected"], out isDisconnected);
 
-            if (isSavedLodge)
+            if (isDisconnected)
             {
                 // The intermediary details, as ListRequestDocument makes them on the connected path.
                 IntermediaryModelFactory.IntermediaryViewModel.UpdateData();
@@ -1705,8 +1705,8 @@ namespace BasViewModels
         private static void DisplayListResponse(ResponseViewModel responseModel)
         {
             var listFileName = basInstance.ListResponseFileName;
-            var SdkXbrlApiInstancesDir = basInstance.InstanceDir;
-            var fileName = Path.Combine(SdkXbrlApiInstancesDir, listFileName);
+            var instanceDir = basInstance.InstanceDir;
+            var fileName = Path.Combine(instanceDir, listFileName);
             // A reply with no business documents writes nothing and leaves both views pointing at
             // their previous document.
             if (responseModel.BusinessDocuments.Count > 0)
@@ -1736,9 +1736,9 @@ namespace BasViewModels
         private static void DisplayLodgeResponse(ResponseViewModel responseModel)
         {
             var lodgeResponseFileName = basInstance.LodgeResponseFileName;
-            var SdkXbrlApiInstancesDir = basInstance.InstanceDir;
+            var instanceDir = basInstance.InstanceDir;
 
-            var fileName = Path.Combine(SdkXbrlApiInstancesDir, lodgeResponseFileName);
+            var fileName = Path.Combine(instanceDir, lodgeResponseFileName);
             if (responseModel.BusinessDocuments.Count > 0)
             {
                 BusinessDocumentViewModel businessDocument = responseModel.BusinessDocuments[0];
@@ -1759,9 +1759,9 @@ namespace BasViewModels
         private static void DisplayPrelodgeResponse(ResponseViewModel responseModel)
         {
             var prelodgeResponseFileName = basInstance.PrelodgeResponseFileName;
-            var SdkXbrlApiInstancesDir = basInstance.InstanceDir;
+            var instanceDir = basInstance.InstanceDir;
 
-            var fileName = Path.Combine(SdkXbrlApiInstancesDir, prelodgeResponseFileName);
+            var fileName = Path.Combine(instanceDir, prelodgeResponseFileName);
             if (responseModel.BusinessDocuments.Count > 0)
             {
                 BusinessDocumentViewModel businessDocument = responseModel.BusinessDocuments[0];
@@ -1779,9 +1779,9 @@ namespace BasViewModels
         private static void DisplayPrefillResponse(ResponseViewModel responseModel)
         {
             var prefillFileName = basInstance.PrefillResponseFileName;
-            var SdkXbrlApiInstancesDir = basInstance.InstanceDir;
+            var instanceDir = basInstance.InstanceDir;
 
-            var fileName = Path.Combine(SdkXbrlApiInstancesDir, prefillFileName);
+            var fileName = Path.Combine(instanceDir, prefillFileName);
             if (responseModel.BusinessDocuments.Count > 0)
             {
                 BusinessDocumentViewModel businessDocument = responseModel.BusinessDocuments[0];

@@ -25,8 +25,8 @@ namespace BasViewModels
         {
             get
             {
-                LodgeObj _data = FactoryLodgeObj.GetLodgeObj();
-                return _data.rep.RepProcessStatus.Value == "DSP";
+                LodgeObj data = FactoryLodgeObj.GetLodgeObj();
+                return data.rep.RepProcessStatus.Value == "DSP";
             }
         }
         public bool IsPaygIOption1

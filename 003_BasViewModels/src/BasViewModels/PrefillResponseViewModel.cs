@@ -141,7 +141,7 @@ namespace BasViewModels
             {
                 // basType stays "Simpler" when the registry key is absent; when the key exists,
                 // its BASType value replaces it.
-                var tmp = BASInstance.Instance;
+                var instance = BASInstance.Instance;
                 string basType = "Simpler";
 
               
@@ -152,7 +152,7 @@ namespace BasViewModels
                         key.Close();
                     }
 
-                _data = tmp.ParseLodgeResponse(_document, "Prefill Response", basType);
+                _data = instance.ParseLodgeResponse(_document, "Prefill Response", basType);
                 OnPropertyChanged("Data");
 
             }

@@ -508,16 +508,16 @@ namespace BasViewModels
 
             try
             {
-                bool bYes = false;
+                bool fileExists = false;
 
                 returnValue = Sbr.Core.Client.Windows.Properties.Settings.Default.AusKeyPath;
 
                 //Check if something is actually there.
                 if (!string.IsNullOrEmpty(returnValue))
                 {
-                    bYes = File.Exists(returnValue);
+                    fileExists = File.Exists(returnValue);
 
-                    if (bYes)
+                    if (fileExists)
                     {
                         return returnValue;
                     }
@@ -525,24 +525,24 @@ namespace BasViewModels
 
                 //Search in the AUSkey folder under the application data folder.
                 returnValue = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\AUSkey\keystore.xml";
-                bYes = File.Exists(returnValue);
-                if (bYes)
+                fileExists = File.Exists(returnValue);
+                if (fileExists)
                 {
                     return returnValue;
                 }
 
                 //Naked Search in the Shell folder
                 returnValue = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\keystore.xml";
-                bYes = File.Exists(returnValue);
-                if (bYes)
+                fileExists = File.Exists(returnValue);
+                if (fileExists)
                 {
                     return returnValue;
                 }
 
                 //Search on the Desktop.
                 returnValue = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\keystore.xml";
-                bYes = File.Exists(returnValue);
-                if (bYes)
+                fileExists = File.Exists(returnValue);
+                if (fileExists)
                 {
                     return returnValue;
                 }

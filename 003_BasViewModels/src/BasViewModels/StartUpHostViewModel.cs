@@ -232,9 +232,9 @@ namespace BasViewModels
         /// </summary>
         private bool IsOnline()
         {
-            bool currDateIsChecked = false;
-            bool.TryParse(ConfigurationManager.AppSettings["Online"], out currDateIsChecked);
-            return currDateIsChecked;
+            bool isOnline = false;
+            bool.TryParse(ConfigurationManager.AppSettings["Online"], out isOnline);
+            return isOnline;
         }
 
         private string _landingPageUrl;
@@ -615,13 +615,13 @@ namespace BasViewModels
 
             try
             {
-                var ausKeyName = ConfigurationManager.AppSettings["OnlineDrive"];
+                var drive = ConfigurationManager.AppSettings["OnlineDrive"];
                 ausKeyFile = string.Empty;
-                if (null != ausKeyName)
+                if (null != drive)
                 {
-                    ausKeyName = ausKeyName.TrimEnd('\\');
-                    ausKeyName = ausKeyName.TrimEnd('/');
-                    ausKeyFile = ausKeyName + "\\ato.device.keystore.xml";
+                    drive = drive.TrimEnd('\\');
+                    drive = drive.TrimEnd('/');
+                    ausKeyFile = drive + "\\ato.device.keystore.xml";
                     if (File.Exists(ausKeyFile))
                     {
                         return ausKeyFile;

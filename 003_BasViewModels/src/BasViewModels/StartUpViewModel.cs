@@ -349,7 +349,7 @@ namespace BasViewModels
         /// </summary>
         private void FindAusKeyFile()
         {
-            string privateKey = string.Empty;
+            string keyStorePath = string.Empty;
 
             try
             {
@@ -363,7 +363,7 @@ namespace BasViewModels
 
                     if (filePaths.Length > 0)
                     {
-                        privateKey = filePaths[0];
+                        keyStorePath = filePaths[0];
                     }
                     else
                     {
@@ -372,7 +372,7 @@ namespace BasViewModels
                         filePaths = Directory.GetFiles(myAppDataPath, "KeyStore.xml", System.IO.SearchOption.TopDirectoryOnly);
                         if (filePaths.Length > 0)
                         {
-                            privateKey = filePaths[0];
+                            keyStorePath = filePaths[0];
                         }
                         else
                         {
@@ -380,23 +380,23 @@ namespace BasViewModels
                         }
 
                     }
-                    Sbr.Core.Client.Windows.Properties.Settings.Default.AusKeyPath = privateKey;
+                    Sbr.Core.Client.Windows.Properties.Settings.Default.AusKeyPath = keyStorePath;
                     Sbr.Core.Client.Windows.Properties.Settings.Default.Save();
                 }
                 else
                 {
                     // A saved path is used without an existence check; if the file is gone,
                     // OpenRead throws and the catch below ends the method.
-                    privateKey = tempPath;
+                    keyStorePath = tempPath;
                 }
 
 
                 // The path is published before validation, so it shows even when the store later
                 // proves invalid.
-                AusKeyFullPath = privateKey;
+                AusKeyFullPath = keyStorePath;
 
                 {
-                    string file = privateKey;
+                    string file = keyStorePath;
                     AbrProperties properties = new AbrProperties();
                     // RenewalTimeoutSeconds is set after LoadFromDefaultPreferencesFile, so 120
                     // overrides any value the preferences file supplies.
@@ -451,42 +451,42 @@ namespace BasViewModels
         /// </summary>
         string GetAusKeyLocation()
         {
-            string privateKey = string.Empty;
+            string keyStorePath = string.Empty;
 
             try
             {
                 bool isFileExist = false;
 
-                privateKey = Sbr.Core.Client.Windows.Properties.Settings.Default.AusKeyPath;
-                if (!string.IsNullOrEmpty(privateKey))
+                keyStorePath = Sbr.Core.Client.Windows.Properties.Settings.Default.AusKeyPath;
+                if (!string.IsNullOrEmpty(keyStorePath))
                 {
                     // A saved path that no longer exists falls through to the fixed locations
                     // rather than failing.
-                    isFileExist = File.Exists(privateKey);
+                    isFileExist = File.Exists(keyStorePath);
                     if (isFileExist)
                     {
-                        return privateKey;
+                        return keyStorePath;
                     }
                 }
 
-                privateKey = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\AUSkey\\keystore.xml";
-                isFileExist = File.Exists(privateKey);
+                keyStorePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\AUSkey\\keystore.xml";
+                isFileExist = File.Exists(keyStorePath);
                 if (isFileExist)
                 {
-                    return privateKey;
+                    return keyStorePath;
                 }
-                privateKey = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\keystore.xml";
-                isFileExist = File.Exists(privateKey);
+                keyStorePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\keystore.xml";
+                isFileExist = File.Exists(keyStorePath);
                 if (isFileExist)
                 {
-                    return privateKey;
+                    return keyStorePath;
                 }
 
-                privateKey = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\keystore.xml";
-                isFileExist = File.Exists(privateKey);
+                keyStorePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\keystore.xml";
+                isFileExist = File.Exists(keyStorePath);
                 if (isFileExist)
                 {
-                    return privateKey;
+                    return keyStorePath;
                 }
             }
             catch (Exception ex)
@@ -507,27 +507,27 @@ namespace BasViewModels
         /// </summary>
         string GetAusKeyLocation_Online()
         {
-            string privateKey = string.Empty;
+            string keyStorePath = string.Empty;
 
             try
             {
                 string drive = ConfigurationManager.AppSettings["OnlineDrive"];
-                privateKey = string.Empty;
+                keyStorePath = string.Empty;
                 if (drive != null)
                 {
                     drive = drive.TrimEnd('\\');
                     drive = drive.TrimEnd('/');
-                    privateKey = drive + "\\ato.device.keystore.xml";
-                    if (File.Exists(privateKey))
+                    keyStorePath = drive + "\\ato.device.keystore.xml";
+                    if (File.Exists(keyStorePath))
                     {
-                        return privateKey;
+                        return keyStorePath;
                     }
                     else
                     {
-                        privateKey = string.Empty;
+                        keyStorePath = string.Empty;
                     }
                 }
-                return privateKey;
+                return keyStorePath;
             }
             catch (Exception ex)
             {
