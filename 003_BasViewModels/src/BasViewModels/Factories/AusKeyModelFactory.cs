@@ -27,7 +27,7 @@ namespace BasViewModels.Factories
         elem.Loaded += AusKeyViewModel.OnLoaded;
       }
 
-			return BasViewModels.Factories.AusKeyModelFactory.AusKeyViewModel as AusKeyViewModel;
+			return AusKeyViewModel;
     }
 
     /// <summary>
