@@ -37,9 +37,7 @@ namespace BasViewModels
 
             var OptionTag = (ViewTag)SelectedOption;
 
-            int index = PaygIList.FindIndex(t => t.ViewTagId == OptionTag);
-
-            return index;
+            return PaygIList.FindIndex(t => t.ViewTagId == OptionTag);
         }
 
         public static bool IsAnnual()
@@ -180,8 +178,7 @@ namespace BasViewModels
         /// </summary>
         public static TabProxy First()
         {
-            TabProxy first_tab = PaygIList.FirstOrDefault();
-            return first_tab;
+            return PaygIList.FirstOrDefault();
         }
     }
 }

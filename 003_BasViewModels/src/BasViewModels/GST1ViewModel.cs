@@ -253,10 +253,8 @@ namespace BasViewModels
                 // recalculate their GST after the fields are written.
                 if (UseWorkSheet)
                 {
-                    var s = FactorySalesWorksheet.Make();
-                    s.CalGST();
-                    var p = FactoryPurchaseWorkSheet.Make();
-                    p.CalGST();
+                    FactorySalesWorksheet.Make().CalGST();
+                    FactoryPurchaseWorkSheet.Make().CalGST();
 
                 }
             }

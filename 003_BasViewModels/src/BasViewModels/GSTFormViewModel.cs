@@ -51,8 +51,7 @@ namespace BasViewModels
             // exist, the tab carrying that tag is at index 1, and a tag not in the list gives −1.
             SelectedOption = (int)Models.ViewTag.GstOption1 + (SelectedOption - 1);
             ViewTag OptionTag = (Models.ViewTag)SelectedOption;
-            int result =  GSTList.FindIndex(t => t.ViewTagId == OptionTag);
-            return result;
+            return GSTList.FindIndex(t => t.ViewTagId == OptionTag);
         }
 
         public static List<TabProxy> GetGSTList()
@@ -101,9 +100,7 @@ namespace BasViewModels
         public static TabProxy First()
         {
             // Null when no option exists.
-            TabProxy tb = GSTList.FirstOrDefault();
-
-            return tb;
+            return GSTList.FirstOrDefault();
         }
     }
 

@@ -616,13 +616,13 @@ namespace BasViewModels
         {
             DateTime fstart = new DateTime(); 
             DateTime fend = new DateTime();
-            bool b4qs = GetDefaultListDate(DateTime.Now, out fstart, out fend);
+            GetDefaultListDate(DateTime.Now, out fstart, out fend);
             return fstart;
         }
         private static DateTime TheEndDate()
         {
             DateTime fstart, fend;
-            bool b4qs = GetDefaultListDate(DateTime.Now, out fstart, out fend);
+            GetDefaultListDate(DateTime.Now, out fstart, out fend);
             return fend;
         }
         private static bool IsValidDateRange(DateTime start, DateTime end)

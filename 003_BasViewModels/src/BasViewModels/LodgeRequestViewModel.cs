@@ -272,8 +272,7 @@ namespace BasViewModels
             {
                 // Any failure, whatever its type, reaches the caller as an XmlException that
                 // carries just the original message.
-                var ex = new System.Xml.XmlException(exp.Message);
-                throw ex;
+                throw new System.Xml.XmlException(exp.Message);
             }
 
             return files;
@@ -306,8 +305,7 @@ namespace BasViewModels
 			}
 			catch (Exception exp)
 			{
-				var ex = new System.Xml.XmlException(exp.Message);
-				throw ex;
+				throw new System.Xml.XmlException(exp.Message);
 			}
 
 			return files;

@@ -155,7 +155,7 @@ namespace BasViewModels
                 list_tab = FactoryPaygIList.GetReadOnlyPaygIList();
             }
 
-            PaygIChoice = CollectionViewSource.GetDefaultView(list_tab) as ICollectionView;
+            PaygIChoice = CollectionViewSource.GetDefaultView(list_tab);
             // A Selected of -1 moves before the first item, which leaves no current tab. The
             // handler is attached only afterwards, so this first move neither calls Save nor
             // changes SelectedPage.

@@ -493,11 +493,9 @@ namespace BasViewModels {
                 // an income of 12345 at a rate of 3.3 gives 407.385, truncated to 407; with a T3
                 // of 2.25 instead, 50000 gives 1125.
                 decimal t11 = Decimal.Truncate((decimal)sT1 * dT2 / 100);
-                long sum = 0;
                 // The truncated value is whole, so converting it to long loses nothing before it
                 // is turned back into text.
-                sum = Convert.ToInt64(t11);
-                T11 = sum.ToString();
+                T11 = Convert.ToInt64(t11).ToString();
             }
             else
                 T11 = string.Empty;
