@@ -195,7 +195,7 @@ namespace BasViewModels
                 {
                     // Turns the tag back into the stored option code. Example: a tag whose numeric
                     // value is 8 gives 8 - 7 + 1 = 2, written as "2".
-                    int value = (int)PaygISelected.ViewTagId - 7;
+                    int value = (int)PaygISelected.ViewTagId - (int)ViewTag.PaygIOption1;
 
                     value++;
 
