@@ -137,7 +137,7 @@ namespace BasViewModels
 		{
 			var intermediary = new INTObj();
 
-			//PBI10001804. Preload Intermediary form when intermediary is mandatory.
+			//Preload Intermediary form when intermediary is mandatory.
 			intermediary.bExist = AusKeyModelFactory.AusKeyViewModel.IsIntermediaryChecked;
 
             // A null or empty Tan leaves the agent number field absent and hidden. A non-empty one

@@ -1833,7 +1833,7 @@ namespace BasViewModels
             sbdh.MessageTypeText = SelectedInteraction.Interaction.RequestMessage.MessageTypeText;
             sbdh.Receiver = new PartyType();
 
-            // SBRF-19: as per OBR: update Receiver.IdentificationDetailsIdentifierNameText to standard 
+            // as per OBR: update Receiver.IdentificationDetailsIdentifierNameText to standard 
             // Use IdentificationDetailsIdentifierNameTextType type instead of string
             sbdh.Receiver.IdentificationDetailsIdentifierNameText = IdentificationDetailsIdentifierNameTextType.Item;
 
