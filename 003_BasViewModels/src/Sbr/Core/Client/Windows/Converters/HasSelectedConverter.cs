@@ -17,16 +17,16 @@ namespace Sbr.Core.Client.Windows.Converters
         public object Convert(object value, Type targetType,
             object parameter, System.Globalization.CultureInfo culture)
         {
-            bool reflex = true;
+            bool hasSelection = true;
 
             // The value must be a boxed int, or the cast throws. Index 0 counts as a selection and
             // gives true.
             if (value == null || (int)value == -1)
             {
-                reflex = false;
+                hasSelection = false;
             }
 
-            return reflex;
+            return hasSelection;
         }
 
         public object ConvertBack(object value, Type targetType,

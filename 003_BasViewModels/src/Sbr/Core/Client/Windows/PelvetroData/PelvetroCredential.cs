@@ -283,10 +283,10 @@ namespace Sbr.Core.Client.Windows.PelvetroData
                 };
 
                 abrProperties.LoadFromDefaultPreferencesFile();
-                var loadLocalCredentialKeyStore = System.IO.File.OpenRead(filePath);
-                using (loadLocalCredentialKeyStore)
+                var keyStoreStream = System.IO.File.OpenRead(filePath);
+                using (keyStoreStream)
                 {
-                    abrKeyStore = new AbrKeyStore(loadLocalCredentialKeyStore, abrProperties);
+                    abrKeyStore = new AbrKeyStore(keyStoreStream, abrProperties);
                 }
             }
             catch (Exception ex)
@@ -331,14 +331,14 @@ namespace Sbr.Core.Client.Windows.PelvetroData
             var bytes = Convert.FromBase64String(encryptedString);
             int offSet = 0;
 
-            DecryptPassword(bytes, password, out offSet);
+            CheckPasswordPrefix(bytes, password, out offSet);
             var remainingContents = bytes.Skip(offSet);
             var certificatedata = remainingContents.ToArray();
             var certificate = new X509Certificate2(certificatedata);
             return certificate;
         }
 
-        private static void DecryptPassword(byte[] encryptedBytes, string password, out int offset)
+        private static void CheckPasswordPrefix(byte[] encryptedBytes, string password, out int offset)
         {
             var rawcount = System.Text.Encoding.UTF8.GetByteCount(password);
             var passwordbytes = encryptedBytes.Take(rawcount).ToArray();

@@ -79,8 +79,8 @@ namespace Sbr.Core.Client.Windows.UserControls
 			string text = isNull ? string.Empty : Text.Trim();
 
 			// Clear it if null
-			bool stage0 = isNull || string.IsNullOrEmpty(text);
-			if (stage0)
+			bool isEmpty = isNull || string.IsNullOrEmpty(text);
+			if (isEmpty)
 			{
 				if (!isNull)
 				{
@@ -94,24 +94,24 @@ namespace Sbr.Core.Client.Windows.UserControls
 			}
 
 			// Length
-			bool stage1 = (LengthLimit > 0) ? (text.Length <= LengthLimit) : true;
+			bool withinLength = (LengthLimit > 0) ? (text.Length <= LengthLimit) : true;
 
 			// Pattern
-			bool stage2 = false;
+			bool matchesPattern = false;
 			if (string.IsNullOrEmpty(Pattern))
 			{
-				stage2 = true;
+				matchesPattern = true;
 			}
 			else
 			{
 				Regex rx = new Regex(Pattern);
-				stage2 = rx.IsMatch(text);
+				matchesPattern = rx.IsMatch(text);
 			}
 
 			// Range
-			bool stage3 = string.IsNullOrEmpty(Lower);
-			bool stage4 = string.IsNullOrEmpty(Upper);
-			if (!stage3 || !stage4)
+			bool atLeastLower = string.IsNullOrEmpty(Lower);
+			bool atMostUpper = string.IsNullOrEmpty(Upper);
+			if (!atLeastLower || !atMostUpper)
 			{
 				try
 				{
@@ -119,21 +119,21 @@ namespace Sbr.Core.Client.Windows.UserControls
 					double value;
 					if (double.TryParse(text, out value))
 					{
-						if (!stage3)
+						if (!atLeastLower)
 						{
 							double lo;
 							if (double.TryParse(Lower, out lo))
 							{
-								stage3 = value >= lo;
+								atLeastLower = value >= lo;
 							}
 						}
 
-						if (!stage4)
+						if (!atMostUpper)
 						{
 							double up;
 							if (double.TryParse(Upper, out up))
 							{
-								stage4 = value <= up;
+								atMostUpper = value <= up;
 							}
 						}
 					}
@@ -144,8 +144,8 @@ namespace Sbr.Core.Client.Windows.UserControls
 			}
 
 			// Check we are good, or fallback to the old one
-			bool test = stage1 && stage2 && stage3 && stage4;
-			if (test)
+			bool isValid = withinLength && matchesPattern && atLeastLower && atMostUpper;
+			if (isValid)
 			{
 				UpdateText(text);
 

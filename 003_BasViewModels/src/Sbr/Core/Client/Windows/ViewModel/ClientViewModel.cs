@@ -385,7 +385,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
             StandardBusinessDocumentMessageType sbdmRequest = response.Request;
 
-            String serviceEndpoint = "";
+            String endpointSuffix = "";
 
             try
             {
@@ -394,7 +394,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
               // exist in configuration or the proxy constructor throws.
               if ((flags & RequestFlags.Mtom) != 0)
               {
-                serviceEndpoint += ".Mtom";
+                endpointSuffix += ".Mtom";
               }
 
               StandardBusinessDocumentMessageType sbdmResponse = null;
@@ -405,17 +405,17 @@ namespace Sbr.Core.Client.Windows.ViewModel
               {
                 case ServiceType.List:
                   {	
-                    var request1 = new RequestList();
-                    request1.StandardBusinessDocumentMessage = sbdmRequest;
+                    var request = new RequestList();
+                    request.StandardBusinessDocumentMessage = sbdmRequest;
 
-                    var proxy = new List02Client("List.02.Port" + serviceEndpoint);
+                    var proxy = new List02Client("List.02.Port" + endpointSuffix);
                     try
                     {
                         // Behaviours are pruned before the first call, which is when the proxy
                         // opens its channel from the endpoint description.
                         removeBehaviours(proxy, flags);
                         proxy.ClientCredentials.ClientCertificate.Certificate = clientCert;
-                        var listResponse = proxy.List(request1);
+                        var listResponse = proxy.List(request);
                         sbdmResponse = listResponse.StandardBusinessDocumentMessage;
                         proxy.Close();
                     }
@@ -433,17 +433,17 @@ namespace Sbr.Core.Client.Windows.ViewModel
                   {
                     // Same close-or-abort pattern as the list case, but the lodge reply also
                     // carries non-repudiation data, which is kept in nr.
-                    var request1 = new RequestLodgeReport();
-                    request1.StandardBusinessDocumentMessage = sbdmRequest;
+                    var request = new RequestLodgeReport();
+                    request.StandardBusinessDocumentMessage = sbdmRequest;
 
-                    var proxy = new Lodge02Client("Lodge.02.Port" + serviceEndpoint);
+                    var proxy = new Lodge02Client("Lodge.02.Port" + endpointSuffix);
                     try
                     {
                         removeBehaviours(proxy, flags);
                         proxy.ClientCredentials.ClientCertificate.Certificate = clientCert;
-                        ResponseLodgeReport listResponse = proxy.LodgeReport(request1);
-                        nr = listResponse.NonRepudiation;
-                        sbdmResponse = listResponse.StandardBusinessDocumentMessage;
+                        ResponseLodgeReport lodgeResponse = proxy.LodgeReport(request);
+                        nr = lodgeResponse.NonRepudiation;
+                        sbdmResponse = lodgeResponse.StandardBusinessDocumentMessage;
                         proxy.Close();
                     }
                     catch (Exception)
@@ -457,16 +457,16 @@ namespace Sbr.Core.Client.Windows.ViewModel
                   {
                     // Same pattern again; only the request type, proxy type and endpoint name
                     // differ.
-                    var request1 = new RequestPreFillReport();
-                    request1.StandardBusinessDocumentMessage = sbdmRequest;
+                    var request = new RequestPreFillReport();
+                    request.StandardBusinessDocumentMessage = sbdmRequest;
 
-                    var proxy = new PreFill02Client("PreFill.02.Port" + serviceEndpoint);
+                    var proxy = new PreFill02Client("PreFill.02.Port" + endpointSuffix);
                     try
                     {
                         removeBehaviours(proxy, flags);
                         proxy.ClientCredentials.ClientCertificate.Certificate = clientCert;
-                        ResponsePreFillReport listResponse = proxy.PreFillReport(request1);
-                        sbdmResponse = listResponse.StandardBusinessDocumentMessage;
+                        ResponsePreFillReport preFillResponse = proxy.PreFillReport(request);
+                        sbdmResponse = preFillResponse.StandardBusinessDocumentMessage;
                         proxy.Close();
                     }
                     catch (Exception)
@@ -480,16 +480,16 @@ namespace Sbr.Core.Client.Windows.ViewModel
                   {
                     // Same pattern again; only the request type, proxy type and endpoint name
                     // differ.
-                    var request1 = new RequestPreLodgeReport();
-                    request1.StandardBusinessDocumentMessage = sbdmRequest;
+                    var request = new RequestPreLodgeReport();
+                    request.StandardBusinessDocumentMessage = sbdmRequest;
 
-                    var proxy = new PreLodge02Client("PreLodge.02.Port" + serviceEndpoint);
+                    var proxy = new PreLodge02Client("PreLodge.02.Port" + endpointSuffix);
                     try
                     {
                         removeBehaviours(proxy, flags);
                         proxy.ClientCredentials.ClientCertificate.Certificate = clientCert;
-                        ResponsePreLodgeReport listResponse = proxy.PreLodgeReport(request1);
-                        sbdmResponse = listResponse.StandardBusinessDocumentMessage;
+                        ResponsePreLodgeReport preLodgeResponse = proxy.PreLodgeReport(request);
+                        sbdmResponse = preLodgeResponse.StandardBusinessDocumentMessage;
                         proxy.Close();
                     }
                     catch (Exception)
@@ -644,10 +644,10 @@ namespace Sbr.Core.Client.Windows.ViewModel
         /// <param name="sbdm"></param>
         private void BuildBusinessDocs(StandardBusinessDocumentMessageType sbdm)
         {
-            // nbd numbers documents from 1, and nattd numbers attachments from 1 across the whole
-            // message, not per document: two documents with two and one attachments give documents
-            // 1 and 2 and attachments 1, 2 and 3.
-            int nbd = 1, nattd = 1;
+            // documentNumber numbers documents from 1, and attachmentNumber numbers attachments
+            // from 1 across the whole message, not per document: two documents with two and one
+            // attachments give documents 1 and 2 and attachments 1, 2 and 3.
+            int documentNumber = 1, attachmentNumber = 1;
             var bdts = new List<BusinessDocumentType>();
             var bis = new List<BusinessDocumentInstanceType>();
             List<AttachmentInstanceType> ats = new List<AttachmentInstanceType>();
@@ -659,13 +659,13 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
                 // The header entry and the body instance for one document get the same sequence
                 // number.
-                bdt.BusinessDocumentSequenceNumber = nbd.ToString();
+                bdt.BusinessDocumentSequenceNumber = documentNumber.ToString();
                 bdt.BusinessDocumentValidationUniformResourceIdentifierText = bd.ValidationUri;
                 bdt.BusinessDocumentCreationDatetime = bd.CreationDatetime;
                 bdt.BusinessDocumentBusinessGeneratedIdentifierText = bd.BusinessGeneratedId;
                 bdt.BusinessDocumentGovernmentGeneratedIdentifierText = bd.GovernmentGeneratedId;
 
-                bi.BusinessDocumentSequenceNumber = nbd.ToString();
+                bi.BusinessDocumentSequenceNumber = documentNumber.ToString();
                 bi.BusinessDocumentInstanceText = bd.Instance;
 
                 // Attachment headers are collected per document, while their instances go into the
@@ -674,20 +674,21 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 foreach (AttachmentViewModel att in bd.Attachments)
                 {
                   AttachmentType at = new AttachmentType();
-                  at.MessageAttachmentSequenceNumber = nattd.ToString();
+                  at.MessageAttachmentSequenceNumber = attachmentNumber.ToString();
                   at.MessageAttachmentDescriptionText = att.Description;
                   at.MessageAttachmentFileNameText = att.FileName;
                   atts.Add(at);
 
                   AttachmentInstanceType ati = new AttachmentInstanceType();
-                  // Each attachment header and its instance likewise share the same nattd value.
-                  ati.MessageAttachmentSequenceNumber = nattd.ToString();
+                  // Each attachment header and its instance likewise share the same
+                  // attachmentNumber value.
+                  ati.MessageAttachmentSequenceNumber = attachmentNumber.ToString();
                   ati.MessageAttachmentInstanceBinaryObject = new MessageAttachmentInstanceBinaryObjectType();
                   ati.MessageAttachmentInstanceBinaryObject.contentType = att.ContentType;
                   ati.MessageAttachmentInstanceBinaryObject.Value = att.FileContents;
                   ats.Add(ati);
 
-                  nattd += 1;
+                  attachmentNumber += 1;
                 }
                 // A document without attachments keeps a null Attachments array rather than a
                 // zero-length one.
@@ -696,7 +697,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 
                 bdts.Add(bdt);
                 bis.Add(bi);
-                nbd += 1;
+                documentNumber += 1;
             }
 
               // With no business documents loaded, the header gets no document list and the body
