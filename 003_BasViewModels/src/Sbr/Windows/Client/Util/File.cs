@@ -44,10 +44,10 @@ namespace Sbr.Windows.Client.Util
             {
                 using (var rr = new ResourceReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(foundResource)))
                 {
-                    var dict = rr.GetEnumerator();
-                    while (dict.MoveNext())
+                    var entries = rr.GetEnumerator();
+                    while (entries.MoveNext())
                     {
-                        table.Add(dict.Key as string, dict.Value as string);
+                        table.Add(entries.Key as string, entries.Value as string);
                     }
                 }
             }
