@@ -334,8 +334,7 @@ namespace Sbr.Core.Client.Windows.PelvetroData
             CheckPasswordPrefix(bytes, password, out offSet);
             var remainingContents = bytes.Skip(offSet);
             var certificatedata = remainingContents.ToArray();
-            var certificate = new X509Certificate2(certificatedata);
-            return certificate;
+            return new X509Certificate2(certificatedata);
         }
 
         private static void CheckPasswordPrefix(byte[] encryptedBytes, string password, out int offset)

@@ -80,8 +80,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 // The href attribute is looked up in the XLink namespace, so a plain href without
                 // that namespace is not matched.
                 node.MoveToAttribute("href", "http://www.w3.org/1999/xlink");
-                string str = node.Value;
-                ValidationUri = str;
+                ValidationUri = node.Value;
             }
             catch (Exception ex)
             {

@@ -39,8 +39,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 		{
 			get 
 			{
-				Sbr.Core.Services.Requester.ServiceType shortFormName = (Sbr.Core.Services.Requester.ServiceType)Enum.Parse(typeof(Sbr.Core.Services.Requester.ServiceType), _interaction.CoreService, true);
-				return shortFormName;
+				return (Sbr.Core.Services.Requester.ServiceType)Enum.Parse(typeof(Sbr.Core.Services.Requester.ServiceType), _interaction.CoreService, true);
 			}
 		}
 

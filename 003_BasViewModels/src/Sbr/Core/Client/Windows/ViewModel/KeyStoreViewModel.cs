@@ -147,8 +147,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 string keyStorePath = ConfigurationManager.AppSettings["keystoreLocation"];
                 // If this throws, KeyStore keeps its previous value and the catch below reports
                 // the message instead.
-                var keystore = PelvetroCredential.GetAbrKeyStore(keyStorePath);
-                this.KeyStore = keystore;
+                this.KeyStore = PelvetroCredential.GetAbrKeyStore(keyStorePath);
 
                 LoadKeystoreInformation();
 
@@ -171,8 +170,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 try
                 {
                     string keyStorePath = dialog.FileName;
-                    var keystore = PelvetroCredential.GetAbrKeyStore(keyStorePath);
-                    this.KeyStore = keystore;
+                    this.KeyStore = PelvetroCredential.GetAbrKeyStore(keyStorePath);
 
                     LoadKeystoreInformation();
                 }
