@@ -135,9 +135,7 @@ namespace Sbr.Windows.Client.Util
 			{
 				// Version is read from the assembly's identity rather than from an attribute, so
 				// it always has four parts and can differ from FileVersion.
-				string version = _executingAssembly.GetName().Version.ToString();
-
-				return version;
+				return _executingAssembly.GetName().Version.ToString();
 			} 
 		}
 
