@@ -18,7 +18,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 8: the pages' messages arrive under the names NavigationViewModel and BASFormViewModel
+    /// The pages' messages arrive under the names NavigationViewModel and BASFormViewModel
     /// register their handlers for, and a list request goes through the program's send pipeline.
     /// NavigationViewModel and BASFormViewModel themselves hold WPF-typed fields and do not load
     /// under Mono, so the handlers' names are listened for on the shared Mediator.
