@@ -869,20 +869,18 @@ namespace BasViewModels
         {
             try
             {
+                BusinessDocuments.Clear();
                 var instance = new XmlDocument();
                 var fileName = LodgeRequestModelFactory.LodgeRequestViewModel.LodgeRequestDocument();
                 instance.Load(fileName);
-                BusinessDocuments.Clear();
                 BusinessDocuments.Add(new BusinessDocumentViewModel(fileName, System.IO.File.GetLastWriteTime(fileName), instance.DocumentElement));
             }
             catch (XmlException xmlException)
             {
-                BusinessDocuments.Clear();
                 MessageView.Show(xmlException.Message, "Contoso SBR Client Errors: Xml Error in Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             catch (IOException ioException)
             {
-                BusinessDocuments.Clear();
                 MessageView.Show(ioException.Message, "Contoso SBR Client Errors: Error with Business Document", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
