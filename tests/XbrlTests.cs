@@ -151,6 +151,15 @@ namespace Tests
 
             Assert.False(lodge.ImportQB(WriteAccountsExport(false), out msg));
             Assert.Equal("ERROR: GSTSummary node does not exist in RA data file", msg);
+
+            // A file's accounting method, where the prefill has none, is passed over.
+            string file = WriteAccountsExport(true);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<GST>", "<GST><GSTAccountingMethodCode>01</GSTAccountingMethodCode>"));
+            Assert.True(lodge.ImportQB(file, out msg), msg);
+
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<PeriodFromDate>" + Start + "</PeriodFromDate>", ""));
+            Assert.False(lodge.ImportQB(file, out msg));
+            Assert.EndsWith("RA File does not have the period dates!", msg);
         }
 
         [Fact]
@@ -186,11 +195,11 @@ namespace Tests
             lodge.gst.GSTClaimableCreditsAmount.Value = "23812";
             lodge.paygi.PAYGI_IncTaxInstalPayableAmount.Value = "500";
             lodge.fbt.FBTClaimableCreditsAmount.Value = "100";
-            lodge.paygw.PAYGW_WithheldTotalAmount.Value = "9999"; // not part of the totals
+            lodge.paygw.PAYGW_WithheldTotalAmount.Value = "9999"; // label 4, payable
 
             lodge.SumUp();
 
-            Assert.Equal(new[] { "21808", "23912", "2104" }, new[] { lodge.rep.RepStmtSumPayableAmt.Value, lodge.rep.RepStmtSumRefundableAmt.Value, lodge.rep.RepStmtSumNetAmt.Value });
+            Assert.Equal(new[] { "31807", "23912", "7895" }, new[] { lodge.rep.RepStmtSumPayableAmt.Value, lodge.rep.RepStmtSumRefundableAmt.Value, lodge.rep.RepStmtSumNetAmt.Value });
         }
     }
 }

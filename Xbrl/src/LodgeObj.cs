@@ -233,8 +233,8 @@ namespace Xbrl
         #region Summup_Methods
 
         /// <summary>
-        /// Builds the statement totals from the GST, PAYG instalment and FBT sections only; PAYG
-        /// withholding fields are not added here. Payable and refundable amounts are summed
+        /// Builds the statement totals from the GST, PAYG withholding, PAYG instalment and FBT
+        /// sections; the withheld total is payable only. Payable and refundable amounts are summed
         /// separately and stored, then the net is the gap between them. For example, with GST
         /// payable 21296, luxury car tax 12 and GST refund 23812, payable is 21308, refundable is
         /// 23812 and the net is 2504.
@@ -255,6 +255,11 @@ namespace Xbrl
                 lgPayableAmount += getValue(gst.GSTLuxCarTaxLiabilityAmount);
                 lgPayableAmount += getValue(gst.GSTDeferredLiabOnImportDutyAmt);
                 lgPayableAmount += getValue(gst.GSTFuelTaxOverClaimedCreditsAmount);
+            }
+
+            if (paygw.bExist == true)
+            {
+                lgPayableAmount += getValue(paygw.PAYGW_WithheldTotalAmount);
             }
 
             if (paygi.bExist == true)
@@ -790,16 +795,15 @@ namespace Xbrl
                         // Only the exact text "01" counts as the cash method; any other text is
                         // treated as accruals.
                         bool ra_cash = (node.InnerText == "01");
-                        // bool.Parse runs before the bExist check, so RepCashAcctMethodUsed.Value
-                        // must hold "true" or "false" whenever this element is present, or the
-                        // exception ends the import through ImportQB.
-                        bool ato_cash = bool.Parse(rep.RepCashAcctMethodUsed.Value);
                         if (rep.RepCashAcctMethodUsed.bExist)
                         {
                             // A read-only method in prefill must agree with the file; an editable
                             // one is overwritten with the file's choice.
                             if (!rep.RepCashAcctMethodUsed.bEditable)
                             {
+                                // A read-only method must hold "true" or "false", or the
+                                // exception ends the import through ImportQB.
+                                bool ato_cash = bool.Parse(rep.RepCashAcctMethodUsed.Value);
                                 if (ra_cash != ato_cash)
                                 {
                                     Msg += string.Format("RA GST accounting method ({0}) does not match with ATO requirement ({1})",
@@ -1080,8 +1084,13 @@ namespace Xbrl
                 return false;
             }
             XmlNodeList PeriodFromDate_List = xmlDoc.GetElementsByTagName("PeriodFromDate");
-            string ra_startDate = PeriodFromDate_List[0].FirstChild.InnerText;
             XmlNodeList PeriodToDate_List = xmlDoc.GetElementsByTagName("PeriodToDate");
+            if (PeriodFromDate_List.Count == 0 || PeriodToDate_List.Count == 0)
+            {
+                Msg += "RA File does not have the period dates!";
+                return false;
+            }
+            string ra_startDate = PeriodFromDate_List[0].FirstChild.InnerText;
             string ra_endDate = PeriodToDate_List[0].FirstChild.InnerText;
             // Both period bounds are compared as raw strings with the context, so the file and
             // prefill must use the same date text format for the check to pass.
