@@ -44,6 +44,28 @@ namespace Tests
 
             builder.BuildFormCollection();
             Assert.Equal(2, builder.FormCollection.Forms.Count);
+
+            // A setting that names a file of the folder, as the builder allows, reads that file's folder
+            // (in a domain of its own, as the setting is read from the configuration file).
+            string config = Path.Combine(WriteForms(), "file.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key='formMetadataLocation' value='" + Path.Combine(WriteForms(), "bas.form.xml") + "'/></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("file setting", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(BuildIntoDomainData);
+                Assert.Equal(2, domain.GetData("forms"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void BuildIntoDomainData()
+        {
+            var builder = new SerialisedFormCollectionBuilder();
+            builder.BuildFormCollection();
+            AppDomain.CurrentDomain.SetData("forms", builder.FormCollection.Forms.Count);
         }
 
         [Fact]

@@ -95,6 +95,11 @@ namespace Dradatix.Core.Forms
 					//maybe it is a relative path from the current directory
 					formMetaDataLocation = Path.Combine(instanceDirectory, formMetaDataLocation);
 				}
+				else
+				{
+					//a file path locates its directory
+					formMetaDataLocation = fileInfo.DirectoryName;
+				}
 			}
 			else
 			{
