@@ -25,12 +25,13 @@ namespace Tests
         }
 
         [Fact]
-        public void GetAbrKeyStoreGivesNullForAMissingFile()
+        public void GetAbrKeyStoreFailsOnAMissingFileAndKeepsTheLastLocation()
         {
             string missing = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "no-such-keystore.xml");
+            PelvetroCredential.GetAbrKeyStore(SampleKeyStore);
 
-            Assert.Null(PelvetroCredential.GetAbrKeyStore(missing));
-            Assert.Equal(missing, PelvetroCredential.KeyStoreFileLocation);
+            Assert.Throws<FileNotFoundException>(() => PelvetroCredential.GetAbrKeyStore(missing));
+            Assert.Equal(SampleKeyStore, PelvetroCredential.KeyStoreFileLocation);
         }
 
         [Fact]

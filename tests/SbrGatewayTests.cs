@@ -163,6 +163,8 @@ namespace Tests
         [Fact]
         public void OnlineByDeviceCredentialTheListIsSignedWithTheCredentialTheHostedServicesGive()
         {
+            // With no sign-in service answering, the failure reaches the sender.
+            Assert.ThrowsAny<Exception>(() => PelvetroCredential.GetDeviceCredential());
             using (HostedServices.Program.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "device.xml")))
             {
                 // BeginSendRequest, online and lodging by software ID: the device credential.

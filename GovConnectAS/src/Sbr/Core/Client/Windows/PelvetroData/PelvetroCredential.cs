@@ -292,6 +292,7 @@ namespace Sbr.Core.Client.Windows.PelvetroData
             catch (Exception ex)
             {
                 var strmsg = ex.Message;
+                throw;
             }
             KeyStoreFileLocation = filePath;
             return abrKeyStore;
@@ -408,6 +409,7 @@ namespace Sbr.Core.Client.Windows.PelvetroData
             catch(Exception ex)
             {
                 var message = ex.Message;
+                throw;
             }
             return cert;            
         }
