@@ -163,10 +163,10 @@ namespace BasViewModels
             // by default no code selected
             string code = _data.fbt.FBTLiabilityVariationReasonCode.Value;
 
-            // When the stored code is not in the list, FindIndex returns -1 and the choice keeps
-            // its current position.
+            // When the stored code is empty or not in the list, FindIndex returns -1 and the blank
+            // first choice is taken.
             int index = ReasonList.FindIndex(reasonCode => reasonCode.Code == code);
-            if (index != -1) Choice.MoveCurrentToPosition(index);
+            Choice.MoveCurrentToPosition(Math.Max(index, 0));
             // These properties have no setters, so their changes are raised by hand after _data is
             // replaced.
             OnPropertyChanged("IsF1Editable");

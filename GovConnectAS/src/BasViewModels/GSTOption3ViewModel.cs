@@ -169,10 +169,11 @@ namespace BasViewModels
             if (!string.IsNullOrEmpty(g24) && g24.Length > 0)
             {
                 // Choice is the default view over this same list, so the list index is used as the
-                // view position; an unknown code leaves the current item unchanged.
+                // view position; an unknown code takes the blank first choice.
                 int idx = ReasonList.FindIndex(reasonCode => reasonCode.Code == g24);
-                if (idx != -1) Choice.MoveCurrentToPosition(idx);
+                Choice.MoveCurrentToPosition(Math.Max(idx, 0));
             }
+            else Choice.MoveCurrentToPosition(0);
 			
 			#region notifications
 

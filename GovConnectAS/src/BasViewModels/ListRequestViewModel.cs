@@ -295,6 +295,14 @@ namespace BasViewModels
                 return string.Empty;
             }
 
+            if (slb == null)
+            {
+                MessageView.Show("Please enter Payer's ABN (Australian Business Number) or TFN (Tax File Number).",
+                                            "GovConnect Warning", MessageBoxButton.OK,
+                                            MessageBoxImage.Warning, MessageBoxResult.OK);
+                return string.Empty;
+            }
+
             var branchcode = this.BranchCode;
             // A null branch code is sent as an empty string.
             if (string.IsNullOrEmpty(this.BranchCode))
@@ -443,8 +451,11 @@ namespace BasViewModels
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageView.Show(ex.Message, "GovConnect Warning", MessageBoxButton.OK,
+                                            MessageBoxImage.Warning, MessageBoxResult.OK);
+                return;
             }
 
             // A history request navigates to a page, while Unlodged and All requests ask for the

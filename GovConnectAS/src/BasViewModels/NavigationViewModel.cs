@@ -916,6 +916,8 @@ namespace BasViewModels
         public void SendListRequest()
         {
             AddListInstanceDocument();
+            if (BusinessDocuments.Count == 0)
+                return;
 
             foreach (FormViewModel viewModel in Forms)
             {
@@ -1939,10 +1941,10 @@ namespace BasViewModels
         {
             try
             {
+                BusinessDocuments.Clear();
                 var instance = new XmlDocument();
                 var fileName = ListRequest.ListRequestDocument();
                 instance.Load(fileName);
-                BusinessDocuments.Clear();
                 BusinessDocuments.Add(new BusinessDocumentViewModel(fileName, System.IO.File.GetLastWriteTime(fileName), instance.DocumentElement));
             }
             catch (XmlException xmlException)

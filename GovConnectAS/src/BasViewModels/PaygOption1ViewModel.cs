@@ -313,8 +313,7 @@ namespace BasViewModels
             Varied = _paygi.PAYGI_BV_LiabilityAmount.Value;
             string t4 = _paygi.PAYGI_IncTaxLiabVarReasonCode.Value;
             int nIndex = ReasonList.FindIndex(delegate(ReasonCode reasonCode) {return reasonCode.Code == t4;});
-            if (nIndex != -1)
-                Choice.MoveCurrentToPosition(nIndex);
+            Choice.MoveCurrentToPosition(Math.Max(nIndex, 0));
         }
 
         public void BASChanged(BAS_Fsm Fsm)

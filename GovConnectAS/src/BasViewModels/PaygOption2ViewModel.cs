@@ -581,10 +581,9 @@ namespace BasViewModels {
             var rc_ = _data.paygi.PAYGI_IncTaxLiabVarReasonCode.Value;
             // Moving to the stored code's position fires CurrentChanged, which sets ReasonText; a
             // missing code is matched against the empty code that Save stores as null, and an
-            // unknown code leaves the previous selection and text in place.
+            // unknown code takes the blank first choice.
             int ind = ReasonList.FindIndex(x => x.Code == (rc_ ?? string.Empty));
-            if (ind != -1)  //try to find the matched code
-                this.Choice.MoveCurrentToPosition(ind);
+            this.Choice.MoveCurrentToPosition(Math.Max(ind, 0));
 
             //Raise event that the value of this ViewModel has changed.
             //So the UI can get the new value and bind to the new value.

@@ -391,13 +391,12 @@ namespace BasViewModels
 		}
 
         /// <summary>
-        /// Turns the lodging choice into a single Mediator message. Assigning the software-id
-        /// property first also clears credential lodging and sets the shared PelvetroCredential flag
-        /// through its setter.
+        /// Turns the lodging choice into a single Mediator message, after handing the chosen
+        /// software-id mode to the shared PelvetroCredential flag.
         /// </summary>
         public void Next()
         {
-            StartUpHostLodgingBySoftwareID = true;
+            PelvetroCredential.StartUpHostLodgingBySoftwareID = StartUpHostLodgingBySoftwareID;
 			// Next button has been hit on startup screen
 			if (IsStartUpHostLodgingVisible == Visibility.Visible && StartUpHostLodgingBySoftwareID)
 			{

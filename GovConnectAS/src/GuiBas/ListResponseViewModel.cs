@@ -189,8 +189,10 @@ namespace GuiBas
         private void DoParse()
         {
             // A fresh collection is built on every parse, so entries from an earlier document are
-            // dropped and the view starts with no current item.
+            // dropped and the view starts with no current item, no selection and no OK.
             this.ReportEntries = new ObservableCollection<ReportEntry>();
+            this.CurrentSelected = null;
+            this.IsOkVisible = false;
             System.Collections.Generic.IDictionary<string, ReportEntry> entries = null;
             BASInstance inst = BASInstance.Instance;
             if (inst != null)

@@ -31,7 +31,11 @@ namespace Abr.AuskeyManager.KeyStore
 
         public void LoadFromDefaultPreferencesFile()
         {
-            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AUSkey", "preferences.xml");
+            LoadFromPreferencesFile(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AUSkey", "preferences.xml"));
+        }
+
+        public void LoadFromPreferencesFile(string file)
+        {
             if (!File.Exists(file))
                 return;
             var doc = new XmlDocument();

@@ -138,7 +138,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 		{
 			try
 			{
-				string fileExt = FileName.Substring(FileName.LastIndexOf('.'));
+				string fileExt = Path.GetExtension(FileName);
 				string tempFileName = Path.GetTempPath() + Guid.NewGuid().ToString() + fileExt;
 				using (BinaryWriter bw = new BinaryWriter(System.IO.File.Create(tempFileName)))
 				{
@@ -190,7 +190,7 @@ namespace Sbr.Core.Client.Windows.ViewModel
 						bw.Write(AttachmentInstance.MessageAttachmentInstanceBinaryObject.Value);
 					}
 				}
-				catch (IOException ex)
+				catch (Exception ex)
 				{
 					Views.MessageView.Show(ex.Message, "Pelvetro SBR Client Errors: Error saving attachment", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
 				}

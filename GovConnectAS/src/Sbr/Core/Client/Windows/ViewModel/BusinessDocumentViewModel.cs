@@ -472,11 +472,9 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 {
                     try
                     {
-                        // Only IOException is shown to the user; other failures propagate out of
-                        // the command.
                         SaveBusinessDocumentToFile(saveFileDialog.FileName);
                     }
-                    catch (IOException ex)
+                    catch (Exception ex)
                     {
                         _ = MessageView.Show(ex.Message, "Pelvetro SBR Client Errors: Error saving Business Document", MessageBoxButton.OK, MessageBoxImage.Error,
                             MessageBoxResult.OK);

@@ -191,16 +191,16 @@ namespace Sbr.Core.Client.Windows.ViewModel
                 try
                 {
                     var abrProperties = new AbrProperties { IsLoadingAllCredentials = true };
-                    abrProperties.LoadFromDefaultPreferencesFile();
+                    abrProperties.LoadFromPreferencesFile(dialog.FileName);
 
-                    // Overrides whatever renewal timeout the default preferences gave, before the
+                    // Overrides whatever renewal timeout the chosen preferences gave, before the
                     // properties reach the keystore constructor.
                     abrProperties.RenewalTimeoutSeconds = 120;
 
                     AbrKeyStore keystore;
                     // The stream is disposed as soon as the constructor returns, before KeyStore
                     // is assigned.
-                    using (var stream = File.OpenRead(dialog.FileName))
+                    using (var stream = File.OpenRead(abrProperties.UserKeyStorePath()))
                     {
                         keystore = new AbrKeyStore(stream, abrProperties);
                     }
