@@ -36,7 +36,7 @@ namespace Tests
         [Fact]
         public void BuilderReadsEveryFormFileOfTheConfiguredFolderAndSkipsBrokenOnes()
         {
-            WriteForms();
+            string folder = WriteForms();
             var builder = new SerialisedFormCollectionBuilder();
             builder.BuildFormCollection();
             var names = builder.FormCollection.Forms.Select(f => f.Name).OrderBy(n => n).ToArray();
@@ -47,8 +47,8 @@ namespace Tests
 
             // A setting that names a file of the folder, as the builder allows, reads that file's folder
             // (in a domain of its own, as the setting is read from the configuration file).
-            string config = Path.Combine(WriteForms(), "file.config");
-            File.WriteAllText(config, "<configuration><appSettings><add key='formMetadataLocation' value='" + Path.Combine(WriteForms(), "bas.form.xml") + "'/></appSettings></configuration>");
+            string config = Path.Combine(folder, "file.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key='formMetadataLocation' value='" + Path.Combine(folder, "bas.form.xml") + "'/></appSettings></configuration>");
             AppDomain domain = AppDomain.CreateDomain("file setting", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {

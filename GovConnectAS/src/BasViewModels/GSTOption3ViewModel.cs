@@ -166,14 +166,10 @@ namespace BasViewModels
 			this.G23 = _data.gst.GST_BV_LiabilityAmount.Value;
 			
             string g24 = _data.gst.GSTLiabVarReasonCode.Value;
-            if (!string.IsNullOrEmpty(g24) && g24.Length > 0)
-            {
-                // Choice is the default view over this same list, so the list index is used as the
-                // view position; an unknown code takes the blank first choice.
-                int idx = ReasonList.FindIndex(reasonCode => reasonCode.Code == g24);
-                Choice.MoveCurrentToPosition(Math.Max(idx, 0));
-            }
-            else Choice.MoveCurrentToPosition(0);
+            // Choice is the default view over this same list, so the list index is used as the
+            // view position; an empty or unknown code takes the blank first choice.
+            int idx = ReasonList.FindIndex(reasonCode => reasonCode.Code == g24);
+            Choice.MoveCurrentToPosition(Math.Max(idx, 0));
 			
 			#region notifications
 
